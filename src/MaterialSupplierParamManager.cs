@@ -1,0 +1,58 @@
+using BaseImplementModule.Commons.Functions;
+using BaseImplementModule.Commons;
+using System.Windows.Forms;
+using ParamManager.Functions.Forms;
+
+
+namespace ParamManager.Functions
+{
+    /// <summary>
+    /// Menu entry for clinic materials and suppliers, both edited on one form; the class name
+    /// differs from its file name.
+    /// </summary>
+    public class MaterialSupplierParamManager : AbsFunction
+    {
+        #region implement abstract parent members
+
+        public override string Description
+        {
+            get
+            {
+                return "Danh mục Vật liệu phòng khám, Nhà cung cấp";
+            }
+        }
+
+        public override string FunctionID
+        {
+            get
+            {
+                // The ID must stay unique among this module's functions, alongside MD_04_13 and
+                // MD_04_23.
+                return "MD_04_22";
+            }
+        }
+
+        public override string FunctionName
+        {
+            get
+            {
+                return "Vật liệu phòng khám, Nhà cung cấp";
+            }
+        }
+        public override void start()
+        {
+            // Module receives the form type and decides how the screen is created.
+            Module.Show(typeof(MaterialSupplierForm));
+        }
+        public override Shortcut ShortCutKey
+        {
+            get
+            {
+                // Ctrl+Shift+V must not clash with the Q and H shortcuts of the sibling functions.
+                return Shortcut.CtrlShiftV;
+            }
+        }
+
+        #endregion
+    }
+}

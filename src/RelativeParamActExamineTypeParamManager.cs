@@ -1,0 +1,59 @@
+using BaseImplementModule.Commons.Functions;
+using BaseImplementModule.Commons;
+using System.Windows.Forms;
+using ParamManager.Functions.Forms;
+
+
+namespace ParamManager.Functions
+{
+    /// <summary>
+    /// Menu entry for the procedure groups, procedures and exam-visit templates screen, all edited
+    /// on one form.
+    /// </summary>
+    public class RelativeParamActExamineTypeParamManager : AbsFunction
+    {
+        #region implement abstract parent members
+
+        public override string Description
+        {
+            get
+            {
+                return "Danh mục Họ thủ thuật, Thủ thuật, Mẫu đợt khám";
+            }
+        }
+
+        public override string FunctionID
+        {
+            get
+            {
+                // This ID sits next to MD_04_22 in the same module, so a new function needs a
+                // number neither already uses.
+                return "MD_04_23";
+            }
+        }
+
+        public override string FunctionName
+        {
+            get
+            {
+                return "Họ thủ thuật, Thủ thuật, Mẫu đợt khám";
+            }
+        }
+        public override void start()
+        {
+            // Module receives the form type and decides how the screen is created.
+            Module.Show(typeof(RelativeParamActExamineTypeForm));
+        }
+        public override Shortcut ShortCutKey
+        {
+            get
+            {
+                // Ctrl+Shift+H must stay distinct from the Q and V shortcuts of the sibling
+                // functions.
+                return Shortcut.CtrlShiftH;
+            }
+        }
+
+        #endregion
+    }
+}
