@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using BaseImplementModule.Commons.Functions;
-using CommonVariables.Enums;
 using ParamManager.Functions.Forms;
 
 namespace ParamManager.Functions

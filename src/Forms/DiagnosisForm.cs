@@ -2,10 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AccessPermissionManager.Entities;
 using AppcationExceptions;
 using BaseImplementModule.Commons.Forms;
-using Communication.Entities;
 using Communication.Function;
 using Entities;
 using ISevicesLib.Factories;

@@ -8,7 +8,6 @@ using ConfigSupport;
 using CommonVariables;
 using BaseImplementModule.Commons.Forms;
 using BaseImplementModule.Commons;
-using ParamManager.Translation;
 using Monitors.Events;
 using Monitors.Handlers;
 

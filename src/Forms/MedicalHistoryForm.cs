@@ -9,7 +9,6 @@ using BaseImplementModule.Commons.Forms;
 using Entities;
 using ISevicesLib.Factories;
 using ISevicesLib;
-using Communication.PermissionObject;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;

@@ -12,7 +12,6 @@ namespace ParamManager.Functions.Forms
 	using ISevicesLib.Factories;
 	using BaseImplementModule.Commons.Forms;
 	using Monitors.Events;
-	using BaseImplementModule.Functions.Forms;
 	using AppcationExceptions;
 	using Translator;
 	using SupportLibrary.Forms;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using ConfigSupport;
 using CommonVariables;
 using BaseImplementModule;
-using AccessPermissionManager;
 using AppcationExceptions;
 using Translator;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BaseImplementModule.Commons.Modules;
 using SupportLibrary.Forms;
 using BaseImplementModule.Commons.Forms;
 using System.IO;

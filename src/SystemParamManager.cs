@@ -1,0 +1,31 @@
+using BaseImplementModule.Commons.Functions;
+using ParamManager.Functions.Forms;
+
+namespace ParamManager.Functions
+{
+    /// <summary>
+    /// Menu entry that opens the system settings form.
+    /// </summary>
+    public class SystemParamManager : AbsFunction
+    {
+        public override string Description
+        {
+            get { return "Quản lý tham số hệ thống"; }
+        }
+
+        public override string FunctionID
+        {
+            get { return "MD_04_02"; }
+        }
+
+        public override string FunctionName
+        {
+            get { return "Tham số hệ thống"; }
+        }
+
+        public override void start()
+        {
+            Module.Show(typeof(SystemParamManagerForm));
+        }
+    }
+}
