@@ -70,6 +70,7 @@ namespace ISevicesLib
         void DeleteMedicine(MedicineEntity e);
 
         IList<ParamActEntity> SelectAllParamAct();
+        void InsertParamAct(ParamActEntity e);
 
         IList<ParamPrescriptionEntity> SelectAllParamPrescription(bool flag);
         IList<ParamPrescriptionEntity> SearchParamPrescription(string code, string name);

@@ -158,8 +158,9 @@ namespace ISevicesLib
             }
         }
 
-        // ---- procedures (read only here) ----
-        public IList<ParamActEntity> SelectAllParamAct() { return S.Read(() => S.ById(S.ParamActs, a => a.Id)); }
+        // ---- procedures ----
+        public IList<ParamActEntity> SelectAllParamAct() { return S.Read(() => S.ParamActs.Sorted()); }
+        public void InsertParamAct(ParamActEntity e) { lock (S.Sync) S.ParamActs.Add(e); }
 
         // ---- prescription templates with their medicine rows ----
         /// <summary>The flag does not change the result: every template comes with its medicine rows.</summary>

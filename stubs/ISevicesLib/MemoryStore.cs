@@ -4,7 +4,7 @@
 // the caller's object), a duplicate Id, a missing record or deleting a record that another one
 // uses throws CommonException, and each successful change of a record kind that has a monitor
 // event raises it (Monitors.ClientMonitor) on the calling thread with a copy of the stored record.
-// Data of other modules (patients, examinations, procedure-material links, employees, procedures)
+// Data of other modules (patients, examinations, procedure-material links, employees)
 // are public lists that tests fill; Clear() empties everything before a test.
 using System;
 using System.Collections;
@@ -29,8 +29,6 @@ namespace ISevicesLib
         public static readonly List<ExaminationEntity> Examinations = new List<ExaminationEntity>();
         public static readonly List<Act_MaterialsEntity> ActMaterials = new List<Act_MaterialsEntity>();
         public static readonly List<EmployeeEntity> Employees = new List<EmployeeEntity>();
-        /// <summary>Procedures; no service of this module writes them.</summary>
-        public static readonly List<ParamActEntity> ParamActs = new List<ParamActEntity>();
 
         // This module's tables.
         internal static readonly Table<ChairEntity> Chairs = new Table<ChairEntity>("ghế", e => e.Id, (e, id) => e.Id = id);
@@ -43,6 +41,7 @@ namespace ISevicesLib
         internal static readonly Table<MaterialsEntity> Materials = new Table<MaterialsEntity>("vật liệu", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<MedicineEntity> Medicines = new Table<MedicineEntity>("thuốc", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<ParamPrescriptionEntity> Prescriptions = new Table<ParamPrescriptionEntity>("mẫu đơn thuốc", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<ParamActEntity> ParamActs = new Table<ParamActEntity>("thủ thuật", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<ProfessionEntity> Professions = new Table<ProfessionEntity>("nghề nghiệp", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<RecommendedResourcesEntity> RecommendedResources = new Table<RecommendedResourcesEntity>("nguồn giới thiệu", e => e.Id, (e, id) => e.Id = id);
         internal static readonly List<ConfigurationEntity> Configurations = new List<ConfigurationEntity>();
@@ -63,7 +62,6 @@ namespace ISevicesLib
                 Examinations.Clear();
                 ActMaterials.Clear();
                 Employees.Clear();
-                ParamActs.Clear();
                 Chairs.Rows.Clear();
                 ClinicalRecords.Rows.Clear();
                 Diagnoses.Rows.Clear();
@@ -74,6 +72,7 @@ namespace ISevicesLib
                 Materials.Rows.Clear();
                 Medicines.Rows.Clear();
                 Prescriptions.Rows.Clear();
+                ParamActs.Rows.Clear();
                 Professions.Rows.Clear();
                 RecommendedResources.Rows.Clear();
                 Configurations.Clear();
@@ -220,7 +219,7 @@ namespace ISevicesLib
             {
                 if (link == null) continue;
                 int actId = ParamActIdOf(link);
-                if (!ParamActs.Any(a => a != null && a.Id == actId)) throw Missing("thủ thuật", actId);
+                if (ParamActs.Find(actId) == null) throw Missing("thủ thuật", actId);
                 if (stored.Any(s => s.Id.ParamActID == actId)) throw Duplicate("thủ thuật trong kiểu khám", actId);
                 link.Id = new ExamineType_ParamActPK { ExamineTypeID = examineTypeId, ParamActID = actId };
                 stored.Add(new ExamineType_ParamActEntity { Id = Copy(link.Id) });
@@ -259,7 +258,7 @@ namespace ISevicesLib
 
         internal static ExamineType_ParamActEntity FillActLink(ExamineType_ParamActEntity link)
         {
-            link.ParamAct = Copy(ParamActs.FirstOrDefault(a => a != null && a.Id == link.Id.ParamActID));
+            link.ParamAct = Copy(ParamActs.Find(link.Id.ParamActID));
             return link;
         }
 
