@@ -1,15 +1,8 @@
 // Stand-in for the maker's WindowsControlLibrary1 library: a text box for numbers (phone, fax,
-// service life) that takes digits only (typing other characters is refused).
-using System.Windows.Forms;
-
+// service life) that takes digits only, like the CtrlLib stand-in's NumEdit.
 namespace WindowsControlLibrary1
 {
-    public class ControlNumberEdit : TextBox
+    public class ControlNumberEdit : CtrlLib.NumEdit
     {
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) e.Handled = true;
-            base.OnKeyPress(e);
-        }
     }
 }
