@@ -180,4 +180,11 @@ namespace Entities
         public string ConfigurationName { get; set; }
         public string ConfigurationValue { get; set; }
     }
+
+    public class SupplierEntity
+    {
+        public int Id { get; set; }
+        public string SupplierName { get; set; }
+        public string Description { get; set; }
+    }
 }

@@ -92,6 +92,12 @@ namespace ISevicesLib
         void InsertRecommendedResources(RecommendedResourcesEntity e);
         void UpdateRecommendedResources(RecommendedResourcesEntity e);
         void DeleteRecommendedResources(RecommendedResourcesEntity e);
+
+        IList<SupplierEntity> SelectAllSupplier();
+        IList<SupplierEntity> SelectSupplierByName(string name);
+        void InsertSupplier(SupplierEntity e);
+        void UpdateSupplier(SupplierEntity e);
+        void DeleteSupplier(SupplierEntity e);
     }
 
     /// <summary>Business data of other modules that this module reads.</summary>

@@ -273,5 +273,12 @@ namespace ISevicesLib
         {
             return S.Read(() => S.ById(S.Examinations, x => x.Id).Where(x => e != null && x.ExamineType != null && x.ExamineType.Id == e.Id));
         }
+
+        // ---- suppliers ----
+        public IList<SupplierEntity> SelectAllSupplier() { return S.Read(() => S.Suppliers.Sorted()); }
+        public IList<SupplierEntity> SelectSupplierByName(string name) { return S.Read(() => S.Suppliers.Sorted().Where(r => S.Matches(r.SupplierName, name))); }
+        public void InsertSupplier(SupplierEntity e) { S.Change(ChangeKind.Insert, () => S.Suppliers.Add(e)); }
+        public void UpdateSupplier(SupplierEntity e) { S.Change(ChangeKind.Update, () => S.Suppliers.Replace(e)); }
+        public void DeleteSupplier(SupplierEntity e) { S.Change(ChangeKind.Delete, () => S.Suppliers.Remove(e)); }
     }
 }

@@ -77,6 +77,7 @@ namespace ISevicesLib
                 Professions.Rows.Clear();
                 RecommendedResources.Rows.Clear();
                 Configurations.Clear();
+                Suppliers.Rows.Clear();
                 Employees.Add(new EmployeeEntity { Id = SignedInEmployeeId });
             }
         }
@@ -270,6 +271,8 @@ namespace ISevicesLib
             if (Prescriptions.Find(p.Id) == null) throw Missing(Prescriptions.What, p.Id);
             return new ParamPrescriptionEntity { Id = p.Id };
         }
+
+        internal static readonly Table<SupplierEntity> Suppliers = new Table<SupplierEntity>("nhà cung cấp", e => e.Id, (e, id) => e.Id = id);
     }
 
     /// <summary>One table of records keyed by an int Id.</summary>

@@ -68,6 +68,7 @@ namespace Monitors
             else if (entity is ProfessionEntity) Fire(ref OnInsertProfession, ref OnUpdateProfession, ref OnDeleteProfession, kind, entity);
             else if (entity is ReceiveOtherEntity) Fire(ref OnInsertReceiveOther, ref OnUpdateReceiveOther, ref OnDeleteReceiveOther, kind, entity);
             else if (entity is RecommendedResourcesEntity) Fire(ref OnInsertRecommendedResources, ref OnUpdateRecommendedResources, ref OnDeleteRecommendedResources, kind, entity);
+            else if (entity is SupplierEntity) Fire(ref OnInsertSupplier, ref OnUpdateSupplier, ref OnDeleteSupplier, kind, entity);
         }
 
         private static void Fire(ref ChangeEntityEventHandler onInsert, ref ChangeEntityEventHandler onUpdate,
@@ -90,5 +91,7 @@ namespace Monitors
             ChangeEntityEventHandler live = handlers;
             if (live != null) live(new DataChangedEvent(entity));
         }
+
+        public event ChangeEntityEventHandler OnInsertSupplier, OnUpdateSupplier, OnDeleteSupplier;
     }
 }
