@@ -137,7 +137,7 @@ namespace ParamManager.Functions
 
 		public override void start()
 		{
-			Module.Show(typeof(MedicineManagerForm));
+			Module.Show(typeof(MedicinePrecsriptionModelForm));
 		}
 
 		public override Shortcut ShortCutKey
