@@ -180,4 +180,12 @@ namespace Entities
         public string ConfigurationName { get; set; }
         public string ConfigurationValue { get; set; }
     }
+
+    /// <summary>Procedure group (owned by the procedure groups screen).</summary>
+    public class RelativeParamActEntity
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
 }

@@ -93,6 +93,16 @@ namespace ISevicesLib
         void InsertRecommendedResources(RecommendedResourcesEntity e);
         void UpdateRecommendedResources(RecommendedResourcesEntity e);
         void DeleteRecommendedResources(RecommendedResourcesEntity e);
+
+        IList<ParamActEntity> SelectParamActByName(string name);
+        void UpdateParamAct(ParamActEntity e);
+        void DeleteParamAct(ParamActEntity e);
+
+        IList<RelativeParamActEntity> SelectAllRelativeParamAct();
+        IList<RelativeParamActEntity> SelectRelativeParamActByName(string name);
+        void InsertRelativeParamAct(RelativeParamActEntity e);
+        void UpdateRelativeParamAct(RelativeParamActEntity e);
+        void DeleteRelativeParamAct(RelativeParamActEntity e);
     }
 
     /// <summary>Business data of other modules that this module reads.</summary>

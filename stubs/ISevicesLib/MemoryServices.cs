@@ -160,7 +160,7 @@ namespace ISevicesLib
 
         // ---- procedures ----
         public IList<ParamActEntity> SelectAllParamAct() { return S.Read(() => S.ParamActs.Sorted()); }
-        public void InsertParamAct(ParamActEntity e) { lock (S.Sync) S.ParamActs.Add(e); }
+        public void InsertParamAct(ParamActEntity e) { S.Change(ChangeKind.Insert, () => S.ParamActs.Add(e)); }
 
         // ---- prescription templates with their medicine rows ----
         /// <summary>The flag does not change the result: every template comes with its medicine rows.</summary>
@@ -274,5 +274,23 @@ namespace ISevicesLib
         {
             return S.Read(() => S.ById(S.Examinations, x => x.Id).Where(x => e != null && x.ExamineType != null && x.ExamineType.Id == e.Id));
         }
+
+        // ---- procedures: search, update, delete ----
+        public IList<ParamActEntity> SelectParamActByName(string name) { return S.Read(() => S.ParamActs.Sorted().Where(r => S.Matches(r.ParamActName, name))); }
+        public void UpdateParamAct(ParamActEntity e) { S.Change(ChangeKind.Update, () => S.ParamActs.Replace(e)); }
+
+        /// <summary>Refused while a treatment template uses the procedure.</summary>
+        public void DeleteParamAct(ParamActEntity e)
+        {
+            S.Change(ChangeKind.Delete, () => S.ParamActs.Remove(e,
+                r => S.ExamineTypes.Rows.Any(t => t.FKExamineType_ParamAct.Any(l => l.Id.ParamActID == r.Id)) ? "kiểu khám" : null));
+        }
+
+        // ---- procedure groups ----
+        public IList<RelativeParamActEntity> SelectAllRelativeParamAct() { return S.Read(() => S.RelativeParamActs.Sorted()); }
+        public IList<RelativeParamActEntity> SelectRelativeParamActByName(string name) { return S.Read(() => S.RelativeParamActs.Sorted().Where(r => S.Matches(r.Name, name))); }
+        public void InsertRelativeParamAct(RelativeParamActEntity e) { S.Change(ChangeKind.Insert, () => S.RelativeParamActs.Add(e)); }
+        public void UpdateRelativeParamAct(RelativeParamActEntity e) { S.Change(ChangeKind.Update, () => S.RelativeParamActs.Replace(e)); }
+        public void DeleteRelativeParamAct(RelativeParamActEntity e) { S.Change(ChangeKind.Delete, () => S.RelativeParamActs.Remove(e)); }
     }
 }

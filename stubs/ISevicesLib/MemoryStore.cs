@@ -75,6 +75,7 @@ namespace ISevicesLib
                 ParamActs.Rows.Clear();
                 Professions.Rows.Clear();
                 RecommendedResources.Rows.Clear();
+                RelativeParamActs.Rows.Clear();
                 Configurations.Clear();
                 Employees.Add(new EmployeeEntity { Id = SignedInEmployeeId });
             }
@@ -269,6 +270,9 @@ namespace ISevicesLib
             if (Prescriptions.Find(p.Id) == null) throw Missing(Prescriptions.What, p.Id);
             return new ParamPrescriptionEntity { Id = p.Id };
         }
+
+        // ---- procedure groups ----
+        internal static readonly Table<RelativeParamActEntity> RelativeParamActs = new Table<RelativeParamActEntity>("họ thủ thuật", e => e.Id, (e, id) => e.Id = id);
     }
 
     /// <summary>One table of records keyed by an int Id.</summary>

@@ -68,6 +68,8 @@ namespace Monitors
             else if (entity is ProfessionEntity) Fire(ref OnInsertProfession, ref OnUpdateProfession, ref OnDeleteProfession, kind, entity);
             else if (entity is ReceiveOtherEntity) Fire(ref OnInsertReceiveOther, ref OnUpdateReceiveOther, ref OnDeleteReceiveOther, kind, entity);
             else if (entity is RecommendedResourcesEntity) Fire(ref OnInsertRecommendedResources, ref OnUpdateRecommendedResources, ref OnDeleteRecommendedResources, kind, entity);
+            else if (entity is ParamActEntity) Fire(ref OnInsertParamAct, ref OnUpdateParamAct, ref OnDeleteParamAct, kind, entity);
+            else if (entity is RelativeParamActEntity) Fire(ref OnInsertRelativeParamAct, ref OnUpdateRelativeParamAct, ref OnDeleteRelativeParamAct, kind, entity);
         }
 
         private static void Fire(ref ChangeEntityEventHandler onInsert, ref ChangeEntityEventHandler onUpdate,
@@ -90,5 +92,8 @@ namespace Monitors
             ChangeEntityEventHandler live = handlers;
             if (live != null) live(new DataChangedEvent(entity));
         }
+
+        public event ChangeEntityEventHandler OnInsertParamAct, OnUpdateParamAct, OnDeleteParamAct;
+        public event ChangeEntityEventHandler OnInsertRelativeParamAct, OnUpdateRelativeParamAct, OnDeleteRelativeParamAct;
     }
 }
