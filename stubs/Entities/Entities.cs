@@ -187,4 +187,12 @@ namespace Entities
         public string SupplierName { get; set; }
         public string Description { get; set; }
     }
+
+    /// <summary>Procedure group (owned by the procedure groups screen).</summary>
+    public class RelativeParamActEntity
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
 }

@@ -99,6 +99,15 @@ namespace ISevicesLib
         void InsertSupplier(SupplierEntity e);
         void UpdateSupplier(SupplierEntity e);
         void DeleteSupplier(SupplierEntity e);
+        IList<ParamActEntity> SelectParamActByName(string name);
+        void UpdateParamAct(ParamActEntity e);
+        void DeleteParamAct(ParamActEntity e);
+
+        IList<RelativeParamActEntity> SelectAllRelativeParamAct();
+        IList<RelativeParamActEntity> SelectRelativeParamActByName(string name);
+        void InsertRelativeParamAct(RelativeParamActEntity e);
+        void UpdateRelativeParamAct(RelativeParamActEntity e);
+        void DeleteRelativeParamAct(RelativeParamActEntity e);
     }
 
     /// <summary>Business data of other modules that this module reads.</summary>

@@ -75,6 +75,7 @@ namespace ISevicesLib
                 ParamActs.Rows.Clear();
                 Professions.Rows.Clear();
                 RecommendedResources.Rows.Clear();
+                RelativeParamActs.Rows.Clear();
                 Configurations.Clear();
                 Suppliers.Rows.Clear();
                 Employees.Add(new EmployeeEntity { Id = SignedInEmployeeId });
@@ -272,6 +273,8 @@ namespace ISevicesLib
         }
 
         internal static readonly Table<SupplierEntity> Suppliers = new Table<SupplierEntity>("nhà cung cấp", e => e.Id, (e, id) => e.Id = id);
+        // ---- procedure groups ----
+        internal static readonly Table<RelativeParamActEntity> RelativeParamActs = new Table<RelativeParamActEntity>("họ thủ thuật", e => e.Id, (e, id) => e.Id = id);
     }
 
     /// <summary>One table of records keyed by an int Id.</summary>

@@ -69,6 +69,8 @@ namespace Monitors
             else if (entity is ReceiveOtherEntity) Fire(ref OnInsertReceiveOther, ref OnUpdateReceiveOther, ref OnDeleteReceiveOther, kind, entity);
             else if (entity is RecommendedResourcesEntity) Fire(ref OnInsertRecommendedResources, ref OnUpdateRecommendedResources, ref OnDeleteRecommendedResources, kind, entity);
             else if (entity is SupplierEntity) Fire(ref OnInsertSupplier, ref OnUpdateSupplier, ref OnDeleteSupplier, kind, entity);
+            else if (entity is ParamActEntity) Fire(ref OnInsertParamAct, ref OnUpdateParamAct, ref OnDeleteParamAct, kind, entity);
+            else if (entity is RelativeParamActEntity) Fire(ref OnInsertRelativeParamAct, ref OnUpdateRelativeParamAct, ref OnDeleteRelativeParamAct, kind, entity);
         }
 
         private static void Fire(ref ChangeEntityEventHandler onInsert, ref ChangeEntityEventHandler onUpdate,
@@ -93,5 +95,7 @@ namespace Monitors
         }
 
         public event ChangeEntityEventHandler OnInsertSupplier, OnUpdateSupplier, OnDeleteSupplier;
+        public event ChangeEntityEventHandler OnInsertParamAct, OnUpdateParamAct, OnDeleteParamAct;
+        public event ChangeEntityEventHandler OnInsertRelativeParamAct, OnUpdateRelativeParamAct, OnDeleteRelativeParamAct;
     }
 }
