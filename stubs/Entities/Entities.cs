@@ -180,4 +180,26 @@ namespace Entities
         public string ConfigurationName { get; set; }
         public string ConfigurationValue { get; set; }
     }
+
+    public class NationalEntity
+    {
+        public int Id { get; set; }
+        public string NationalName { get; set; }
+    }
+
+    /// <summary>Province or city, in a country.</summary>
+    public class ProvinceEntity
+    {
+        public int Id { get; set; }
+        public string ProvinceName { get; set; }
+        public NationalEntity National { get; set; }
+    }
+
+    /// <summary>District, in a province or city.</summary>
+    public class DistrictEntity
+    {
+        public int Id { get; set; }
+        public string DistrictName { get; set; }
+        public ProvinceEntity Province { get; set; }
+    }
 }

@@ -92,6 +92,24 @@ namespace ISevicesLib
         void InsertRecommendedResources(RecommendedResourcesEntity e);
         void UpdateRecommendedResources(RecommendedResourcesEntity e);
         void DeleteRecommendedResources(RecommendedResourcesEntity e);
+
+        IList<NationalEntity> SelectAllNational();
+        IList<NationalEntity> SelectNationalByName(string name);
+        void InsertNational(NationalEntity e);
+        void UpdateNational(NationalEntity e);
+        void DeleteNational(NationalEntity e);
+
+        IList<ProvinceEntity> SelectAllProvince();
+        IList<ProvinceEntity> SelectProvinceByName(string name);
+        void InsertProvince(ProvinceEntity e);
+        void UpdateProvince(ProvinceEntity e);
+        void DeleteProvince(ProvinceEntity e);
+
+        IList<DistrictEntity> SelectAllDistrict();
+        IList<DistrictEntity> SelectDistrictByName(string name);
+        void InsertDistrict(DistrictEntity e);
+        void UpdateDistrict(DistrictEntity e);
+        void DeleteDistrict(DistrictEntity e);
     }
 
     /// <summary>Business data of other modules that this module reads.</summary>

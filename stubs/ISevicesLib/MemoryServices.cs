@@ -273,5 +273,38 @@ namespace ISevicesLib
         {
             return S.Read(() => S.ById(S.Examinations, x => x.Id).Where(x => e != null && x.ExamineType != null && x.ExamineType.Id == e.Id));
         }
+
+        // ---- countries ----
+        public IList<NationalEntity> SelectAllNational() { return S.Read(() => S.Nationals.Sorted()); }
+        public IList<NationalEntity> SelectNationalByName(string name) { return S.Read(() => S.Nationals.Sorted().Where(r => S.Matches(r.NationalName, name))); }
+        public void InsertNational(NationalEntity e) { S.Change(ChangeKind.Insert, () => S.Nationals.Add(e)); }
+        public void UpdateNational(NationalEntity e) { S.Change(ChangeKind.Update, () => S.Nationals.Replace(e)); }
+
+        /// <summary>Refused while a province is in the country.</summary>
+        public void DeleteNational(NationalEntity e)
+        {
+            S.Change(ChangeKind.Delete, () => S.Nationals.Remove(e,
+                r => S.Provinces.Rows.Any(x => x.National.Id == r.Id) ? "tỉnh/thành phố" : null));
+        }
+
+        // ---- provinces and cities, each in an existing country ----
+        public IList<ProvinceEntity> SelectAllProvince() { return S.Read(() => S.Provinces.Sorted(), S.FillProvince); }
+        public IList<ProvinceEntity> SelectProvinceByName(string name) { return S.Read(() => S.Provinces.Sorted().Where(r => S.Matches(r.ProvinceName, name)), S.FillProvince); }
+        public void InsertProvince(ProvinceEntity e) { S.Change(ChangeKind.Insert, () => S.Provinces.Add(e, r => r.National = S.NationalRef(r.National)), S.FillProvince); }
+        public void UpdateProvince(ProvinceEntity e) { S.Change(ChangeKind.Update, () => S.Provinces.Replace(e, (r, old) => r.National = S.NationalRef(r.National)), S.FillProvince); }
+
+        /// <summary>Refused while a district is in the province.</summary>
+        public void DeleteProvince(ProvinceEntity e)
+        {
+            S.Change(ChangeKind.Delete, () => S.Provinces.Remove(e,
+                r => S.Districts.Rows.Any(x => x.Province.Id == r.Id) ? "quận/huyện" : null), S.FillProvince);
+        }
+
+        // ---- districts, each in an existing province ----
+        public IList<DistrictEntity> SelectAllDistrict() { return S.Read(() => S.Districts.Sorted(), S.FillDistrict); }
+        public IList<DistrictEntity> SelectDistrictByName(string name) { return S.Read(() => S.Districts.Sorted().Where(r => S.Matches(r.DistrictName, name)), S.FillDistrict); }
+        public void InsertDistrict(DistrictEntity e) { S.Change(ChangeKind.Insert, () => S.Districts.Add(e, r => r.Province = S.ProvinceRef(r.Province)), S.FillDistrict); }
+        public void UpdateDistrict(DistrictEntity e) { S.Change(ChangeKind.Update, () => S.Districts.Replace(e, (r, old) => r.Province = S.ProvinceRef(r.Province)), S.FillDistrict); }
+        public void DeleteDistrict(DistrictEntity e) { S.Change(ChangeKind.Delete, () => S.Districts.Remove(e), S.FillDistrict); }
     }
 }

@@ -77,6 +77,9 @@ namespace ISevicesLib
                 Professions.Rows.Clear();
                 RecommendedResources.Rows.Clear();
                 Configurations.Clear();
+                Nationals.Rows.Clear();
+                Provinces.Rows.Clear();
+                Districts.Rows.Clear();
                 Employees.Add(new EmployeeEntity { Id = SignedInEmployeeId });
             }
         }
@@ -269,6 +272,40 @@ namespace ISevicesLib
             if (p == null) return null;
             if (Prescriptions.Find(p.Id) == null) throw Missing(Prescriptions.What, p.Id);
             return new ParamPrescriptionEntity { Id = p.Id };
+        }
+
+        // ---- countries, provinces/cities (each in a country), districts (each in a province) ----
+
+        internal static readonly Table<NationalEntity> Nationals = new Table<NationalEntity>("quốc gia", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<ProvinceEntity> Provinces = new Table<ProvinceEntity>("tỉnh/thành phố", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<DistrictEntity> Districts = new Table<DistrictEntity>("quận/huyện", e => e.Id, (e, id) => e.Id = id);
+
+        /// <summary>The stored form of a province's country: its Id only, and it must exist.</summary>
+        internal static NationalEntity NationalRef(NationalEntity n)
+        {
+            if (n == null || Nationals.Find(n.Id) == null) throw Missing(Nationals.What, n == null ? 0 : n.Id);
+            return new NationalEntity { Id = n.Id };
+        }
+
+        /// <summary>The stored form of a district's province: its Id only, and it must exist.</summary>
+        internal static ProvinceEntity ProvinceRef(ProvinceEntity p)
+        {
+            if (p == null || Provinces.Find(p.Id) == null) throw Missing(Provinces.What, p == null ? 0 : p.Id);
+            return new ProvinceEntity { Id = p.Id };
+        }
+
+        /// <summary>Completes a copied province with its country.</summary>
+        internal static ProvinceEntity FillProvince(ProvinceEntity p)
+        {
+            p.National = Copy(Nationals.Find(p.National.Id));
+            return p;
+        }
+
+        /// <summary>Completes a copied district with its province and that one's country.</summary>
+        internal static DistrictEntity FillDistrict(DistrictEntity d)
+        {
+            d.Province = FillProvince(Copy(Provinces.Find(d.Province.Id)));
+            return d;
         }
     }
 

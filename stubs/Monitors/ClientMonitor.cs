@@ -68,6 +68,9 @@ namespace Monitors
             else if (entity is ProfessionEntity) Fire(ref OnInsertProfession, ref OnUpdateProfession, ref OnDeleteProfession, kind, entity);
             else if (entity is ReceiveOtherEntity) Fire(ref OnInsertReceiveOther, ref OnUpdateReceiveOther, ref OnDeleteReceiveOther, kind, entity);
             else if (entity is RecommendedResourcesEntity) Fire(ref OnInsertRecommendedResources, ref OnUpdateRecommendedResources, ref OnDeleteRecommendedResources, kind, entity);
+            else if (entity is NationalEntity) Fire(ref OnInsertNational, ref OnUpdateNational, ref OnDeleteNational, kind, entity);
+            else if (entity is ProvinceEntity) Fire(ref OnInsertProvince, ref OnUpdateProvince, ref OnDeleteProvince, kind, entity);
+            else if (entity is DistrictEntity) Fire(ref OnInsertDistrict, ref OnUpdateDistrict, ref OnDeleteDistrict, kind, entity);
         }
 
         private static void Fire(ref ChangeEntityEventHandler onInsert, ref ChangeEntityEventHandler onUpdate,
@@ -90,5 +93,9 @@ namespace Monitors
             ChangeEntityEventHandler live = handlers;
             if (live != null) live(new DataChangedEvent(entity));
         }
+
+        public event ChangeEntityEventHandler OnInsertNational, OnUpdateNational, OnDeleteNational;
+        public event ChangeEntityEventHandler OnInsertProvince, OnUpdateProvince, OnDeleteProvince;
+        public event ChangeEntityEventHandler OnInsertDistrict, OnUpdateDistrict, OnDeleteDistrict;
     }
 }
