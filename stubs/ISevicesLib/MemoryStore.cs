@@ -78,6 +78,9 @@ namespace ISevicesLib
                 RelativeParamActs.Rows.Clear();
                 Configurations.Clear();
                 Suppliers.Rows.Clear();
+                Nationals.Rows.Clear();
+                Provinces.Rows.Clear();
+                Districts.Rows.Clear();
                 Employees.Add(new EmployeeEntity { Id = SignedInEmployeeId });
             }
         }
@@ -275,6 +278,39 @@ namespace ISevicesLib
         internal static readonly Table<SupplierEntity> Suppliers = new Table<SupplierEntity>("nhà cung cấp", e => e.Id, (e, id) => e.Id = id);
         // ---- procedure groups ----
         internal static readonly Table<RelativeParamActEntity> RelativeParamActs = new Table<RelativeParamActEntity>("họ thủ thuật", e => e.Id, (e, id) => e.Id = id);
+        // ---- countries, provinces/cities (each in a country), districts (each in a province) ----
+
+        internal static readonly Table<NationalEntity> Nationals = new Table<NationalEntity>("quốc gia", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<ProvinceEntity> Provinces = new Table<ProvinceEntity>("tỉnh/thành phố", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<DistrictEntity> Districts = new Table<DistrictEntity>("quận/huyện", e => e.Id, (e, id) => e.Id = id);
+
+        /// <summary>The stored form of a province's country: its Id only, and it must exist.</summary>
+        internal static NationalEntity NationalRef(NationalEntity n)
+        {
+            if (n == null || Nationals.Find(n.Id) == null) throw Missing(Nationals.What, n == null ? 0 : n.Id);
+            return new NationalEntity { Id = n.Id };
+        }
+
+        /// <summary>The stored form of a district's province: its Id only, and it must exist.</summary>
+        internal static ProvinceEntity ProvinceRef(ProvinceEntity p)
+        {
+            if (p == null || Provinces.Find(p.Id) == null) throw Missing(Provinces.What, p == null ? 0 : p.Id);
+            return new ProvinceEntity { Id = p.Id };
+        }
+
+        /// <summary>Completes a copied province with its country.</summary>
+        internal static ProvinceEntity FillProvince(ProvinceEntity p)
+        {
+            p.National = Copy(Nationals.Find(p.National.Id));
+            return p;
+        }
+
+        /// <summary>Completes a copied district with its province and that one's country.</summary>
+        internal static DistrictEntity FillDistrict(DistrictEntity d)
+        {
+            d.Province = FillProvince(Copy(Provinces.Find(d.Province.Id)));
+            return d;
+        }
     }
 
     /// <summary>One table of records keyed by an int Id.</summary>

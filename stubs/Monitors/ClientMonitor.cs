@@ -71,6 +71,9 @@ namespace Monitors
             else if (entity is SupplierEntity) Fire(ref OnInsertSupplier, ref OnUpdateSupplier, ref OnDeleteSupplier, kind, entity);
             else if (entity is ParamActEntity) Fire(ref OnInsertParamAct, ref OnUpdateParamAct, ref OnDeleteParamAct, kind, entity);
             else if (entity is RelativeParamActEntity) Fire(ref OnInsertRelativeParamAct, ref OnUpdateRelativeParamAct, ref OnDeleteRelativeParamAct, kind, entity);
+            else if (entity is NationalEntity) Fire(ref OnInsertNational, ref OnUpdateNational, ref OnDeleteNational, kind, entity);
+            else if (entity is ProvinceEntity) Fire(ref OnInsertProvince, ref OnUpdateProvince, ref OnDeleteProvince, kind, entity);
+            else if (entity is DistrictEntity) Fire(ref OnInsertDistrict, ref OnUpdateDistrict, ref OnDeleteDistrict, kind, entity);
         }
 
         private static void Fire(ref ChangeEntityEventHandler onInsert, ref ChangeEntityEventHandler onUpdate,
@@ -97,5 +100,8 @@ namespace Monitors
         public event ChangeEntityEventHandler OnInsertSupplier, OnUpdateSupplier, OnDeleteSupplier;
         public event ChangeEntityEventHandler OnInsertParamAct, OnUpdateParamAct, OnDeleteParamAct;
         public event ChangeEntityEventHandler OnInsertRelativeParamAct, OnUpdateRelativeParamAct, OnDeleteRelativeParamAct;
+        public event ChangeEntityEventHandler OnInsertNational, OnUpdateNational, OnDeleteNational;
+        public event ChangeEntityEventHandler OnInsertProvince, OnUpdateProvince, OnDeleteProvince;
+        public event ChangeEntityEventHandler OnInsertDistrict, OnUpdateDistrict, OnDeleteDistrict;
     }
 }
