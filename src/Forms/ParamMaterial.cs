@@ -50,11 +50,11 @@ namespace ParamManager.Functions.Forms
             LoadParamMaterial(material.Id);
         }
         /// <summary>
-        /// Redraws from the current cache without reloading it from the service, then keeps the
-        /// updated Id selected.
+        /// Reloads the cache so the changed values show, then keeps the updated Id selected.
         /// </summary>
         void Monitor_OnUpdateMaterials(DataChangedEvent e)
         {
+            LoadParamMaterial();
             MaterialsEntity material = e.Entity as MaterialsEntity;
             LoadParamMaterial(material.Id);
         }
@@ -70,6 +70,12 @@ namespace ParamManager.Functions.Forms
             // after deleting 5, m starts at 3, Id 2 gives 3 (no change), Id 4 gives 1 (chosen),
             // and Id 7 ends the loop, so 4 is selected. If the deleted Id was the smallest, m is
             // negative, the loop breaks at once, and the first item stays selected.
+            // An empty cache after the reload leaves nothing to pick.
+            if (_list_Materials.Count == 0)
+            {
+                LoadParamMaterial(0);
+                return;
+            }
             int m = materialDel.Id - _list_Materials[0].Id;
             int idMaterialDel = _list_Materials[0].Id;
 
