@@ -62,7 +62,7 @@ namespace ParamManager.Functions.Forms
 
         public override void connectHandler()
         {
-            lv_ExpenseOther.setColumnStyle(0, HeaderStyles.nocase);
+            lv_ExpenseOther.setColumnStyle(0, HeaderStyles.Numberic);
             Monitor.OnInsertExpenseOther +=
                 new Monitors.Handlers.ChangeEntityEventHandler(Monitor_OnInsertExpenseOther);
             Monitor.OnUpdateExpenseOther +=
@@ -81,10 +81,11 @@ namespace ParamManager.Functions.Forms
 
         }
         /// <summary>
-        /// An update does not refetch. It only redraws from the cache and reselects the changed Id.
+        /// An update refetches the list, so the changed values show, and reselects the changed Id.
         /// </summary>
         private void Monitor_OnUpdateExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            LoadExpenseOther();
             ExpenseOtherEntity expenseOther = e.Entity as ExpenseOtherEntity;
             LoadExpenseOther(expenseOther.Id);
 
