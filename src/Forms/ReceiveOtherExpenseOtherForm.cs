@@ -291,7 +291,7 @@ namespace ParamManager.Functions.Forms
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(157, 13);
             this.label8.TabIndex = 16;
-            this.label8.Text = "Danh sách các khoản chi khác";
+            this.label8.Text = "Danh sách các khoản thu khác";
             // 
             // txtIdReceive
             // 
@@ -738,12 +738,12 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// An update only rebuilds the view from the cached list, without reloading from the
-        /// service. Edits made elsewhere therefore show only if the entity in the event is the same
-        /// object the cache holds.
+        /// An update reloads the cached list from the service before rebuilding the view, so edits
+        /// made elsewhere (another screen, a search result) show.
         /// </summary>
         private void Monitor_OnUpdateExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            this.LoadExpenseOther();
             ExpenseOtherEntity temp = e.Entity as ExpenseOtherEntity;
             this.LoadExpenseOther(temp.Id);
         }
@@ -1227,11 +1227,12 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// An update rebuilds from the cached list only. This is the same rule as the expense
-        /// update handler.
+        /// An update reloads the cached list first. This is the same rule as the expense update
+        /// handler.
         /// </summary>
         private void Monitor_OnUpdateReceiveOther(Monitors.Events.DataChangedEvent e)
         {
+            this.LoadreceiveOther();
             ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
             this.LoadreceiveOther(temp.Id);
         }
