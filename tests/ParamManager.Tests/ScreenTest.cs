@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -99,6 +100,22 @@ namespace ParamManager.Tests
             view.SelectedItems.Clear();
             row.Selected = true;
             row.Focused = true;
+        }
+
+        /// <summary>Presses a key in a control, as the keyboard would: its KeyDown handlers run.</summary>
+        protected static void Press(Control form, string name, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Get<Control>(form, name), new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>Clicks the button and tells whether that closed the screen.</summary>
+        protected static bool ClickCloses(Form form, string button)
+        {
+            bool closed = false;
+            form.FormClosing += (s, e) => closed = !e.Cancel;
+            Click(form, button);
+            return closed;
         }
     }
 }
