@@ -188,9 +188,9 @@ namespace ParamManager.Functions.Forms
                 lv = new ListViewItem(new string[] { c.ChairIDCode, c.ChairName });
                 lv.Tag = c;
                 lv_Chair.Items.Add(lv);
-                // Items[i] matches tmpList[i] only because items are added in list order. Id 0
+                // The list sorts itself, so the item just added is selected, not Items[i]. Id 0
                 // means no particular chair is requested.
-                if (id != 0 && id == c.Id) lv_Chair.Items[i].Selected = true;
+                if (id != 0 && id == c.Id) lv.Selected = true;
             }
             // If the requested Id is missing, or the Id is 0, the first row is selected so the
             // detail fields always show a chair.
@@ -259,9 +259,9 @@ namespace ParamManager.Functions.Forms
             string CodeTmp = "";
             IList<ChairEntity> cList = c_list;
             ChairEntity c = null;
-            // With no selected item CodeTmp stays empty, so every existing code counts against the
-            // input.
-            if (lv_Chair.SelectedItems.Count > 0)
+            // On an insert, or with no selected item, CodeTmp stays empty, so every existing code
+            // counts against the input.
+            if (insertOrUpdate && lv_Chair.SelectedItems.Count > 0)
             {
                 c = lv_Chair.SelectedItems[0].Tag as ChairEntity;
                 CodeTmp = c.ChairIDCode;
@@ -269,9 +269,8 @@ namespace ParamManager.Functions.Forms
             for (int i = 0; i < cList.Count; i++)
             {
                 // A code counts as a duplicate only if it matches another chair, ignoring case.
-                // The selected chair's own code is excluded, so an edit that keeps its code
-                // passes. For an insert the selection is still the previously shown chair, so its
-                // code is excluded too.
+                // On an edit the selected chair's own code is excluded, so an edit that keeps its
+                // code passes.
                 if (cList[i].ChairIDCode.ToLower() == ChairIDCode.ToLower() && cList[i].ChairIDCode.ToLower() != CodeTmp.ToLower())
                 {
                     n = true;
