@@ -66,8 +66,9 @@ namespace ParamManager.Functions.Forms
         private void Monitor_OnUpdateDiagnosis(DataChangedEvent e)
         {
             var clinical = e.Entity as DiagnosisEntity;
-            // An update does not refetch the list, so the rows are rebuilt from the cached list.
-            // The cached entry is shown as it stood after the last full load.
+            // The list is fetched again, as on insert, so the changed values show even when the
+            // rows on screen came from a search.
+            LoadMedicalHistory();
             LoadMedicalHistory(clinical.Id);
         }
 

@@ -94,8 +94,9 @@ namespace ParamManager.Functions.Forms
         /// <param name="e"></param>
         private void Monitor_OnUpdateInsuranceBranch(DataChangedEvent e)
         {
-            // Unlike insert and delete, this handler does not refetch, so the list view shows the
-            // cached entries and only the selection moves to the updated Id.
+            // The list is fetched again, as on insert and delete, so the changed values show even
+            // when the rows on screen came from a search.
+            LoadInsuranceBranch();
             InsuranceBranchEntity EntityInsuranceBranch = e.Entity as InsuranceBranchEntity;
             LoadInsuranceBranch(EntityInsuranceBranch.Id);
         }

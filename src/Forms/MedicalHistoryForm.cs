@@ -51,8 +51,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateClinicalRecord(DataChangedEvent e)
         {
-            // Update only redraws from the cached _list_clinical without fetching, so the row
-            // shows the values in that cache rather than the changed values from the event.
+            // The list is fetched again, as on insert, so the changed values show even when the
+            // rows on screen came from a search.
+            LoadMedicalHistory();
             ClinicalRecordEntity en = e.Entity as ClinicalRecordEntity;
             LoadMedicalHistory(en.Id);
         }

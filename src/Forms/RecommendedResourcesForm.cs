@@ -72,8 +72,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateRelativeParamActe(DataChangedEvent e)
         {
-            // This only rebuilds the view from the cached _list_relative and selects the changed
-            // Id. No new fetch is made here.
+            // The list is fetched again, as on insert, so the changed values show even when the
+            // rows on screen came from a search.
+            LoadRelative();
             RecommendedResourcesEntity nationality = e.Entity as RecommendedResourcesEntity;
             LoadRelative(nationality.Id);
         }
