@@ -130,10 +130,9 @@ namespace ParamManager.Functions.Forms
                     lv_ClinicalRecord.Items.Add(item);
                 }
             }
-            // When no item matched idMedical, the first row is selected instead. With an empty
-            // list, Items[0] throws, so callers rely on a non-empty catalogue or on their own
-            // catch.
-            if (lv_ClinicalRecord.SelectedItems.Count <= 0)
+            // When no item matched idMedical, the first row is selected instead. An empty list
+            // selects nothing.
+            if (lv_ClinicalRecord.SelectedItems.Count <= 0 && lv_ClinicalRecord.Items.Count > 0)
             {
                 lv_ClinicalRecord.Items[0].Selected = true;
             }
