@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Entities;
 using ISevicesLib;
 using ParamManager.Functions.Forms;
@@ -61,6 +62,38 @@ namespace ParamManager.Tests
                 Assert.Equal("Nghề nghiệp này không thể xóa vì có bệnh nhân thuộc nhóm này!", Messages.Last());
             });
             Assert.Single(Params.SelectAllProfession());
+        }
+
+        [Fact]
+        public void TheCheckButtonTellsWhetherTheCodeIsFree()
+        {
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "GV", ProfessionName = "Giáo viên" });
+            Open<ProfessionManagerForm>("MD_04_01", form =>
+            {
+                Click(form, "bt_Add");
+                Type(form, "txt_ProfessionIDCode", "gv");
+                Click(form, "bt_Check");
+                Assert.Equal("Mã này đã tồn tại!", Messages.Last());
+                Assert.Equal("", Get<TextBox>(form, "txt_ProfessionIDCode").Text);
+
+                Type(form, "txt_ProfessionIDCode", "KS");
+                Click(form, "bt_Check");
+                Assert.Equal("Mã này chưa có, bạn có thể dùng được!", Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void EnterInTheSearchBoxSearches()
+        {
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "GV", ProfessionName = "Giáo viên" });
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "BS", ProfessionName = "Bác sĩ" });
+            Open<ProfessionManagerForm>("MD_04_01", form =>
+            {
+                Type(form, "txtNameSearch", "bác");
+                Press(form, "txtNameSearch", Keys.Enter);
+                Assert.Equal(new[] { "Bác sĩ" }, Column(form, "lv_Profession", 1));
+                Assert.True(ClickCloses(form, "button1"));
+            });
         }
     }
 }
