@@ -51,8 +51,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateClinicalRecord(DataChangedEvent e)
         {
-            // Update only redraws from the cached _list_clinical without fetching, so the row
-            // shows the values in that cache rather than the changed values from the event.
+            // The list is fetched again, as on insert, so the changed values show even when the
+            // rows on screen came from a search.
+            LoadMedicalHistory();
             ClinicalRecordEntity en = e.Entity as ClinicalRecordEntity;
             LoadMedicalHistory(en.Id);
         }
@@ -129,10 +130,9 @@ namespace ParamManager.Functions.Forms
                     lv_ClinicalRecord.Items.Add(item);
                 }
             }
-            // When no item matched idMedical, the first row is selected instead. With an empty
-            // list, Items[0] throws, so callers rely on a non-empty catalogue or on their own
-            // catch.
-            if (lv_ClinicalRecord.SelectedItems.Count <= 0)
+            // When no item matched idMedical, the first row is selected instead. An empty list
+            // selects nothing.
+            if (lv_ClinicalRecord.SelectedItems.Count <= 0 && lv_ClinicalRecord.Items.Count > 0)
             {
                 lv_ClinicalRecord.Items[0].Selected = true;
             }
