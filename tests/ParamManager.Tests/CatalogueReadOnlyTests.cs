@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BaseImplementModule.Commons.Forms;
-using ParamManager.Functions.Forms;
 using Xunit;
 
 namespace ParamManager.Tests
@@ -18,9 +17,8 @@ namespace ParamManager.Tests
                 Assert.False(Get<Button>(form, "bt_Modify").Enabled, form.Name);
                 Assert.False(Get<Button>(form, "bt_Delete").Enabled, form.Name);
             };
-            foreach (string function in new[] { "MD_04_01", "MD_04_04", "MD_04_09", "MD_04_12", "MD_04_25" })
+            foreach (string function in new[] { "MD_04_01", "MD_04_04", "MD_04_09", "MD_04_12", "MD_04_16", "MD_04_25" })
                 Open(function, noChanges);
-            Drive(() => Module.Show(typeof(RecommendedResourcesForm)), noChanges);
         }
     }
 }
