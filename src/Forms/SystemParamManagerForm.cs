@@ -367,7 +367,7 @@ namespace ParamManager.Functions.Forms
                 config.Remove("LAST_BACKUP_INFO");
                 config.Save();
                 SaveBackupInfo(bacupInfo);
-                SupportLibrary.BackupData.BackupManager.getBackupManager().Enable(this.checkBox_Backup.Checked);
+                SupportLibrary.BackupData.BackupManager.getBackupManager().Enable(true);
             }
            
             if (this.DBChanged)

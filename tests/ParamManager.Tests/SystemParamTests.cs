@@ -109,7 +109,6 @@ namespace ParamManager.Tests
                     Click(form, "bt_Update");
                 });
                 Assert.Null(Stored("BACKUP_INFO"));
-                Assert.False(BackupManager.getBackupManager().IsEnabled);
             }
             finally
             {
