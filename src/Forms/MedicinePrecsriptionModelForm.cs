@@ -1462,10 +1462,12 @@ namespace ParamManager.Functions.Forms
 				lv_PrescriptionModel.Items.Add(item);
 				if(id != 0)
 					if(id == listModel.Id)
-						lv_PrescriptionModel.Items[i].Selected = true;
+						item.Selected = true;
 			}
-            // If no row matched the requested id (or id was 0), the first row gets selected. The
-            // early return above keeps Items[0] from being read on an empty list.
+            // The list sorts itself as rows are added, so the matching row is selected through its
+            // item, not through index i. If no row matched the requested id (or id was 0), the
+            // first row gets selected. The early return above keeps Items[0] from being read on an
+            // empty list.
             if (lv_PrescriptionModel.SelectedItems.Count == 0)
             {
                 lv_PrescriptionModel.Items[0].Selected = true;
@@ -2081,11 +2083,10 @@ namespace ParamManager.Functions.Forms
 			
 			lvMedicine.Items.Add(item);
 			lvMedicine.ReSort();
-			item.Selected = true;
-			// After the re-sort, the new item is selected and row 0 is deselected. The list is
-			// single-select, so row 0 being deselected also clears the new item when it sorts to
-			// the top.
+			// After the re-sort, row 0 is deselected and then the new item is selected, so the
+			// new item stays selected when it sorts to the top.
 			lvMedicine.Items[0].Selected = false;
+			item.Selected = true;
 		}
 
 		private void UpdateSelectedItem()
