@@ -121,9 +121,11 @@ namespace ParamManager.Functions.Forms
             {
                 object[] results = e.Result as object[];
                 IList<ExamineTypeEntity> list = results[0] as IList<ExamineTypeEntity>;
-                this.LoadExamineTypeList(list);
                 IList<ParamPrescriptionEntity> listPre = results[1] as IList<ParamPrescriptionEntity>;
+                // The prescription combo is filled before the list selects its first template,
+                // so that template's prescription can be shown.
                 this.LoadPrescription(listPre);
+                this.LoadExamineTypeList(list);
                 this.setLoadingState(false);
                 lv_ExamineList.ReSort();
             }

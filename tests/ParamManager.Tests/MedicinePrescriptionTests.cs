@@ -27,7 +27,7 @@ namespace ParamManager.Tests
         }
 
         /// <summary>Raises a protected On... event method of a control, as the user's mouse or keyboard would.</summary>
-        internal static void Raise(Control control, string method, EventArgs e)
+        private static void Raise(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
@@ -55,7 +55,8 @@ namespace ParamManager.Tests
             else Get<Control>(form, "txt_PrescriptionDesInfo").Focus();
         }
 
-        private static string[] Rows(Form form, string list)
+        /// <summary>Each row of a list view as its cells' texts joined by spaces.</summary>
+        internal static string[] Rows(Form form, string list)
         {
             return Get<ListView>(form, list).Items.Cast<ListViewItem>()
                 .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).Trim()).ToArray();
@@ -195,6 +196,7 @@ namespace ParamManager.Tests
             Params.InsertExamineType(new ExamineTypeEntity { ExamineTypeName = "Nhổ răng", ParamPrescription = template }, new List<ExamineType_ParamActEntity>());
             Open<MedicinePrecsriptionModelForm>("MD_04_21", form =>
             {
+                Assert.Equal("Paracetamol", Get<Control>(form, "txtMedicineName").Text);
                 AddMedicine(form, "PARA", "Paracetamol 2");
                 Assert.Equal("Mã thuốc này đã có rồi!", Messages.Last());
                 Type(form, "txtMedicineID", "IBU");
