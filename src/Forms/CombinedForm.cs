@@ -19,7 +19,7 @@ namespace ParamManager.Functions.Forms
         {
             FunctionID = functionId;
             Text = title;
-            FormBorderStyle = FormBorderStyle.FixedSingle;
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
             MaximizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
             tabParts.Dock = DockStyle.Fill;
