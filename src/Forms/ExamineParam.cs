@@ -736,7 +736,7 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Every chosen act goes back to the search list first. In both modes the selected entity's
+        /// Every chosen act goes back to the search list first. In modify mode the selected entity's
         /// link list is then emptied, so a later update saves no acts.
         /// </summary>
         private void bt_DeleteActAll_Click(object sender, EventArgs e)
@@ -744,6 +744,7 @@ namespace ParamManager.Functions.Forms
             if (lv_ActList.Items.Count == 0) return;
             AddAllItemSearchParamAct();
             RemoveAllItemParamAct();
+            if (Flag) return;
 
             ExamineTypeEntity entity = GetSelectedExamineTypeEntity();
             if (entity == null) return;

@@ -1554,8 +1554,8 @@ namespace ParamManager.Functions.Forms
 		}
 
 		/// <summary>
-		/// The template tab counterpart of StateForm: true enables the fields, the medicine rows
-		/// and Save/Cancel, and locks the template list.
+		/// The template tab counterpart of StateForm: true enables the fields, the medicine rows,
+		/// the medicine pick list and Save/Cancel, and locks the template list.
 		/// </summary>
 		public void EnableControls(bool enable)
 		{
@@ -1568,6 +1568,7 @@ namespace ParamManager.Functions.Forms
 			bt_Save.Visible = enable;
 			bt_DeleteMedicine.Enabled = enable;
 			bt_Select.Enabled = enable;
+			lv_Medicine.Enabled = enable;
             
 			txt_PrescriptionCodeInfo.ReadOnly = !enable;
 			txt_PrescriptionNameInfo.ReadOnly = !enable;

@@ -267,7 +267,7 @@ namespace ParamManager.Functions.Forms
         public void EnableControls(bool enable)
         {
             // true means editing: the fields become writable and Check, Save and Cancel are shown,
-            // while Add, Modify and Delete are locked. false is the reverse.
+            // while Add, Modify, Delete and the list are locked. false is the reverse.
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -277,6 +277,7 @@ namespace ParamManager.Functions.Forms
             bt_Cancel.Visible = enable;
             bt_Save.Enabled = enable;
             bt_Save.Visible = enable;
+            lv_Profession.Enabled = !enable;
             this.txt_ProfessionIDCode.ReadOnly = !enable;
             this.txt_ProfessionName.ReadOnly = !enable;
             this.txt_Description.ReadOnly = !enable;

@@ -118,6 +118,31 @@ namespace ParamManager.Tests
         }
 
         [Fact]
+        public void ClearingTheProceduresOfANewTemplateLeavesTheSelectedTemplateItsProcedures()
+        {
+            var links = Params.SelectAllParamAct().Where(a => a.ParamActCode != "TR")
+                .Select(a => new ExamineType_ParamActEntity { ParamAct = a }).ToList();
+            Params.InsertExamineType(new ExamineTypeEntity { ExamineTypeName = "Cạo vôi, nhổ răng" }, links);
+            OpenLoaded(form =>
+            {
+                Click(form, "bt_Add");
+                Type(form, "txt_ActName", "trám");
+                Click(form, "bt_SearchAct");
+                Pick(form, "lv_SearchActlist", "TR");
+                Click(form, "bt_ChooseAct");
+                Click(form, "bt_DeleteActAll");
+                Click(form, "bt_Cancel");
+                Assert.Equal(new[] { "CV", "NR" }, Column(form, "lv_ActList", 0));
+
+                Click(form, "bt_Modify");
+                Type(form, "txt_ExamineDiscription", "Hai thủ thuật");
+                Click(form, "bt_Save");
+            });
+            Assert.Equal(new[] { "CV", "NR" }, Params.SelectAllExamineType(false).Single()
+                .FKExamineType_ParamAct.Select(l => l.ParamAct.ParamActCode).OrderBy(c => c));
+        }
+
+        [Fact]
         public void SaveWithoutNameAndDeleteOfATemplateUsedByAnExaminationAreRefused()
         {
             var type = new ExamineTypeEntity { ExamineTypeName = "Nhổ răng" };

@@ -186,6 +186,27 @@ namespace ParamManager.Tests
         }
 
         [Fact]
+        public void ADoubleClickInTheMedicineListAddsToTheTemplateOnlyWhileItIsEdited()
+        {
+            foreach (string code in new[] { "PARA", "IBU" }) Params.SaveMedicine(new MedicineEntity { MedicineCode = code, MedicineName = code });
+            Params.InsertParamPrescriptionWithParamPrescription_MedicineList(
+                new ParamPrescriptionEntity { ParamPrescriptionCode = "DT01", ParamPrescriptionName = "Giảm đau" }, new List<ParamPrescription_MedicineEntity>());
+            Open<MedicinePrecsriptionModelForm>("MD_04_21", form =>
+            {
+                ShowTab(form, "tabMauDonThuoc");
+                Raise(Get<CheckBox>(form, "cb_ShowMedicine"), "OnClick", EventArgs.Empty);
+                Assert.False(Get<ListView>(form, "lv_Medicine").Enabled);
+
+                Click(form, "bt_Modify");
+                Assert.True(Get<ListView>(form, "lv_Medicine").Enabled);
+                Pick(form, "lv_Medicine", "IBU");
+                Raise(Get<ListView>(form, "lv_Medicine"), "OnDoubleClick", EventArgs.Empty);
+                Click(form, "bt_Save");
+            });
+            Assert.Equal(new[] { "IBU" }, Params.SelectAllParamPrescription(true).Single().FKtbParamPrescription_Medicine.Select(l => l.Medicine.MedicineCode));
+        }
+
+        [Fact]
         public void IncompleteOrDuplicateEntriesAndDeletesOfRecordsInUseAreRefused()
         {
             var para = new MedicineEntity { MedicineCode = "PARA", MedicineName = "Paracetamol" };

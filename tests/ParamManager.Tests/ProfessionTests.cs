@@ -44,6 +44,21 @@ namespace ParamManager.Tests
         }
 
         [Fact]
+        public void TheListIsLockedWhileAProfessionIsEdited()
+        {
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "GV", ProfessionName = "Giáo viên" });
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "KS", ProfessionName = "Kỹ sư" });
+            Open<ProfessionManagerForm>("MD_04_01", form =>
+            {
+                Pick(form, "lv_Profession", "GV");
+                Click(form, "bt_Modify");
+                Assert.False(Get<ListView>(form, "lv_Profession").Enabled);
+                Click(form, "bt_Cancel");
+                Assert.True(Get<ListView>(form, "lv_Profession").Enabled);
+            });
+        }
+
+        [Fact]
         public void SaveWithoutNameAndDeleteOfAProfessionInUseAreRefused()
         {
             var teacher = new ProfessionEntity { ProfessionIDCode = "GV", ProfessionName = "Giáo viên" };
