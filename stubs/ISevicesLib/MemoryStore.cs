@@ -44,6 +44,11 @@ namespace ISevicesLib
         internal static readonly Table<ParamActEntity> ParamActs = new Table<ParamActEntity>("thủ thuật", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<ProfessionEntity> Professions = new Table<ProfessionEntity>("nghề nghiệp", e => e.Id, (e, id) => e.Id = id);
         internal static readonly Table<RecommendedResourcesEntity> RecommendedResources = new Table<RecommendedResourcesEntity>("nguồn giới thiệu", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<SupplierEntity> Suppliers = new Table<SupplierEntity>("nhà cung cấp", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<RelativeParamActEntity> RelativeParamActs = new Table<RelativeParamActEntity>("họ thủ thuật", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<NationalEntity> Nationals = new Table<NationalEntity>("quốc gia", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<ProvinceEntity> Provinces = new Table<ProvinceEntity>("tỉnh/thành phố", e => e.Id, (e, id) => e.Id = id);
+        internal static readonly Table<DistrictEntity> Districts = new Table<DistrictEntity>("quận/huyện", e => e.Id, (e, id) => e.Id = id);
         internal static readonly List<ConfigurationEntity> Configurations = new List<ConfigurationEntity>();
 
         internal static readonly object Sync = new object();
@@ -224,7 +229,7 @@ namespace ISevicesLib
             {
                 if (link == null) continue;
                 int actId = ParamActIdOf(link);
-                if (ParamActs.Find(actId) == null) throw Missing("thủ thuật", actId);
+                if (ParamActs.Find(actId) == null) throw Missing(ParamActs.What, actId);
                 if (stored.Any(s => s.Id.ParamActID == actId)) throw Duplicate("thủ thuật trong kiểu khám", actId);
                 link.Id = new ExamineType_ParamActPK { ExamineTypeID = examineTypeId, ParamActID = actId };
                 stored.Add(new ExamineType_ParamActEntity { Id = Copy(link.Id) });
@@ -275,14 +280,7 @@ namespace ISevicesLib
             return new ParamPrescriptionEntity { Id = p.Id };
         }
 
-        internal static readonly Table<SupplierEntity> Suppliers = new Table<SupplierEntity>("nhà cung cấp", e => e.Id, (e, id) => e.Id = id);
-        // ---- procedure groups ----
-        internal static readonly Table<RelativeParamActEntity> RelativeParamActs = new Table<RelativeParamActEntity>("họ thủ thuật", e => e.Id, (e, id) => e.Id = id);
         // ---- countries, provinces/cities (each in a country), districts (each in a province) ----
-
-        internal static readonly Table<NationalEntity> Nationals = new Table<NationalEntity>("quốc gia", e => e.Id, (e, id) => e.Id = id);
-        internal static readonly Table<ProvinceEntity> Provinces = new Table<ProvinceEntity>("tỉnh/thành phố", e => e.Id, (e, id) => e.Id = id);
-        internal static readonly Table<DistrictEntity> Districts = new Table<DistrictEntity>("quận/huyện", e => e.Id, (e, id) => e.Id = id);
 
         /// <summary>The stored form of a province's country: its Id only, and it must exist.</summary>
         internal static NationalEntity NationalRef(NationalEntity n)

@@ -50,6 +50,12 @@ namespace Monitors
         public event ChangeEntityEventHandler OnInsertProfession, OnUpdateProfession, OnDeleteProfession;
         public event ChangeEntityEventHandler OnInsertReceiveOther, OnUpdateReceiveOther, OnDeleteReceiveOther;
         public event ChangeEntityEventHandler OnInsertRecommendedResources, OnUpdateRecommendedResources, OnDeleteRecommendedResources;
+        public event ChangeEntityEventHandler OnInsertSupplier, OnUpdateSupplier, OnDeleteSupplier;
+        public event ChangeEntityEventHandler OnInsertParamAct, OnUpdateParamAct, OnDeleteParamAct;
+        public event ChangeEntityEventHandler OnInsertRelativeParamAct, OnUpdateRelativeParamAct, OnDeleteRelativeParamAct;
+        public event ChangeEntityEventHandler OnInsertNational, OnUpdateNational, OnDeleteNational;
+        public event ChangeEntityEventHandler OnInsertProvince, OnUpdateProvince, OnDeleteProvince;
+        public event ChangeEntityEventHandler OnInsertDistrict, OnUpdateDistrict, OnDeleteDistrict;
 
         /// <summary>
         /// Raises the event that matches the record's kind and the change; kinds without an event
@@ -96,12 +102,5 @@ namespace Monitors
             ChangeEntityEventHandler live = handlers;
             if (live != null) live(new DataChangedEvent(entity));
         }
-
-        public event ChangeEntityEventHandler OnInsertSupplier, OnUpdateSupplier, OnDeleteSupplier;
-        public event ChangeEntityEventHandler OnInsertParamAct, OnUpdateParamAct, OnDeleteParamAct;
-        public event ChangeEntityEventHandler OnInsertRelativeParamAct, OnUpdateRelativeParamAct, OnDeleteRelativeParamAct;
-        public event ChangeEntityEventHandler OnInsertNational, OnUpdateNational, OnDeleteNational;
-        public event ChangeEntityEventHandler OnInsertProvince, OnUpdateProvince, OnDeleteProvince;
-        public event ChangeEntityEventHandler OnInsertDistrict, OnUpdateDistrict, OnDeleteDistrict;
     }
 }

@@ -88,7 +88,7 @@ namespace ParamManager.Tests
                 ShowTab(form, "tabPage3");
                 Assert.Equal("Sau nhổ răng", Get<Control>(form, "cbb_Precription").Text);
                 Assert.Equal(new[] { "AMOX Amoxicillin Kháng sinh 10 Ngày 2 lần", "PARA Paracetamol Giảm đau 6 Khi đau" },
-                    MedicinePrescriptionTests.Rows(form, "lv_MedicineList"));
+                    Rows(form, "lv_MedicineList"));
 
                 ShowTab(form, "tabPage2");
                 Click(form, "bt_Modify");

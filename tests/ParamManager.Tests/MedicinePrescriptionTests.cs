@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Entities;
 using ParamManager.Functions.Forms;
@@ -26,12 +25,6 @@ namespace ParamManager.Tests
             return MedicineFields.Select(n => Get<Control>(form, n).Text).ToArray();
         }
 
-        /// <summary>Raises a protected On... event method of a control, as the user's mouse or keyboard would.</summary>
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-        }
-
         /// <summary>Clicks a tab of a tab control (the screen reloads a tab on the control's Click).</summary>
         private static void ShowTab(Form form, string tab)
         {
@@ -53,13 +46,6 @@ namespace ParamManager.Tests
             editor.Text = text;
             if (enter) Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             else Get<Control>(form, "txt_PrescriptionDesInfo").Focus();
-        }
-
-        /// <summary>Each row of a list view as its cells' texts joined by spaces.</summary>
-        internal static string[] Rows(Form form, string list)
-        {
-            return Get<ListView>(form, list).Items.Cast<ListViewItem>()
-                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).Trim()).ToArray();
         }
 
         [Fact]

@@ -13,7 +13,6 @@ namespace ParamManager.Tests
         {
             Params.InsertRecommendedResources(new RecommendedResourcesEntity { Id = 1, Name = "Người quen" });
             Params.InsertRecommendedResources(new RecommendedResourcesEntity { Id = 4, Name = "Báo chí" });
-            // The menu function RecommendedResources (MD_04_16) is not in the build yet: open its screen as it does.
             Open<RecommendedResourcesForm>("MD_04_16", form =>
             {
                 Assert.Equal(new[] { "Người quen", "Báo chí" }, Column(form, "lv_RecommendResourcesParam", 1));

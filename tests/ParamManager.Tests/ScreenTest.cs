@@ -102,11 +102,23 @@ namespace ParamManager.Tests
             row.Focused = true;
         }
 
+        /// <summary>Each row of a list view as its cells' texts joined by spaces.</summary>
+        protected static string[] Rows(Control form, string list)
+        {
+            return Get<ListView>(form, list).Items.Cast<ListViewItem>()
+                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).Trim()).ToArray();
+        }
+
+        /// <summary>Raises a protected On... event method of a control, as the user's mouse or keyboard would.</summary>
+        protected static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
         /// <summary>Presses a key in a control, as the keyboard would: its KeyDown handlers run.</summary>
         protected static void Press(Control form, string name, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<Control>(form, name), new object[] { new KeyEventArgs(key) });
+            Raise(Get<Control>(form, name), "OnKeyDown", new KeyEventArgs(key));
         }
 
         /// <summary>Clicks the button and tells whether that closed the screen.</summary>
