@@ -48,8 +48,9 @@ namespace ParamManager.Functions
         {
             get
             {
-                // Ctrl+Shift+V must not clash with the Q and H shortcuts of the sibling functions.
-                return Shortcut.CtrlShiftV;
+                // Ctrl+Shift+N must not clash with the shortcuts of the sibling functions,
+                // Ctrl+Shift+V of the clinic materials among them.
+                return Shortcut.CtrlShiftN;
             }
         }
 

@@ -1,7 +1,7 @@
 namespace ParamManager.Functions
 {
     /// <summary>
-    /// Menu entry for the medicine and prescription template catalogue, opened with Ctrl+Shift+T.
+    /// Menu entry for the medicine and prescription template catalogue, opened with Ctrl+Shift+D.
     /// </summary>
     public class MedicinePrecsriptionModelParamManager : BaseImplementModule.Commons.Functions.AbsFunction
     {
@@ -42,14 +42,14 @@ namespace ParamManager.Functions
         }
 
         /// <summary>
-        /// Ctrl+Shift+T must not clash with the Ctrl+Shift+H and Ctrl+Shift+K used by the sibling
-        /// entries.
+        /// Ctrl+Shift+D must not clash with the shortcuts of the sibling entries, Ctrl+Shift+T of
+        /// the procedures among them.
         /// </summary>
         public override System.Windows.Forms.Shortcut ShortCutKey
         {
             get
             {
-                return System.Windows.Forms.Shortcut.CtrlShiftT;
+                return System.Windows.Forms.Shortcut.CtrlShiftD;
             }
         }
     }

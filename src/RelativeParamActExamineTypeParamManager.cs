@@ -48,9 +48,9 @@ namespace ParamManager.Functions
         {
             get
             {
-                // Ctrl+Shift+H must stay distinct from the Q and V shortcuts of the sibling
-                // functions.
-                return Shortcut.CtrlShiftH;
+                // Ctrl+Shift+M must stay distinct from the shortcuts of the sibling functions,
+                // Ctrl+Shift+H of the procedure groups among them.
+                return Shortcut.CtrlShiftM;
             }
         }
 

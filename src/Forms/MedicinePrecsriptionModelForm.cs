@@ -1773,7 +1773,7 @@ namespace ParamManager.Functions.Forms
             return entity;
         }
 
-		public void InsertParamPrescription()
+		public bool InsertParamPrescription()
 		{
 			AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
 			IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
@@ -1814,6 +1814,7 @@ namespace ParamManager.Functions.Forms
                 }
                 medicineForPrescriptionServices.InsertParamPrescriptionWithParamPrescription_MedicineList(entity, list);
                 base.SetDirty(true);
+                return true;
             }
 			catch (CommonException ce)
 			{
@@ -1823,9 +1824,10 @@ namespace ParamManager.Functions.Forms
 			{
 				ExMessageBox.Show((ExceptionTranslator.UnknowException(ee)),"Thông báo",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
+			return false;
 		}
 
-		public void UpdateParamPrescription()
+		public bool UpdateParamPrescription()
 		{
 			AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
@@ -1866,6 +1868,7 @@ namespace ParamManager.Functions.Forms
 				paramPrescription_entity.FKtbParamPrescription_Medicine = list;
 				medicineForPrescriptionServices.UpdateParamPrescription(paramPrescription_entity);
                 base.SetDirty(true);
+                return true;
             }
 			catch (CommonException ce)
 			{
@@ -1875,6 +1878,7 @@ namespace ParamManager.Functions.Forms
 			{
 				ExMessageBox.Show((ExceptionTranslator.UnknowException(ee)),"Thông báo",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
+			return false;
 		}
 
 		private void SearchingPrescription()
@@ -2016,9 +2020,10 @@ namespace ParamManager.Functions.Forms
 			}
 			else
 			{
-				// In edit mode the selected row's own entity is changed in place, so the list row
-				// already holds the new values before the update call.
-				medicine = lvMedicine.SelectedItems[0].Tag as MedicineEntity;
+				// In edit mode a new entity carries the selected row's Id, so the row keeps the
+				// stored values until the update succeeds (or the edit is cancelled).
+				medicine = new MedicineEntity();
+				medicine.Id = (lvMedicine.SelectedItems[0].Tag as MedicineEntity).Id;
 			}
 			medicine.MedicineCode = txtMedicineID.Text;
 			medicine.MedicineName = txtMedicineName.Text;
@@ -2294,16 +2299,31 @@ namespace ParamManager.Functions.Forms
 			bool checkCode = CheckState(entity);
 			if(checkCode)
 				return;
-			if(stateSave)
+			try
 			{
-				medicineForPrescriptionServices.SaveMedicine(entity);
-				AddItem(entity);
-				LoadMedicineEntity(entity);
+				if(stateSave)
+				{
+					medicineForPrescriptionServices.SaveMedicine(entity);
+					AddItem(entity);
+					LoadMedicineEntity(entity);
+				}
+				else
+				{
+					medicineForPrescriptionServices.UpdateMedicine(entity);
+					lvMedicine.SelectedItems[0].Tag = entity;
+					UpdateSelectedItem();
+				}
 			}
-			else
+			// A refused save is reported and the form stays in edit mode.
+			catch (CommonException ce)
 			{
-				medicineForPrescriptionServices.UpdateMedicine(entity);
-				UpdateSelectedItem();
+				ExMessageBox.Show((ExceptionTranslator.Translate(ce)),"Thông báo",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
+			catch(Exception ee)
+			{
+				ExMessageBox.Show((ExceptionTranslator.UnknowException(ee)),"Thông báo",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
 			}
 			base.SetDirty(true);
 			StateForm(false);
@@ -2509,14 +2529,18 @@ namespace ParamManager.Functions.Forms
 			{
 				// After a successful save, the list refresh comes from the monitor insert and
 				// update handlers.
+				// A template that was not saved keeps the form in edit mode, so nothing typed
+				// is lost.
 				if(selectInsertOrUpdate)
 				{
-					UpdateParamPrescription();
+					if(!UpdateParamPrescription())
+						return;
 					EnableControls(false);
 				}
 				else
 				{
-					InsertParamPrescription();
+					if(!InsertParamPrescription())
+						return;
 					EnableControls(false);
 				}
 				base.SetDirty(true);

@@ -125,8 +125,13 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch
+            catch (CommonException cex)
             {
+                ExMessageBox.Show(ExceptionTranslator.Translate(cex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -413,8 +418,8 @@ namespace ParamManager.Functions.Forms
 
                 for (int i = 0; i < _list.Count; i++)
                 {
-                    if (_list[i].Id.ToString().Equals(ParamMaterialId))
-                        if (_list[i].Id != Convert.ToInt32(ParamMaterialId))
+                    if (_list[i].Id.ToString().Equals(MaterialIDCode))
+                        if (!_list[i].Id.ToString().Equals(ParamMaterialId))
                         {
                             test = true;
                             break;
@@ -443,7 +448,12 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 if (CheckDataInput())
                 {
-                    InsertOrUpdateMaterialParam();
+                    // A material that was not saved keeps the form in edit mode.
+                    if (!InsertOrUpdateMaterialParam())
+                    {
+                        EnableControls(true);
+                        return;
+                    }
                     SetDirty(true);
                 }
                 else
@@ -455,7 +465,7 @@ namespace ParamManager.Functions.Forms
         }
 
         //--> Phương thức thêm hoặc cập nhật vật liệu phòng khám
-        public void InsertOrUpdateMaterialParam()
+        public bool InsertOrUpdateMaterialParam()
         {
             try
             {
@@ -466,20 +476,22 @@ namespace ParamManager.Functions.Forms
                 // selection means insert. That is why bt_Add_Click clears the selection.
                 if (lv_Material.SelectedItems.Count > 0)
                 {
-                    material = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
+                    // The new entity above is sent, not the row's Tag, so the cached list keeps
+                    // the stored values if the update fails.
                     material.Id = Convert.ToInt32(txtIdMaterial.Text.ToString().Trim());
                     material.MaterialsName = txtNameMaterial.Text;
                     material.Description = txtDescription.Text;
                     try
                     {
                         // Every "." is stripped before conversion, so dots act as thousands
-                        // separators: "12.500" becomes 12500. If conversion fails, only a message
-                        // is shown and the update still goes ahead without a new price being set.
+                        // separators: "12.500" becomes 12500. If conversion fails, a message is
+                        // shown and nothing is saved.
                         material.Price = Convert.ToDecimal(txtPrice.Text.ToString().Trim().Replace(".", ""));
                     }
                     catch
                     {
                         MessageBox.Show("Dữ liệu nhập vào phải là số.!", "Thông báo.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return false;
                     }
                     material.UnitType = txtUnit.Text;
 
@@ -496,17 +508,19 @@ namespace ParamManager.Functions.Forms
                     try
                     {
                         // Uses the same dot-stripping rule as the update branch, so "1.000" is
-                        // saved as 1000. A failed conversion still lets the insert go ahead.
+                        // saved as 1000. A failed conversion stops the insert the same way.
                         material.Price = Convert.ToDecimal(txtPrice.Text.ToString().Trim().Replace(".", ""));
                     }
                     catch
                     {
                         MessageBox.Show("Dữ liệu nhập vào phải là số.!", "Thông báo.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return false;
                     }
                     material.UnitType = txtUnit.Text;
 
                     paramServices.InsertParamMaterials(material);
                 }
+                return true;
             }
             catch (CommonException cex)
             {
@@ -516,6 +530,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         //--> Phương thức tạo mới id
@@ -550,6 +565,12 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 txtIdMaterial.Enabled = true;
                 txtIdMaterial.Enabled = true;
+                // The list is fetched again and the chosen material shown as stored; after Add,
+                // which cleared the selection, the first one.
+                int id = lv_Material.SelectedItems.Count > 0 ? (lv_Material.SelectedItems[0].Tag as MaterialsEntity).Id : 0;
+                LoadParamMaterial();
+                LoadParamMaterial(id);
+                LoadParamMaterialInfor();
             }
             catch (Exception exCancel) { ExMessageBox.Show(exCancel.ToString()); }
         }

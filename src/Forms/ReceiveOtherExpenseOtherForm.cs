@@ -678,8 +678,13 @@ namespace ParamManager.Functions.Forms
                     this.bt_Save.Enabled = false;
                 }
             }
-            catch
+            catch (AppcationExceptions.CommonException ce)
             {
+                ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ce), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             try
@@ -699,8 +704,13 @@ namespace ParamManager.Functions.Forms
                     this.bt_SaveReceive.Enabled = false;
                 }
             }
-            catch
+            catch (AppcationExceptions.CommonException ce)
             {
+                ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ce), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -979,6 +989,12 @@ namespace ParamManager.Functions.Forms
             {
                 this.EnableControlsExpense(false);
                 this.txtID.Enabled = true;
+                // The list is fetched again and the chosen entry shown as stored; after Add,
+                // which cleared the selection, the first one.
+                int id = this.lv_ExpenseOther.SelectedItems.Count > 0 ? (this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity).Id : 0;
+                this.LoadExpenseOther();
+                this.LoadExpenseOther(id);
+                this.LoadExpenseOtherInfor();
             }
             catch (Exception ex)
             {
@@ -1048,7 +1064,12 @@ namespace ParamManager.Functions.Forms
                 this.EnableControlsExpense(false);
                if (this.CheckDataInputExpense())
                 {
-                    this.InsertOrUpdateExpenseOther();
+                    // An entry that was not saved keeps the tab in edit mode.
+                    if (!this.InsertOrUpdateExpenseOther())
+                    {
+                        this.EnableControlsExpense(true);
+                        return;
+                    }
                     this.SetDirty(true);
                 }
                 else
@@ -1095,7 +1116,7 @@ namespace ParamManager.Functions.Forms
 
             return flag;
         }
-        public void InsertOrUpdateExpenseOther()
+        public bool InsertOrUpdateExpenseOther()
         {
             try
             {
@@ -1111,9 +1132,9 @@ namespace ParamManager.Functions.Forms
                 // another user inserted an entry in between.
                 if (this.lv_ExpenseOther.SelectedItems.Count > 0)
                 {
-                    expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
-                    // The Id is taken from the read-only box, which holds the selected entity's
-                    // own Id.
+                    // The new entity above is sent, not the row's Tag, so the cached list keeps
+                    // the stored values if the update fails. The Id is taken from the read-only
+                    // box, which holds the selected entity's own Id.
                     expenseOtherTemp.Id = Convert.ToInt32(this.txtID.Text.ToString().Trim());
                     expenseOtherTemp.ExpenseOtherName = this.txtName.Text;
                     expenseOtherTemp.Description = this.txtDescription.Text;
@@ -1129,6 +1150,7 @@ namespace ParamManager.Functions.Forms
                     
                     iParam.InsertExpenseOther(expenseOtherTemp);
                 }
+                return true;
             }
             catch (AppcationExceptions.CommonException ce)
             {
@@ -1138,6 +1160,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void bntSearch_Click(object sender, EventArgs e)
@@ -1450,7 +1473,12 @@ namespace ParamManager.Functions.Forms
                 this.EnableControls(false);
                 if (this.CheckDataInput())
                 {
-                    this.InsertOrUpdateReceiveOther();
+                    // An entry that was not saved keeps the tab in edit mode.
+                    if (!this.InsertOrUpdateReceiveOther())
+                    {
+                        this.EnableControls(true);
+                        return;
+                    }
                     this.SetDirty(true);
                 }
                 else
@@ -1476,7 +1504,7 @@ namespace ParamManager.Functions.Forms
                 {
                     ExMessageBox.Show("Bạn phải nhập mã khoản thu khác!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.EnableControls(true);
-                    this.txtID.Focus();
+                    this.txtIdReceive.Focus();
                 }
                 else
                 {
@@ -1498,7 +1526,7 @@ namespace ParamManager.Functions.Forms
             return flag;
         }
 
-        public void InsertOrUpdateReceiveOther()
+        public bool InsertOrUpdateReceiveOther()
         {
             try
             {
@@ -1512,7 +1540,7 @@ namespace ParamManager.Functions.Forms
                 // insert. The insert Id is recomputed at save time.
                 if (this.lv_ReceiveOther.SelectedItems.Count > 0)
                 {
-                    receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
+                    // As on the expense tab, the new entity is sent, not the row's Tag.
                     receiveOtherTemp.Id = Convert.ToInt32(this.txtIdReceive.Text.ToString().Trim());
                     receiveOtherTemp.ReceiveOtherName = this.txtNameReceive.Text;
                     receiveOtherTemp.Description = this.txtDescReceive.Text;
@@ -1528,6 +1556,7 @@ namespace ParamManager.Functions.Forms
                    
                     iParam.InsertReceiveOther(receiveOtherTemp);
                 }
+                return true;
             }
             catch (AppcationExceptions.CommonException ce)
             {
@@ -1537,6 +1566,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void bt_CancelReceive_Click(object sender, EventArgs e)
@@ -1545,6 +1575,11 @@ namespace ParamManager.Functions.Forms
             {
                 this.EnableControls(false);
                 this.txtIdReceive.Enabled = true;
+                // As on the expense tab, the stored entry is shown again.
+                int id = this.lv_ReceiveOther.SelectedItems.Count > 0 ? (this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity).Id : 0;
+                this.LoadreceiveOther();
+                this.LoadreceiveOther(id);
+                this.LoadreceiveOtherInfor();
             }
             catch (Exception ex)
             {

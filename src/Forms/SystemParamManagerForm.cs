@@ -382,8 +382,11 @@ namespace ParamManager.Functions.Forms
             SaveWarrantyLogInfo(WarrantyLogInfo);
 
 
-            // Returns the buttons to OK only; a failed database or system save inside the calls
-            // above is not seen here.
+            // Returns the buttons to OK and clears the change flags, so a later Update saves only
+            // what changed after this one; a failed database save inside the calls above is not
+            // seen here.
+            backupinfoChanged = false;
+            DBChanged = false;
             EnableUpdate(false);
         }
 
@@ -581,6 +584,7 @@ namespace ParamManager.Functions.Forms
             {
                 txt_Dir.Text = dialog.SelectedPath;
             }
+            dialog.Dispose();
         }
 
         private void SystemParamManagerForm_Load(object sender, EventArgs e)

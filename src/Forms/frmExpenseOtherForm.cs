@@ -57,7 +57,14 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch { }
+            catch (CommonException cex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.Translate(cex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         public override void connectHandler()
@@ -318,6 +325,12 @@ namespace ParamManager.Functions.Forms
             {
                 EnableControlsExpense(false);
                 txtID.Enabled = true;
+                // The list is fetched again and the chosen entry shown as stored; after Add,
+                // which cleared the selection, the first one.
+                int id = lv_ExpenseOther.SelectedItems.Count > 0 ? (lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity).Id : 0;
+                LoadExpenseOther();
+                LoadExpenseOther(id);
+                LoadExpenseOtherInfor();
             }
             catch (Exception ex)
             {
@@ -390,7 +403,12 @@ namespace ParamManager.Functions.Forms
                 EnableControlsExpense(false);                
                 if (CheckDataInputExpense())
                 {
-                    InsertOrUpdateExpenseOther();
+                    // An entry that was not saved keeps the form in edit mode.
+                    if (!InsertOrUpdateExpenseOther())
+                    {
+                        EnableControlsExpense(true);
+                        return;
+                    }
                     SetDirty(true);
                 }
                 else
@@ -437,7 +455,7 @@ namespace ParamManager.Functions.Forms
             }
             return check;
         }
-        public void InsertOrUpdateExpenseOther()
+        public bool InsertOrUpdateExpenseOther()
         {
             try
             {
@@ -451,9 +469,8 @@ namespace ParamManager.Functions.Forms
                 {
                     #region Update
 
-                    // The entity held in the row's Tag is edited in place, so the cached list
-                    // reflects the new values even if the service call fails.
-                    expenseEntity = lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
+                    // A new entity is sent, not the one held in the row's Tag, so the cached list
+                    // keeps the stored values if the service call fails.
                     expenseEntity.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
                     expenseEntity.ExpenseOtherName = txtName.Text;
                     expenseEntity.Description = txtDescription.Text;
@@ -475,6 +492,7 @@ namespace ParamManager.Functions.Forms
 
 
                 }
+                return true;
             }
             catch (CommonException cex)
             {
@@ -484,7 +502,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
+            return false;
         }
         #endregion
 

@@ -15,6 +15,7 @@ namespace ParamManager.Tests
             var main = new MainFrame(new ParamManagerModule());
             Form professions = null;
             string[] menu = null;
+            Keys[] shortcuts = null;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -22,7 +23,9 @@ namespace ParamManager.Tests
                 {
                     professions = Application.OpenForms.OfType<ProfessionManagerForm>().FirstOrDefault();
                     if (professions == null) return;
-                    menu = ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                    var items = ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripMenuItem>();
+                    menu = items.Select(i => i.Text).ToArray();
+                    shortcuts = items.Select(i => i.ShortcutKeys).Where(k => k != Keys.None).ToArray();
                     professions.Close();
                 }
                 else if (professions.IsDisposed)
@@ -38,6 +41,8 @@ namespace ParamManager.Tests
             Assert.Contains("Tham số hệ thống", menu);
             Assert.Contains("Ghế khám", menu);
             Assert.Equal(Module.Functions.Count, menu.Length);
+            // Each shortcut opens one function only.
+            Assert.Equal(shortcuts.Length, shortcuts.Distinct().Count());
         }
     }
 }

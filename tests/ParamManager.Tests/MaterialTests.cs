@@ -74,6 +74,24 @@ namespace ParamManager.Tests
             Assert.Single(Params.SelectAllParamMaterials());
         }
 
+        [Fact]
+        public void APriceThatIsNotANumberIsNotSavedAndTheEditStays()
+        {
+            Open<ParamMaterial>("MD_04_06", form =>
+            {
+                Click(form, "bt_Add");
+                Type(form, "txtNameMaterial", "Thạch cao");
+                Type(form, "txtUnit", "kg");
+                Type(form, "txtPrice", "một triệu");
+                Assert.Equal("Dữ liệu nhập vào phải là số.!", CloseNextMessageBox(() => Click(form, "bt_Save")));
+                Assert.Empty(Params.SelectAllParamMaterials());
+                Assert.True(Get<Button>(form, "bt_Save").Visible);
+                Type(form, "txtPrice", "1.000.000");
+                Click(form, "bt_Save");
+            });
+            Assert.Equal(1000000m, Params.SelectAllParamMaterials().Single().Price);
+        }
+
         /// <summary>Runs action, closing the MessageBox it shows; returns the box's message.</summary>
         private static string CloseNextMessageBox(Action action)
         {

@@ -193,6 +193,50 @@ namespace ParamManager.Tests
         }
 
         [Fact]
+        public void ASaveThatFailsKeepsTheEditAndLeavesTheStoredValuesShown()
+        {
+            foreach (string code in new[] { "PARA", "IBU" }) Params.SaveMedicine(new MedicineEntity { MedicineCode = code, MedicineName = code + " 1", StorePrice = 500 });
+            Open<MedicinePrecsriptionModelForm>("MD_04_21", form =>
+            {
+                // A price that is not a number stops the save; Cancel shows the stored medicine.
+                Pick(form, "lvMedicine", "PARA");
+                Click(form, "btEdit");
+                Type(form, "txtMedicineName", "PARA 2");
+                Type(form, "txtStore", "năm trăm");
+                Click(form, "btSave");
+                Assert.Equal("Giá nhập phải là số!", Messages.Last());
+                Click(form, "btCancel");
+                Assert.Equal("PARA 1", Get<Control>(form, "txtMedicineName").Text);
+
+                // Another user deletes IBU meanwhile: the refused update is reported, the edit stays.
+                Pick(form, "lvMedicine", "IBU");
+                Click(form, "btEdit");
+                Type(form, "txtMedicineName", "IBU 2");
+                Params.DeleteMedicine(Params.SelectAllMedicine().Single(m => m.MedicineCode == "IBU"));
+                Click(form, "btSave");
+                Assert.Contains("Không tìm thấy thuốc", Messages.Last());
+                Assert.True(Get<Button>(form, "btSave").Visible);
+                Click(form, "btCancel");
+
+                // A template whose quantity is left blank is not saved, and stays in edit mode.
+                ShowTab(form, "tabMauDonThuoc");
+                Click(form, "bt_Add");
+                Type(form, "txt_PrescriptionCodeInfo", "DT01");
+                Type(form, "txt_PrescriptionNameInfo", "Giảm đau");
+                Raise(Get<CheckBox>(form, "cb_ShowMedicine"), "OnClick", EventArgs.Empty);
+                Pick(form, "lv_Medicine", "PARA");
+                Click(form, "bt_Select");
+                EditCell(form, "PARA", 2, "", true);
+                Click(form, "bt_Save");
+                Assert.StartsWith("Lỗi không xác định", Messages.Last());
+                Assert.True(Get<Button>(form, "bt_Save").Visible);
+                EditCell(form, "PARA", 2, "2", true);
+                Click(form, "bt_Save");
+            });
+            Assert.Equal("PARA 2", Params.SelectAllParamPrescription(true).Single().FKtbParamPrescription_Medicine.Select(l => l.Medicine.MedicineCode + " " + l.Quantity).Single());
+        }
+
+        [Fact]
         public void IncompleteOrDuplicateEntriesAndDeletesOfRecordsInUseAreRefused()
         {
             var para = new MedicineEntity { MedicineCode = "PARA", MedicineName = "Paracetamol" };
