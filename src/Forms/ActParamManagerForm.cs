@@ -85,7 +85,14 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch { }
+            catch (CommonException ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -229,7 +236,9 @@ namespace ParamManager.Functions.Forms
                 ParamActEntity act = new ParamActEntity();
                 if (lv_ParamAct.SelectedItems.Count > 0)
                 {
-                    act = lv_ParamAct.SelectedItems[0].Tag as ParamActEntity;
+                    // A new entity with the selected row's Id is sent, so the row's cached entity
+                    // only changes when the update notification reloads the list.
+                    act.Id = (lv_ParamAct.SelectedItems[0].Tag as ParamActEntity).Id;
                     act.ParamActCode = txtCode.Text.Trim();
                     act.ParamActName = txtName.Text.Trim();
                     act.Price = price;

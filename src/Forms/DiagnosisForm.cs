@@ -18,6 +18,8 @@ namespace ParamManager.Functions.Forms
     public class DiagnosisForm : BaseDialog
     {
         private IList<DiagnosisEntity> _list_clinical = new List<DiagnosisEntity>();
+        // True while an entry is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
         private Button bt_Add;
         private Button bt_Cancel;
         private Button bt_Close;
@@ -56,6 +58,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnInsertDiagnosis(DataChangedEvent e)
         {
+            // While an entry is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             // The list must be reloaded before the new entry's id can be matched for selection,
             // because the overload that takes an id only reads the cached list.
             LoadMedicalHistory();
@@ -65,6 +70,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateDiagnosis(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             var clinical = e.Entity as DiagnosisEntity;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
@@ -74,6 +81,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnDeleteDiagnosis(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             try
             {
                 LoadMedicalHistory();
@@ -185,7 +194,7 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// This order matters: fetch, draw and select a row, fill the details from that selection,
-        /// then lock editing. Any exception leaves the form partly loaded with no message.
+        /// then lock editing. An exception is shown, and the form stays partly loaded.
         /// </summary>
         public override void LoadData()
         {
@@ -207,8 +216,15 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch
+            catch (CommonException ex)
             {
+                ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ex), "Thông báo",
+                                  MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo",
+                                  MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -260,6 +276,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -307,9 +324,9 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Only asks the service to delete. The list is refreshed by the delete notification, not
-        /// here.
+        /// here. Returns true only when the entry was deleted.
         /// </summary>
-        public void DeleteClinical()
+        public bool DeleteClinical()
         {
             try
             {
@@ -330,6 +347,7 @@ namespace ParamManager.Functions.Forms
                         DiagnosisEntity newClinical = null;
                         newClinical = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
                         iparams.DeleteDiagnosis(newClinical);
+                        return true;
                     }
                 }
             }
@@ -343,6 +361,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo",
                                   MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
+            return false;
         }
 
         /// <summary>
@@ -396,8 +415,9 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                DeleteClinical();
-                SetDirty(true);
+                // The form is marked dirty only when the entry was deleted.
+                if (DeleteClinical())
+                    SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -414,9 +434,12 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 if (CheckDataInput())
                 {
-                    InsertOrUpdateDiagnosis();
-                    // The form is marked dirty even if the service call failed, because
-                    // InsertOrUpdateDiagnosis shows its own errors and does not rethrow them.
+                    // A save that failed and showed its error goes back to edit mode, unsaved.
+                    if (!InsertOrUpdateDiagnosis())
+                    {
+                        EnableControls(true);
+                        return;
+                    }
                     SetDirty(true);
                 }
                 else
@@ -432,9 +455,10 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// The selection decides between update and insert: a selected row is updated in place, and
-        /// with no selection a new entry is inserted.
+        /// with no selection a new entry is inserted. Returns false when the service call failed
+        /// and its error was shown.
         /// </summary>
-        public void InsertOrUpdateDiagnosis()
+        public bool InsertOrUpdateDiagnosis()
         {
             try
             {
@@ -461,6 +485,7 @@ namespace ParamManager.Functions.Forms
                     clinical.Description = txtDescription.Text;
                     iparams.InsertDiagnosis(clinical);
                 }
+                return true;
             }
             catch (CommonException ex)
             {
@@ -472,6 +497,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
                                   MessageBoxIcon.Stop);
             }
+            return false;
         }
 
         private void bntSearch_Click(object sender, EventArgs e)
@@ -484,9 +510,10 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                // txtID is enabled again after EnableControls(false) turned it off; its designer
-                // ReadOnly setting still blocks typing.
-                txtID.Enabled = true;
+                // The id box stays locked with the other fields, and they show the selected entry
+                // again, dropping the discarded input.
+                txtID.Enabled = false;
+                LoadMedicalHistoryInfor();
             }
             catch (Exception ex)
             {
@@ -594,8 +621,8 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Compares against a freshly fetched catalogue and against the code of the selected row,
-        /// not against the IDCode argument.
+        /// Compares IDCode against a freshly fetched catalogue. The selected row's own code is not
+        /// counted, so a modified entry passes; on Add no row is selected.
         /// </summary>
         public bool TestClinicalIDCode(string IDCode)
         {
@@ -615,7 +642,7 @@ namespace ParamManager.Functions.Forms
                 }
                 for (var i = 0; i < iLists.Count; i++)
                 {
-                    if (iLists[i].Id.ToString().Equals(idClinical) && iLists[i].Id != Convert.ToInt32(idClinical))
+                    if (iLists[i].Id.ToString().Equals(IDCode) && iLists[i].Id.ToString() != idClinical)
                     {
                         giatri = true;
                         break;

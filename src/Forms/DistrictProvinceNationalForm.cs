@@ -23,6 +23,8 @@ namespace ParamManager.Functions.Forms
         private IList<NationalEntity> _list_national = new List<NationalEntity>();
         private IList<ProvinceEntity> _list_province = new List<ProvinceEntity>();
         private IList<DistrictEntity> _list_district = new List<DistrictEntity>();
+        // True while a tab's entry is added or modified; that tab's monitor handlers then leave its list as it is.
+        private bool nationalEditing, provinceEditing, districtEditing;
 
         public DistrictProvinceNationalForm()
         {
@@ -84,13 +86,14 @@ namespace ParamManager.Functions.Forms
         #region Shared by the three tabs
 
         /// <summary>
-        /// Runs a call to the data services; an error is shown to the user.
+        /// Runs a call to the data services; an error is shown to the user and false returned.
         /// </summary>
-        private static void Run(Action call)
+        private static bool Run(Action call)
         {
             try
             {
                 call();
+                return true;
             }
             catch (CommonException ex)
             {
@@ -100,6 +103,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -219,11 +223,13 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnChangeNational(DataChangedEvent e)
         {
+            if (nationalEditing) return;
             LoadNational((e.Entity as NationalEntity).Id);
         }
 
         private void Monitor_OnDeleteNational(DataChangedEvent e)
         {
+            if (nationalEditing) return;
             LoadNational(IdBefore(_list_national.Select(n => n.Id), (e.Entity as NationalEntity).Id));
         }
 
@@ -249,6 +255,7 @@ namespace ParamManager.Functions.Forms
 
         public void EnableControlsNational(bool enable)
         {
+            nationalEditing = enable;
             EnableControls(enable, lv_National, txtNationalName, bt_AddNational, bt_ModifyNational, bt_DeleteNational, bt_SaveNational, bt_CancelNational);
         }
 
@@ -281,8 +288,8 @@ namespace ParamManager.Functions.Forms
             NationalEntity national = SelectedOrAsk(lv_National, "quốc gia", "xóa") as NationalEntity;
             if (national != null && ConfirmDelete())
             {
-                Run(() => ParamService().DeleteNational(national));
-                this.SetDirty(true);
+                if (Run(() => ParamService().DeleteNational(national)))
+                    this.SetDirty(true);
             }
         }
 
@@ -291,7 +298,7 @@ namespace ParamManager.Functions.Forms
             if (Refused(txtNationalName.Text.Trim() == "", "Tên quốc gia không được để trống!", txtNationalName))
                 return;
             EnableControlsNational(false);
-            Run(() =>
+            bool saved = Run(() =>
             {
                 NationalEntity selected = Selected(lv_National) as NationalEntity;
                 NationalEntity national = new NationalEntity();
@@ -307,6 +314,12 @@ namespace ParamManager.Functions.Forms
                     ParamService().InsertNational(national);
                 }
             });
+            // A save that failed and showed its error goes back to edit mode, unsaved.
+            if (!saved)
+            {
+                EnableControlsNational(true);
+                return;
+            }
             this.SetDirty(true);
         }
 
@@ -332,11 +345,13 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnChangeProvince(DataChangedEvent e)
         {
+            if (provinceEditing) return;
             LoadProvince((e.Entity as ProvinceEntity).Id);
         }
 
         private void Monitor_OnDeleteProvince(DataChangedEvent e)
         {
+            if (provinceEditing) return;
             LoadProvince(IdBefore(_list_province.Select(p => p.Id), (e.Entity as ProvinceEntity).Id));
         }
 
@@ -364,6 +379,7 @@ namespace ParamManager.Functions.Forms
 
         public void EnableControlsProvince(bool enable)
         {
+            provinceEditing = enable;
             EnableControls(enable, lv_Province, txtProvinceName, bt_AddProvince, bt_ModifyProvince, bt_DeleteProvince, bt_SaveProvince, bt_CancelProvince);
             cbb_National.Enabled = enable;
         }
@@ -396,8 +412,8 @@ namespace ParamManager.Functions.Forms
             ProvinceEntity province = SelectedOrAsk(lv_Province, "tỉnh/thành phố", "xóa") as ProvinceEntity;
             if (province != null && ConfirmDelete())
             {
-                Run(() => ParamService().DeleteProvince(province));
-                this.SetDirty(true);
+                if (Run(() => ParamService().DeleteProvince(province)))
+                    this.SetDirty(true);
             }
         }
 
@@ -407,7 +423,7 @@ namespace ParamManager.Functions.Forms
                 || Refused(cbb_National.SelectedItem == null, "Bạn hãy chọn quốc gia!", cbb_National))
                 return;
             EnableControlsProvince(false);
-            Run(() =>
+            bool saved = Run(() =>
             {
                 ProvinceEntity selected = Selected(lv_Province) as ProvinceEntity;
                 ProvinceEntity province = new ProvinceEntity();
@@ -424,6 +440,12 @@ namespace ParamManager.Functions.Forms
                     ParamService().InsertProvince(province);
                 }
             });
+            // A save that failed and showed its error goes back to edit mode, unsaved.
+            if (!saved)
+            {
+                EnableControlsProvince(true);
+                return;
+            }
             this.SetDirty(true);
         }
 
@@ -446,11 +468,13 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnChangeDistrict(DataChangedEvent e)
         {
+            if (districtEditing) return;
             LoadDistrict((e.Entity as DistrictEntity).Id);
         }
 
         private void Monitor_OnDeleteDistrict(DataChangedEvent e)
         {
+            if (districtEditing) return;
             LoadDistrict(IdBefore(_list_district.Select(d => d.Id), (e.Entity as DistrictEntity).Id));
         }
 
@@ -471,6 +495,7 @@ namespace ParamManager.Functions.Forms
 
         public void EnableControlsDistrict(bool enable)
         {
+            districtEditing = enable;
             EnableControls(enable, lv_District, txtDistrictName, bt_AddDistrict, bt_ModifyDistrict, bt_DeleteDistrict, bt_SaveDistrict, bt_CancelDistrict);
             cbb_Province.Enabled = enable;
         }
@@ -503,8 +528,8 @@ namespace ParamManager.Functions.Forms
             DistrictEntity district = SelectedOrAsk(lv_District, "quận/huyện", "xóa") as DistrictEntity;
             if (district != null && ConfirmDelete())
             {
-                Run(() => ParamService().DeleteDistrict(district));
-                this.SetDirty(true);
+                if (Run(() => ParamService().DeleteDistrict(district)))
+                    this.SetDirty(true);
             }
         }
 
@@ -514,7 +539,7 @@ namespace ParamManager.Functions.Forms
                 || Refused(cbb_Province.SelectedItem == null, "Bạn hãy chọn tỉnh/thành phố!", cbb_Province))
                 return;
             EnableControlsDistrict(false);
-            Run(() =>
+            bool saved = Run(() =>
             {
                 DistrictEntity selected = Selected(lv_District) as DistrictEntity;
                 DistrictEntity district = new DistrictEntity();
@@ -531,6 +556,12 @@ namespace ParamManager.Functions.Forms
                     ParamService().InsertDistrict(district);
                 }
             });
+            // A save that failed and showed its error goes back to edit mode, unsaved.
+            if (!saved)
+            {
+                EnableControlsDistrict(true);
+                return;
+            }
             this.SetDirty(true);
         }
 

@@ -116,6 +116,10 @@ namespace ParamManager.Functions.Forms
             ChairEntity tmp = e.Entity as ChairEntity;
             if (c_list.Count == 0)
             {
+                // With no chair left, the fields of the deleted chair are cleared by hand.
+                txt_ChairIDCode.Text = "";
+                txt_ChairName.Text = "";
+                txt_Description.Text = "";
                 LoadChairs(0);
                 return;
             }
@@ -283,7 +287,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// Thêm mới hoặc cập nhật ghế khám
         /// </summary>
-        public void InsertOrUpdateChair()
+        /// <returns>false when the service call failed and its error was shown</returns>
+        public bool InsertOrUpdateChair()
         {
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = factory.CreateParamServices();
@@ -293,7 +298,10 @@ namespace ParamManager.Functions.Forms
                 //Update
                 if (insertOrUpdate)
                 {
-                    c = c_entity;
+                    // A new entity with c_entity's Id is sent, so the cached chair only changes
+                    // when the update notification reloads the list.
+                    c = new ChairEntity();
+                    c.Id = c_entity.Id;
                     c.ChairIDCode = txt_ChairIDCode.Text;
                     c.ChairName = txt_ChairName.Text;
                     c.Description = txt_Description.Text;
@@ -310,6 +318,7 @@ namespace ParamManager.Functions.Forms
                     paramServices.InsertChair(c);
                     SetDirty(true);
                 }
+                return true;
             }
             catch (AppcationExceptions.CommonException ex)
             {
@@ -319,19 +328,21 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
         /// Xóa ghế khám
         /// </summary>
-        public void DeleteChair()
+        /// <returns>true only when the chair was deleted</returns>
+        public bool DeleteChair()
         {
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = factory.CreateParamServices();
             if (lv_Chair.SelectedItems.Count <= 0)
             {
                 ExMessageBox.Show("Bạn hãy chọn ghế khám cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                return false;
             }
             ChairEntity c = null;
             c = lv_Chair.SelectedItems[0].Tag as ChairEntity;
@@ -339,10 +350,11 @@ namespace ParamManager.Functions.Forms
             DialogResult result = ExMessageBox.Show("Bạn có chắc là xóa ghế khám này?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             try
             {
-                // A No answer does nothing, yet bt_Delete_Click still calls SetDirty.
+                // A No answer does nothing, and bt_Delete_Click then leaves the form as it was.
                 if (result == DialogResult.Yes)
                 {
                     paramServices.DeleteChair(c);
+                    return true;
                 }
             }
             catch (AppcationExceptions.CommonException ex)
@@ -353,7 +365,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
+            return false;
         }
 
         /// <summary>
@@ -437,8 +449,8 @@ namespace ParamManager.Functions.Forms
         private void bt_Delete_Click(object sender, EventArgs e)
         {
             EnableControls(false);
-            DeleteChair();
-            SetDirty(true);
+            if (DeleteChair())
+                SetDirty(true);
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -446,8 +458,9 @@ namespace ParamManager.Functions.Forms
             // If validation fails the form stays in edit mode so the input can be corrected.
             if (CheckDataInput() == true)
             {
-                // The list refreshes through the Monitor insert and update events, not here.
-                InsertOrUpdateChair();
+                // The list refreshes through the Monitor insert and update events, not here. A
+                // save that failed and showed its error stays in edit mode, unsaved.
+                if (!InsertOrUpdateChair()) return;
                 EnableControls(false);
                 SetDirty(true);
             }
@@ -459,9 +472,9 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
-            // Cancel only leaves edit mode. The fields keep the typed text until the selection
-            // changes.
+            // Cancel leaves edit mode and shows the selected chair again, dropping the typed text.
             EnableControls(false);
+            LoadChairInfor();
         }
 
         private void FauteuilParamManagerForm_FormClosing(object sender, FormClosingEventArgs e)

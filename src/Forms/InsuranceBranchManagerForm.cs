@@ -52,6 +52,8 @@ namespace ParamManager.Functions.Forms
 		private WindowsControlLibrary1.ControlNumberEdit txtTelInsurance;
 		private Label label5;
 		private IList<InsuranceBranchEntity> _list_InsuranceBranch = new List<InsuranceBranchEntity>();
+		// True while an entry is added or modified; the monitor handlers then leave the list as it is.
+		private bool editing = false;
         private IContainer components = null;
 
         /// <summary>
@@ -80,6 +82,9 @@ namespace ParamManager.Functions.Forms
         /// <param name="e"></param>
         private void Monitor_OnInsertInsuranceBranch(DataChangedEvent e)
         {
+            // While an entry is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             // The list must be refetched before selecting the new Id, otherwise the inserted entry
             // is not in _list_InsuranceBranch and no row matches it.
             LoadInsuranceBranch();
@@ -94,6 +99,8 @@ namespace ParamManager.Functions.Forms
         /// <param name="e"></param>
         private void Monitor_OnUpdateInsuranceBranch(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             // The list is fetched again, as on insert and delete, so the changed values show even
             // when the rows on screen came from a search.
             LoadInsuranceBranch();
@@ -106,6 +113,8 @@ namespace ParamManager.Functions.Forms
         /// <param name="e"></param>
         private void Monitor_OnDeleteInsuranceBranch(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             // If the list is empty after the reload, indexing [0] throws and the empty catch
             // leaves the list view as LoadInsuranceBranch() cleared it, with no row shown.
             try
@@ -209,8 +218,15 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch
+            catch (CommonException Err)
             {
+                ExMessageBox.Show(ExceptionTranslator.Translate(Err), "Thông báo", MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
+            }
+            catch (Exception Err)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(Err), "Thông báo", MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
             }
         }
 
@@ -271,6 +287,7 @@ namespace ParamManager.Functions.Forms
         /// <param name="enable"></param>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -406,11 +423,11 @@ namespace ParamManager.Functions.Forms
             try
             {
                 // Edit controls are disabled before the delete runs; the delete itself asks for
-                // confirmation and handles its own errors, so SetDirty runs even when nothing was
-                // deleted.
+                // confirmation and handles its own errors, and SetDirty runs only when the entry
+                // was deleted.
                 EnableControls(false);
-                DeleteInsuranceBranch();
-                SetDirty(true);
+                if (DeleteInsuranceBranch())
+                    SetDirty(true);
 
             }
             catch (Exception Err)
@@ -423,7 +440,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// Ham xoa hang bao hiem.
         /// </summary>
-        public void DeleteInsuranceBranch()
+        /// <returns>true only when the entry was deleted</returns>
+        public bool DeleteInsuranceBranch()
         {
             try
             {
@@ -433,7 +451,7 @@ namespace ParamManager.Functions.Forms
                 if (lv_Insurance.SelectedItems.Count <= 0)
                 {
                     ExMessageBox.Show("Bạn hãy chọn một hãng bảo hiểm cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
+                    return false;
                 }
 
                 IBusinessServices services1 = factory.CreateBusinessServices();
@@ -450,6 +468,7 @@ namespace ParamManager.Functions.Forms
                     // The list is not refreshed here; it reloads when the OnDeleteInsuranceBranch
                     // handler runs.
                     services.DeleteInsuranceBranch(RemoveInsuranceBranch);
+                    return true;
                 }
             }
             catch (CommonException Err)
@@ -462,6 +481,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(Err), "Thông báo", MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand);
             }
+            return false;
         }
 
         /// <summary>
@@ -476,6 +496,9 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 txtIdInsurance.Enabled = true;
                 txtIdInsurance.Enabled = true;
+                // The fields show the selected entry again, so the discarded input is not saved
+                // by a later Modify.
+                LoadInsuranceBranchInfor();
             }
             catch (Exception Err)
             {
@@ -497,11 +520,15 @@ namespace ParamManager.Functions.Forms
                 // failing field; on success the form stays in browse mode.
                 EnableControls(false);
 
-                // SetDirty runs after InsertOrUpdateInsuranceBranch even when it showed an error,
-                // since that method catches its own exceptions.
+                // A save that failed and showed its error goes back to edit mode, unsaved; SetDirty
+                // runs only after a save that succeeded.
                 if(CheckDataInput())
                 {
-                    InsertOrUpdateInsuranceBranch();
+                    if (!InsertOrUpdateInsuranceBranch())
+                    {
+                        EnableControls(true);
+                        return;
+                    }
                     SetDirty(true);
                 }
                 else
@@ -596,9 +623,8 @@ namespace ParamManager.Functions.Forms
             }
             else
             {
-                // The pattern is not anchored, so any string that contains a match passes, such as
-                // text with an address inside it.
-                Regex emailExpression = new Regex("\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*");
+                // The pattern is anchored, so the whole text must be the address.
+                Regex emailExpression = new Regex("^\\w+([-+.]\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*$");
                 if (emailExpression.Match(email).Success)
                     result = true;
             }
@@ -608,7 +634,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// Ham thuc hien them moi hoac luu.
         /// </summary>
-        public void InsertOrUpdateInsuranceBranch()
+        /// <returns>false when the service call failed and its error was shown</returns>
+        public bool InsertOrUpdateInsuranceBranch()
         {
             try
             {
@@ -649,7 +676,7 @@ namespace ParamManager.Functions.Forms
                     EntityInsuranceBranch.Insurance_Branch_Desc = txtDescription.Text;
                     services.InsertInsuranceBranch(EntityInsuranceBranch);
                 }
-
+                return true;
             }
             catch (CommonException Err)
             {
@@ -661,6 +688,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(Err), "Thông báo", MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand);
             }
+            return false;
         }
 
         /// <summary>

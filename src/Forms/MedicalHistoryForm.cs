@@ -21,6 +21,8 @@ namespace ParamManager.Functions.Forms
     public partial class MedicalHistoryForm : BaseDialog
     {
         private IList<ClinicalRecordEntity> _list_clinical = new List<ClinicalRecordEntity>();
+        // True while an entry is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public MedicalHistoryForm()
         {
@@ -42,6 +44,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnInsertClinicalRecord(DataChangedEvent e)
         {
+            // While an entry is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             // The list is fetched again before selecting, because the inserted entry is not yet in
             // _list_clinical.
             LoadMedicalHistory();
@@ -51,6 +56,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateClinicalRecord(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
             LoadMedicalHistory();
@@ -60,6 +67,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnDeleteClinicalRecord(DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             try
             {
                 // The list is reloaded before the search so the deleted entry is no longer among
@@ -176,13 +185,20 @@ namespace ParamManager.Functions.Forms
                     bt_Add.Enabled = false;
                     bt_Delete.Enabled = false;
                     bt_Modify.Enabled = false;
-                    // A failure anywhere in loading is swallowed by the empty catch, so these
-                    // buttons can stay enabled if an earlier step throws.
+                    // A failure anywhere in loading is shown below, and these buttons can stay
+                    // enabled if an earlier step throws.
                     bt_Cancel.Enabled = false;
                     bt_Save.Enabled = false;
                 }
             }
-            catch { }
+            catch (CommonException ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -230,6 +246,7 @@ namespace ParamManager.Functions.Forms
         /// <param name="enable"></param>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -278,7 +295,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// Xoá bệnh lý
         /// </summary>
-        public void DeleteClinical()
+        /// <returns>true only when the entry was deleted</returns>
+        public bool DeleteClinical()
         {
 
             try
@@ -298,6 +316,7 @@ namespace ParamManager.Functions.Forms
                         ClinicalRecordEntity clinicalRecord = null;
                         clinicalRecord = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
                         service.DeleteClinicalRecord(clinicalRecord);
+                        return true;
                     }
                 }
             }
@@ -309,6 +328,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void bt_Add_Click(object sender, EventArgs e)
@@ -355,11 +375,9 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                DeleteClinical();
-                // The form is marked dirty even when the user declines the confirmation or the
-                // delete fails, because DeleteClinical reports its errors itself and does not
-                // throw.
-                this.SetDirty(true);
+                // The form is marked dirty only when the entry was deleted.
+                if (DeleteClinical())
+                    this.SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -376,9 +394,12 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 if (CheckDataInput())
                 {
-                    InsertOrUpdateClinicalRecord();
-                    // The form is marked dirty whether or not the save succeeded, because
-                    // InsertOrUpdateClinicalRecord shows its own errors and does not rethrow.
+                    // A save that failed and showed its error goes back to edit mode, unsaved.
+                    if (!InsertOrUpdateClinicalRecord())
+                    {
+                        EnableControls(true);
+                        return;
+                    }
                     this.SetDirty(true);
                 }
                 else
@@ -395,7 +416,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// Kiểm tra xem là sửa hay là thêm
         /// </summary>
-        public void InsertOrUpdateClinicalRecord()
+        /// <returns>false when the service call failed and its error was shown</returns>
+        public bool InsertOrUpdateClinicalRecord()
         {
             try
             {
@@ -423,6 +445,7 @@ namespace ParamManager.Functions.Forms
                     clinicalRecord.Description = txtDescription.Text;
                     service.InsertClinicalRecord(clinicalRecord);
                 }
+                return true;
             }
             catch (CommonException ex)
             {
@@ -432,6 +455,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void bntSearch_Click(object sender, EventArgs e)
@@ -444,10 +468,10 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                // This undoes the txtID.Enabled = false from Modify, leaving the id box enabled
-                // while other fields are locked. The id box is read-only, so it still cannot be
-                // typed into.
-                txtID.Enabled = true;
+                // The id box stays locked with the other fields, and they show the selected entry
+                // again, dropping the discarded input.
+                txtID.Enabled = false;
+                LoadMedicalHistoryInfor();
             }
             catch (Exception ex)
             {
@@ -568,9 +592,8 @@ namespace ParamManager.Functions.Forms
                 IParamServices service = factory.CreateParamServices();
                 IList<ClinicalRecordEntity> lstClinical = service.SelectAllClinicalRecordEntity();
                 ClinicalRecordEntity recordEntity = null;
-                // The comparison uses the selected row's id, not the IDCode argument. With no row
-                // selected, cli_rec_id stays empty and Convert.ToInt32 throws for any loaded
-                // record. The error box is shown and the method returns false.
+                // IDCode is a duplicate when another entry has it. The selected row's own id is
+                // not counted, so a modified entry passes; on Add no row is selected.
                 if (lv_ClinicalRecord.SelectedItems.Count > 0)
                 {
                     recordEntity = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
@@ -578,9 +601,7 @@ namespace ParamManager.Functions.Forms
                 }
                 for (int i = 0; i < lstClinical.Count; i++)
                 {
-                    // Both conditions cannot be true together, so for any entry this test does not
-                    // report a duplicate.
-                    if (lstClinical[i].Id.ToString().Equals(cli_rec_id) == true && lstClinical[i].Id != Convert.ToInt32(cli_rec_id))
+                    if (lstClinical[i].Id.ToString().Equals(IDCode) == true && lstClinical[i].Id.ToString() != cli_rec_id)
                     {
                         flag = true;
                         break;

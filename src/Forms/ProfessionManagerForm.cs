@@ -291,9 +291,9 @@ namespace ParamManager.Functions.Forms
             IParamServices paramServices = factory.CreateParamServices();
             ProfessionEntity professionEntity = new ProfessionEntity();
 
-            // An empty list view returns false before the service is asked, so with no rows any
-            // code passes the uniqueness check.
-            if (this.lv_Profession.Items.Count == 0)
+            // With no occupation loaded at all, false is returned before the service is asked. The
+            // cached full list is tested, not the list view, which a search can leave empty.
+            if (this.p_list.Count == 0)
                 return Result;
             if (this.lv_Profession.SelectedItems.Count > 0)
             {
@@ -335,7 +335,8 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         ///  hàm xử lý việc thêm mới hay update đối tượng xuống csdl
         /// </summary>
-        public void InsertOrUpdateProfession()
+        /// <returns>false when the service call failed and its error was shown</returns>
+        public bool InsertOrUpdateProfession()
         {
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = factory.CreateParamServices();
@@ -344,9 +345,10 @@ namespace ParamManager.Functions.Forms
             {
                 if (this.insertOrUpdate == true)
                 {
-                    // Edits pf_entity in place, which is the object held in the selected row's
-                    // Tag, so the row object changes before the update is sent to the service.
-                    professionEntity = pf_entity;
+                    // A new entity with pf_entity's Id is sent, so the row's cached entity only
+                    // changes when the update notification reloads the list.
+                    professionEntity = new ProfessionEntity();
+                    professionEntity.Id = pf_entity.Id;
                     professionEntity.ProfessionIDCode = this.txt_ProfessionIDCode.Text;
                     professionEntity.ProfessionName = this.txt_ProfessionName.Text;
                     professionEntity.Description = this.txt_Description.Text;
@@ -362,6 +364,7 @@ namespace ParamManager.Functions.Forms
                     paramServices.InsertProfession(professionEntity);
                     SetDirty(true);
                 }
+                return true;
             }
             catch (AppcationExceptions.CommonException ex)
             {
@@ -371,6 +374,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -386,7 +390,8 @@ namespace ParamManager.Functions.Forms
             try
             {
                 // Loads every patient and scans them in memory; patients with no occupation set
-                // are skipped.
+                // are skipped. If the patients cannot be loaded, the error is shown and the
+                // occupation counts as in use, so it is not deleted.
                 IList<PatientEntity> arrList = businessServices.SelectAllPatient(true);
                 for (int i = 0; i < arrList.Count; ++i)
                 {
@@ -403,10 +408,12 @@ namespace ParamManager.Functions.Forms
             catch (AppcationExceptions.CommonException ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                resultTest = true;
             }
             catch (Exception ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                resultTest = true;
             }
             return resultTest;
         
@@ -415,14 +422,15 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// hàm sử lý việc xóa đối tượng
         /// </summary>
-        public void DeleteProfession()
+        /// <returns>true only when the occupation was deleted</returns>
+        public bool DeleteProfession()
         {
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = factory.CreateParamServices();
             if (this.lv_Profession.SelectedItems.Count <= 0)
             {
                 ExMessageBox.Show("Bạn hãy chọn nghề nghiệp cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
+                return false;
             }
             try
             {
@@ -442,6 +450,7 @@ namespace ParamManager.Functions.Forms
                     {
                         paramServices.DeleteProfession(deleteProfession);
                         SetDirty(true);
+                        return true;
                     }
                 }
 
@@ -454,6 +463,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -520,6 +530,8 @@ namespace ParamManager.Functions.Forms
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
             this.EnableControls(false);
+            // The fields show the selected occupation again, dropping the discarded input.
+            LoadProfessionInfor();
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -529,9 +541,12 @@ namespace ParamManager.Functions.Forms
             this.EnableControls(false);
             if (this.CheckDataInput() == true)
             {
-                this.InsertOrUpdateProfession();
-                // InsertOrUpdateProfession already marks the form dirty on success; this second
-                // call also marks it when the save threw and showed an error.
+                // A save that failed and showed its error goes back to edit mode, unsaved.
+                if (!this.InsertOrUpdateProfession())
+                {
+                    this.EnableControls(true);
+                    return;
+                }
                 SetDirty(true);
             }
             else
@@ -543,10 +558,9 @@ namespace ParamManager.Functions.Forms
         private void bt_Delete_Click(object sender, EventArgs e)
         {
             this.EnableControls(false);
-            this.DeleteProfession();
-            // Marks the form dirty even when nothing was selected, the user answered No, or the
-            // occupation is still in use.
-            SetDirty(true);
+            // The form is marked dirty only when the occupation was deleted.
+            if (this.DeleteProfession())
+                SetDirty(true);
         }
 
         private void bt_Add_Click(object sender, EventArgs e)

@@ -38,6 +38,8 @@ namespace ParamManager.Functions.Forms
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2; 
         private IList<RecommendedResourcesEntity> _list_relative = new List<RecommendedResourcesEntity>();
+        // True while an entry is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public RecommendedResourcesForm()
         {
@@ -59,10 +61,13 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Monitor handlers run when any user inserts, updates or deletes a referral source. Each
-        /// one rebuilds the list and keeps a sensible row selected.
+        /// one rebuilds the list and keeps a sensible row selected, except while an entry is added
+        /// or modified: the list is then locked and left as it is, since selecting another row
+        /// would make Save update that row.
         /// </summary>
         private void Monitor_OnInsertRelativeParamActe(DataChangedEvent e)
         {
+            if (editing) return;
             // The list is fetched again before the view is rebuilt, so the new entry is present
             // and can be selected by its Id.
             LoadRelative();
@@ -72,6 +77,7 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateRelativeParamActe(DataChangedEvent e)
         {
+            if (editing) return;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
             LoadRelative();
@@ -81,6 +87,7 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnDeleteRelativeParamActe(DataChangedEvent e)
         {
+            if (editing) return;
             // The list is fetched again first, so the search below runs over the rows that remain
             // after the delete and not over the cached rows.
             LoadRelative();
@@ -127,8 +134,7 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                // Any failure during loading is swallowed, so the dialog still opens, possibly
-                // empty.
+                // A failure during loading is shown, and the dialog still opens, possibly empty.
                 LoadRelative();
                 LoadRelative(0);
                 LoadRelativeInfor();
@@ -141,9 +147,16 @@ namespace ParamManager.Functions.Forms
                     bt_Cancel.Enabled = false;
                     bt_Save.Enabled = false;
                 }
-            }catch
+            }
+            catch (CommonException ex)
             {
-
+                ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK,
+                                  MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
+                                  MessageBoxIcon.Error);
             }
         }
 
@@ -237,6 +250,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -319,8 +333,9 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Returns true when the code is reported as already taken. Service errors are shown to the
-        /// user and the method then returns false.
+        /// Returns true when another entry already has the code IDCode; the selected row's own code
+        /// is not counted, and on Add no row is selected. Service errors are shown to the user and
+        /// the method then returns false.
         /// </summary>
         public bool TestRelativeIDCode(string IDCode)
         {
@@ -341,7 +356,7 @@ namespace ParamManager.Functions.Forms
                 }
                 for (int i = 0; i < listQuocgia.Count; i++)
                 {
-                    if (listQuocgia[i].Id.ToString().Equals(id_edit) && (listQuocgia[i].Id != Convert.ToInt32(id_edit)))
+                    if (listQuocgia[i].Id.ToString().Equals(IDCode) && (listQuocgia[i].Id.ToString() != id_edit))
                     {
                         check = true;
                         break;
@@ -365,9 +380,9 @@ namespace ParamManager.Functions.Forms
         /// The selection decides which path is taken. A selected row is updated in place with the
         /// values from the boxes. With no selection, a new entry is inserted with a freshly
         /// computed Id. bt_Add clears the selection so that saving a new entry takes the insert
-        /// path.
+        /// path. Returns false when the service call failed and its error was shown.
         /// </summary>
-        public void InsertOrUpdateRelative()
+        public bool InsertOrUpdateRelative()
         {
             try
             {
@@ -391,6 +406,7 @@ namespace ParamManager.Functions.Forms
                     relativeInsert.Description = txtDescription.Text;
                     paramServices.InsertRecommendedResources(relativeInsert);
                 }
+                return true;
             }
             catch (CommonException ex)
             {
@@ -402,6 +418,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
                                   MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -433,9 +450,10 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Nothing is deleted without a selected row and an explicit Yes from the user. Service
-        /// errors are shown as messages and are not thrown on.
+        /// errors are shown as messages and are not thrown on. Returns true only when the entry
+        /// was deleted.
         /// </summary>
-        public void DeleteRelative()
+        public bool DeleteRelative()
         {
             try
             {
@@ -458,6 +476,7 @@ namespace ParamManager.Functions.Forms
                         nationalityDelete =
                             lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
                         paramServices.DeleteRecommendedResources(nationalityDelete);
+                        return true;
                     }
                 }       
             }
@@ -471,6 +490,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
                                   MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -622,10 +642,10 @@ namespace ParamManager.Functions.Forms
             try
             {
                 // Browse mode is restored before deleting. SetDirty marks the dialog as changed
-                // even when the user answers No.
+                // only when the entry was deleted.
                 EnableControls(false);
-                DeleteRelative();
-                SetDirty(true);
+                if (DeleteRelative())
+                    SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -643,11 +663,16 @@ namespace ParamManager.Functions.Forms
             try
             {
                 // The form leaves editing mode first. CheckDataInput re-enters it on failure, and
-                // the else branch repeats that step.
+                // the else branch repeats that step; so does a save that failed and showed its
+                // error.
                 EnableControls(false);
                 if (CheckDataInput())
                 {
-                    InsertOrUpdateRelative();
+                    if (!InsertOrUpdateRelative())
+                    {
+                        EnableControls(true);
+                        return;
+                    }
                     SetDirty(true);
                 }
                 else
@@ -664,9 +689,11 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                // The code box is enabled again because bt_Modify disabled it.
+                // The code box stays locked with the other fields, and they show the selected entry
+                // again, dropping the discarded input.
                 EnableControls(false);
-                txtID.Enabled = true;
+                txtID.Enabled = false;
+                LoadRelativeInfor();
             }
             catch (Exception ex)
             {

@@ -84,7 +84,14 @@ namespace ParamManager.Functions.Forms
                     bt_Save.Enabled = false;
                 }
             }
-            catch { }
+            catch (CommonException ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -202,7 +209,9 @@ namespace ParamManager.Functions.Forms
                 RelativeParamActEntity relative = new RelativeParamActEntity();
                 if (lv_RelativeParamAct.SelectedItems.Count > 0)
                 {
-                    relative = lv_RelativeParamAct.SelectedItems[0].Tag as RelativeParamActEntity;
+                    // A new entity with the selected row's Id is sent, so the row's cached entity
+                    // only changes when the update notification reloads the list.
+                    relative.Id = (lv_RelativeParamAct.SelectedItems[0].Tag as RelativeParamActEntity).Id;
                     relative.Name = txtName.Text.Trim();
                     relative.Description = txtDescription.Text;
                     service.UpdateRelativeParamAct(relative);

@@ -19,6 +19,8 @@ namespace ParamManager.Functions.Forms
     public partial class SupplierManagerForm : BaseDialog
     {
         private IList<SupplierEntity> _list_supplier = new List<SupplierEntity>();
+        // True while a supplier is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public SupplierManagerForm()
         {
@@ -36,6 +38,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnInsertSupplier(DataChangedEvent e)
         {
+            // While a supplier is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             SupplierEntity en = e.Entity as SupplierEntity;
             LoadSuppliers();
             LoadSuppliers(en.Id);
@@ -44,6 +49,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateSupplier(DataChangedEvent e)
         {
+            // Left as it is while a supplier is edited, as on insert.
+            if (editing) return;
             SupplierEntity en = e.Entity as SupplierEntity;
             LoadSuppliers();
             LoadSuppliers(en.Id);
@@ -52,10 +59,12 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// After a delete the supplier with the largest Id below the deleted one is selected, or
-        /// the first row when there is none.
+        /// the first row when there is none; while a supplier is edited, as on insert, the list is
+        /// left as it is.
         /// </summary>
         private void Monitor_OnDeleteSupplier(DataChangedEvent e)
         {
+            if (editing) return;
             SupplierEntity en = e.Entity as SupplierEntity;
             LoadSuppliers();
             int id = 0;
@@ -155,6 +164,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -199,9 +209,9 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Có dòng đang chọn thì sửa nhà cung cấp đó, không có (sau Thêm) thì thêm mới
+        /// Có dòng đang chọn thì sửa nhà cung cấp đó, không có (sau Thêm) thì thêm mới; trả về false khi lưu lỗi
         /// </summary>
-        public void InsertOrUpdateSupplier()
+        public bool InsertOrUpdateSupplier()
         {
             try
             {
@@ -220,6 +230,7 @@ namespace ParamManager.Functions.Forms
                     supplier.Id = CreateNewSupplierID();
                     service.InsertSupplier(supplier);
                 }
+                return true;
             }
             catch (CommonException ex)
             {
@@ -229,12 +240,13 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
-        /// Xoá nhà cung cấp đang chọn, sau khi người dùng xác nhận
+        /// Xoá nhà cung cấp đang chọn, sau khi người dùng xác nhận; trả về true khi đã xoá
         /// </summary>
-        public void DeleteSupplier()
+        public bool DeleteSupplier()
         {
             try
             {
@@ -248,6 +260,7 @@ namespace ParamManager.Functions.Forms
                     AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
                     IParamServices service = factory.CreateParamServices();
                     service.DeleteSupplier(lv_Supplier.SelectedItems[0].Tag as SupplierEntity);
+                    return true;
                 }
             }
             catch (CommonException ex)
@@ -258,6 +271,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -312,8 +326,8 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Delete_Click(object sender, EventArgs e)
         {
-            DeleteSupplier();
-            SetDirty(true);
+            if (DeleteSupplier())
+                SetDirty(true);
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -321,7 +335,12 @@ namespace ParamManager.Functions.Forms
             if (CheckDataInput())
             {
                 EnableControls(false);
-                InsertOrUpdateSupplier();
+                // A save that failed and showed its error goes back to edit mode, unsaved.
+                if (!InsertOrUpdateSupplier())
+                {
+                    EnableControls(true);
+                    return;
+                }
                 SetDirty(true);
             }
         }

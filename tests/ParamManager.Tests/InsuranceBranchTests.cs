@@ -54,5 +54,21 @@ namespace ParamManager.Tests
             Assert.Equal(new[] { "Bảo Minh", "0283829", "0283830", "lienhe@baominh.vn", "Chi nhánh phía Nam" },
                 new[] { added.Insurance_Branch_Name, added.Insurance_Branch_Tel, added.Insurance_Branch_Fax, added.Insurance_Branch_Email, added.Insurance_Branch_Desc });
         }
+
+        [Fact]
+        public void CancelDropsTheEditsSoALaterModifyDoesNotSaveThem()
+        {
+            Params.InsertInsuranceBranch(new InsuranceBranchEntity { Insurance_Branch_Name = "PVI", Insurance_Branch_Address = "Đà Nẵng" });
+            Open<InsuranceBranchManagerForm>("MD_04_12", form =>
+            {
+                Click(form, "bt_Modify");
+                Type(form, "txtAddressInsurance", "Huế");
+                Click(form, "bt_Cancel");
+                Assert.Equal("Đà Nẵng", Get<TextBox>(form, "txtAddressInsurance").Text);
+                Click(form, "bt_Modify");
+                Click(form, "bt_Save");
+            });
+            Assert.Equal("Đà Nẵng", Params.SelectAllInsuranceBranch().Single().Insurance_Branch_Address);
+        }
     }
 }

@@ -51,5 +51,19 @@ namespace ParamManager.Tests
             Assert.Equal(new[] { "Tiểu đường type 2", "Hen suyễn" }, stored.Select(c => c.ClinicalRecordName));
             Assert.Equal("Mang theo thuốc xịt", stored[1].Description);
         }
+
+        [Fact]
+        public void AnotherUsersInsertDuringAddDoesNotTurnSaveIntoAnUpdate()
+        {
+            Params.InsertClinicalRecord(new ClinicalRecordEntity { Id = 3, ClinicalRecordName = "Tiểu đường" });
+            Open<MedicalHistoryForm>("MD_04_09", form =>
+            {
+                Click(form, "bt_Add");
+                Params.InsertClinicalRecord(new ClinicalRecordEntity { Id = 10, ClinicalRecordName = "Dị ứng" });
+                Type(form, "txtName", "Hen suyễn");
+                Click(form, "bt_Save");
+            });
+            Assert.Equal(new[] { "Tiểu đường", "Dị ứng", "Hen suyễn" }, Params.SelectAllClinicalRecordEntity().Select(c => c.ClinicalRecordName));
+        }
     }
 }

@@ -110,5 +110,22 @@ namespace ParamManager.Tests
                 Assert.True(ClickCloses(form, "button1"));
             });
         }
+
+        [Fact]
+        public void ACodeInUseIsRefusedAfterASearchThatFoundNothing()
+        {
+            Params.InsertProfession(new ProfessionEntity { ProfessionIDCode = "GV", ProfessionName = "Giáo viên" });
+            Open<ProfessionManagerForm>("MD_04_01", form =>
+            {
+                Type(form, "txtNameSearch", "kỹ sư");
+                Click(form, "bntSearch");
+                Click(form, "bt_Add");
+                Type(form, "txt_ProfessionIDCode", "GV");
+                Type(form, "txt_ProfessionName", "Giảng viên");
+                Click(form, "bt_Save");
+                Assert.Equal("Mã này đã tồn tại!", Messages.Last());
+            });
+            Assert.Single(Params.SelectAllProfession());
+        }
     }
 }
