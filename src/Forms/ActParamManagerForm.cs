@@ -20,6 +20,8 @@ namespace ParamManager.Functions.Forms
     public partial class ActParamManagerForm : BaseDialog
     {
         private IList<ParamActEntity> _list_act = new List<ParamActEntity>();
+        // True while a procedure is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public ActParamManagerForm()
         {
@@ -37,6 +39,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnInsertParamAct(DataChangedEvent e)
         {
+            // While a procedure is added or modified the list is left as it is, since selecting
+            // another row would make Save update that row.
+            if (editing) return;
             LoadParamAct();
             ParamActEntity en = e.Entity as ParamActEntity;
             LoadParamAct(en.Id);
@@ -44,6 +49,7 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateParamAct(DataChangedEvent e)
         {
+            if (editing) return;
             LoadParamAct();
             ParamActEntity en = e.Entity as ParamActEntity;
             LoadParamAct(en.Id);
@@ -55,6 +61,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnDeleteParamAct(DataChangedEvent e)
         {
+            if (editing) return;
             LoadParamAct();
             ParamActEntity en = e.Entity as ParamActEntity;
             int idAct = 0;
@@ -168,6 +175,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -255,6 +263,10 @@ namespace ParamManager.Functions.Forms
                     service.InsertParamAct(act);
                 }
                 EnableControls(false);
+                // The change's own notification came while the list was left as it is, so the
+                // list is fetched here.
+                LoadParamAct();
+                LoadParamAct(act.Id);
                 SetDirty(true);
             }
             catch (CommonException ex)
@@ -372,8 +384,10 @@ namespace ParamManager.Functions.Forms
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
             EnableControls(false);
-            if (lv_ParamAct.SelectedItems.Count == 0 && lv_ParamAct.Items.Count > 0)
-                lv_ParamAct.Items[0].Selected = true;
+            // The list, left as it was while editing, is fetched again; after Add, the first row.
+            int id = lv_ParamAct.SelectedItems.Count > 0 ? (lv_ParamAct.SelectedItems[0].Tag as ParamActEntity).Id : 0;
+            LoadParamAct();
+            LoadParamAct(id);
             LoadParamActInfor();
         }
 

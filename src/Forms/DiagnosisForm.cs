@@ -510,9 +510,13 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                // The id box stays locked with the other fields, and they show the selected entry
-                // again, dropping the discarded input.
+                // The id box stays locked with the other fields. The list, left as it was while
+                // editing, is fetched again and the selected entry shown as stored, dropping the
+                // discarded input; after Add, the first one.
                 txtID.Enabled = false;
+                int id = lv_Diagnosis.SelectedItems.Count > 0 ? (lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity).Id : 0;
+                LoadMedicalHistory();
+                LoadMedicalHistory(id);
                 LoadMedicalHistoryInfor();
             }
             catch (Exception ex)

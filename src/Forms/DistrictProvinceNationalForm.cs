@@ -326,6 +326,9 @@ namespace ParamManager.Functions.Forms
         private void bt_CancelNational_Click(object sender, EventArgs e)
         {
             EnableControlsNational(false);
+            // The list, left as it was while editing, is fetched again; after Add, the first row.
+            NationalEntity national = Selected(lv_National) as NationalEntity;
+            LoadNational(national == null ? 0 : national.Id);
             LoadNationalInfor();
         }
 
@@ -452,6 +455,9 @@ namespace ParamManager.Functions.Forms
         private void bt_CancelProvince_Click(object sender, EventArgs e)
         {
             EnableControlsProvince(false);
+            // As for the countries.
+            ProvinceEntity province = Selected(lv_Province) as ProvinceEntity;
+            LoadProvince(province == null ? 0 : province.Id);
             LoadProvinceInfor();
         }
 
@@ -568,6 +574,9 @@ namespace ParamManager.Functions.Forms
         private void bt_CancelDistrict_Click(object sender, EventArgs e)
         {
             EnableControlsDistrict(false);
+            // As for the countries.
+            DistrictEntity district = Selected(lv_District) as DistrictEntity;
+            LoadDistrict(district == null ? 0 : district.Id);
             LoadDistrictInfor();
         }
 

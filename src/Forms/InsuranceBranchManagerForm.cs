@@ -496,8 +496,12 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 txtIdInsurance.Enabled = true;
                 txtIdInsurance.Enabled = true;
-                // The fields show the selected entry again, so the discarded input is not saved
-                // by a later Modify.
+                // The list, left as it was while editing, is fetched again and the selected entry
+                // shown as stored, so the discarded input is not saved by a later Modify; after
+                // Add, the first one.
+                int id = lv_Insurance.SelectedItems.Count > 0 ? (lv_Insurance.SelectedItems[0].Tag as InsuranceBranchEntity).Id : 0;
+                LoadInsuranceBranch();
+                LoadInsuranceBranch(id);
                 LoadInsuranceBranchInfor();
             }
             catch (Exception Err)

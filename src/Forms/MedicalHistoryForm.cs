@@ -468,9 +468,13 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                // The id box stays locked with the other fields, and they show the selected entry
-                // again, dropping the discarded input.
+                // The id box stays locked with the other fields. The list, left as it was while
+                // editing, is fetched again and the selected entry shown as stored, dropping the
+                // discarded input; after Add, the first one.
                 txtID.Enabled = false;
+                int id = lv_ClinicalRecord.SelectedItems.Count > 0 ? (lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity).Id : 0;
+                LoadMedicalHistory();
+                LoadMedicalHistory(id);
                 LoadMedicalHistoryInfor();
             }
             catch (Exception ex)

@@ -19,6 +19,8 @@ namespace ParamManager.Functions.Forms
     public partial class ParamMaterial : BaseDialog
     {
         IList<MaterialsEntity> _list_Materials = new List<MaterialsEntity>();
+        // True while a material is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public ParamMaterial()
         {
@@ -44,6 +46,9 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         void Monitor_OnInsertMaterials(DataChangedEvent e)
         {
+            // While a material is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             LoadParamMaterial();
 
             MaterialsEntity material = e.Entity as MaterialsEntity;
@@ -54,12 +59,16 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         void Monitor_OnUpdateMaterials(DataChangedEvent e)
         {
+            // Left as it is while a material is edited, as on insert.
+            if (editing) return;
             LoadParamMaterial();
             MaterialsEntity material = e.Entity as MaterialsEntity;
             LoadParamMaterial(material.Id);
         }
         void Monitor_OnDeleteMaterials(DataChangedEvent e)
         {
+            // Left as it is while a material is edited, as on insert.
+            if (editing) return;
             LoadParamMaterial();
 
             MaterialsEntity materialDel = e.Entity as MaterialsEntity;
@@ -238,6 +247,7 @@ namespace ParamManager.Functions.Forms
             // Browse mode and edit mode are mutually exclusive. Add, Modify, Delete and the list
             // are active only when not editing, and Save, Cancel and the input fields only while
             // editing.
+            editing = enable;
             this.bt_Add.Enabled = !enable;
             this.bt_Modify.Enabled = !enable;
             this.bt_Delete.Enabled = !enable;
@@ -476,8 +486,7 @@ namespace ParamManager.Functions.Forms
                 // selection means insert. That is why bt_Add_Click clears the selection.
                 if (lv_Material.SelectedItems.Count > 0)
                 {
-                    // The new entity above is sent, not the row's Tag, so the cached list keeps
-                    // the stored values if the update fails.
+                    material = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
                     material.Id = Convert.ToInt32(txtIdMaterial.Text.ToString().Trim());
                     material.MaterialsName = txtNameMaterial.Text;
                     material.Description = txtDescription.Text;
@@ -565,8 +574,8 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 txtIdMaterial.Enabled = true;
                 txtIdMaterial.Enabled = true;
-                // The list is fetched again and the chosen material shown as stored; after Add,
-                // which cleared the selection, the first one.
+                // The list, left as it was while editing, is fetched again and the chosen material
+                // shown as stored; after Add, which cleared the selection, the first one.
                 int id = lv_Material.SelectedItems.Count > 0 ? (lv_Material.SelectedItems[0].Tag as MaterialsEntity).Id : 0;
                 LoadParamMaterial();
                 LoadParamMaterial(id);
@@ -603,8 +612,9 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                DeleteMaterialParam();
-                SetDirty(true);
+                // The form is marked dirty only when the material was deleted.
+                if (DeleteMaterialParam())
+                    SetDirty(true);
             }
             catch (Exception exDelete)
             {
@@ -613,7 +623,7 @@ namespace ParamManager.Functions.Forms
         }
 
         //--> Phương thức xóa vật liệu phòng khám
-        public void DeleteMaterialParam()
+        public bool DeleteMaterialParam()
         {
             try
             {
@@ -623,7 +633,7 @@ namespace ParamManager.Functions.Forms
                 if (lv_Material.SelectedItems.Count <= 0)
                 {
                     ExMessageBox.Show("Bạn hãy chọn một vật liệu phòng khám cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
+                    return false;
                 }
 
                 IBusinessServices BusinessServices = abstractServiceFactory.CreateBusinessServices();
@@ -637,7 +647,7 @@ namespace ParamManager.Functions.Forms
                 if (listMaterialsEntity.Count > 0)
                 {
                     MessageBox.Show("Bạn không được phép xóa vì nó đang được sử dụng !", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return false;
                 }
 
                 DialogResult rs = ExMessageBox.Show("Bạn chắc chắn muốn xóa vật liệu phòng khám này không ?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -645,6 +655,7 @@ namespace ParamManager.Functions.Forms
                 {
                     // The list view is not reloaded here.
                     paramServices.DeleteParamMaterials(Materialparam);
+                    return true;
                 }
             }
             catch (CommonException cex)
@@ -655,6 +666,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         //--> Theo tên vật liệu phòng khám

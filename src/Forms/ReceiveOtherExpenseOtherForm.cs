@@ -61,6 +61,9 @@ namespace ParamManager.Functions.Forms
         private System.ComponentModel.IContainer components = null;
         private IList<ExpenseOtherEntity> _list_expenseOther = new List<ExpenseOtherEntity>();
         private IList<ReceiveOtherEntity> _list_receiveOther = new List<ReceiveOtherEntity>();
+        // True while an entry of that tab is added or modified; its monitor handlers then leave
+        // its list as it is.
+        private bool editingExpense = false, editingReceive = false;
 
         public ReceiveOtherExpenseOtherForm()
             : base()
@@ -739,6 +742,9 @@ namespace ParamManager.Functions.Forms
         /// <param name="e">Sự kiện thay đổi dữ liệu của Entity</param>
         private void Monitor_OnInsertExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // While an entry is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (this.editingExpense) return;
             // Refresh the cached list before rebuilding the view. Without this,
             // LoadExpenseOther(id) would draw the old list, and the new entry would be neither
             // shown nor selected.
@@ -753,6 +759,8 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnUpdateExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (this.editingExpense) return;
             this.LoadExpenseOther();
             ExpenseOtherEntity temp = e.Entity as ExpenseOtherEntity;
             this.LoadExpenseOther(temp.Id);
@@ -760,6 +768,8 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnDeleteExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (this.editingExpense) return;
             try
             {
                 this.LoadExpenseOther();
@@ -900,6 +910,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControlsExpense(bool enable)
         {
+            this.editingExpense = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -989,8 +1000,9 @@ namespace ParamManager.Functions.Forms
             {
                 this.EnableControlsExpense(false);
                 this.txtID.Enabled = true;
-                // The list is fetched again and the chosen entry shown as stored; after Add,
-                // which cleared the selection, the first one.
+                // The list, left as it was while editing, is fetched again and the chosen entry
+                // shown as stored (also after a failed save, which had already written the cached
+                // entry); after Add, which cleared the selection, the first one.
                 int id = this.lv_ExpenseOther.SelectedItems.Count > 0 ? (this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity).Id : 0;
                 this.LoadExpenseOther();
                 this.LoadExpenseOther(id);
@@ -1009,8 +1021,9 @@ namespace ParamManager.Functions.Forms
                 // Leave edit mode before deleting. The view is refreshed through the delete event
                 // handler, not here.
                 this.EnableControlsExpense(false);
-                this.DeleteExpense();
-                this.SetDirty(true);
+                // The form is marked dirty only when the entry was deleted.
+                if (this.DeleteExpense())
+                    this.SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -1018,7 +1031,7 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        public void DeleteExpense()
+        public bool DeleteExpense()
         {
             try
             {
@@ -1029,7 +1042,7 @@ namespace ParamManager.Functions.Forms
                 if (this.lv_ExpenseOther.SelectedItems.Count <= 0)
                 {
                     ExMessageBox.Show("Bạn hãy chọn một tham số khoản chi cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
+                    return false;
                 }
                 else
                 {
@@ -1042,6 +1055,7 @@ namespace ParamManager.Functions.Forms
 
                         expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
                         iParam.DeleteExpenseOther(expenseOtherTemp);
+                        return true;
                     }
                 }
             }
@@ -1053,6 +1067,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -1132,9 +1147,9 @@ namespace ParamManager.Functions.Forms
                 // another user inserted an entry in between.
                 if (this.lv_ExpenseOther.SelectedItems.Count > 0)
                 {
-                    // The new entity above is sent, not the row's Tag, so the cached list keeps
-                    // the stored values if the update fails. The Id is taken from the read-only
-                    // box, which holds the selected entity's own Id.
+                    expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
+                    // The Id is taken from the read-only box, which holds the selected entity's
+                    // own Id.
                     expenseOtherTemp.Id = Convert.ToInt32(this.txtID.Text.ToString().Trim());
                     expenseOtherTemp.ExpenseOtherName = this.txtName.Text;
                     expenseOtherTemp.Description = this.txtDescription.Text;
@@ -1243,6 +1258,8 @@ namespace ParamManager.Functions.Forms
         #region Nhóm khoản thu khác
         private void Monitor_OnInsertReceiveOther(Monitors.Events.DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on the expense tab.
+            if (this.editingReceive) return;
             // Reload the cache first, for the same reason as the expense insert handler.
             this.LoadreceiveOther();
             ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
@@ -1255,6 +1272,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnUpdateReceiveOther(Monitors.Events.DataChangedEvent e)
         {
+            if (this.editingReceive) return;
             this.LoadreceiveOther();
             ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
             this.LoadreceiveOther(temp.Id);
@@ -1262,6 +1280,7 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnDeleteReceiveOther(Monitors.Events.DataChangedEvent e)
         {
+            if (this.editingReceive) return;
             try
             {
                 this.LoadreceiveOther();
@@ -1389,6 +1408,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            this.editingReceive = enable;
             bt_AddReceive.Enabled = !enable;
             bt_ModifyReceive.Enabled = !enable;
             bt_DeleteReceive.Enabled = !enable;
@@ -1540,7 +1560,7 @@ namespace ParamManager.Functions.Forms
                 // insert. The insert Id is recomputed at save time.
                 if (this.lv_ReceiveOther.SelectedItems.Count > 0)
                 {
-                    // As on the expense tab, the new entity is sent, not the row's Tag.
+                    receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
                     receiveOtherTemp.Id = Convert.ToInt32(this.txtIdReceive.Text.ToString().Trim());
                     receiveOtherTemp.ReceiveOtherName = this.txtNameReceive.Text;
                     receiveOtherTemp.Description = this.txtDescReceive.Text;
@@ -1592,8 +1612,8 @@ namespace ParamManager.Functions.Forms
             try
             {
                 this.EnableControls(false);
-                this.DeleteReceiveOther();
-                this.SetDirty(true);
+                if (this.DeleteReceiveOther())
+                    this.SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -1665,7 +1685,7 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        public void DeleteReceiveOther()
+        public bool DeleteReceiveOther()
         {
             try
             {
@@ -1676,7 +1696,7 @@ namespace ParamManager.Functions.Forms
                 if (this.lv_ReceiveOther.SelectedItems.Count <= 0)
                 {
                     ExMessageBox.Show("Bạn hãy chọn một tham số khoản thu cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
+                    return false;
                 }
                 else
                 {
@@ -1689,6 +1709,7 @@ namespace ParamManager.Functions.Forms
 
                         receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
                         iParam.DeleteReceiveOther(receiveOtherTemp);
+                        return true;
                     }
                 }
             }
@@ -1700,6 +1721,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void lv_ReceiveOther_SelectedIndexChanged(object sender, EventArgs e)

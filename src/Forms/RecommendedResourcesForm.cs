@@ -689,10 +689,14 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                // The code box stays locked with the other fields, and they show the selected entry
-                // again, dropping the discarded input.
+                // The code box stays locked with the other fields. The list, left as it was while
+                // editing, is fetched again and the selected entry shown as stored, dropping the
+                // discarded input; after Add, the first one.
                 EnableControls(false);
                 txtID.Enabled = false;
+                int id = lv_RecommendResourcesParam.SelectedItems.Count > 0 ? (lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity).Id : 0;
+                LoadRelative();
+                LoadRelative(id);
                 LoadRelativeInfor();
             }
             catch (Exception ex)

@@ -19,6 +19,8 @@ namespace ParamManager.Functions.Forms
     public partial class RelativeParamActForm : BaseDialog
     {
         private IList<RelativeParamActEntity> _list_relative = new List<RelativeParamActEntity>();
+        // True while a procedure group is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public RelativeParamActForm()
         {
@@ -36,6 +38,9 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnInsertRelativeParamAct(DataChangedEvent e)
         {
+            // While a procedure group is added or modified the list is left as it is, since selecting
+            // another row would make Save update that row.
+            if (editing) return;
             LoadRelativeParamAct();
             RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
             LoadRelativeParamAct(en.Id);
@@ -43,6 +48,7 @@ namespace ParamManager.Functions.Forms
 
         private void Monitor_OnUpdateRelativeParamAct(DataChangedEvent e)
         {
+            if (editing) return;
             LoadRelativeParamAct();
             RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
             LoadRelativeParamAct(en.Id);
@@ -54,6 +60,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnDeleteRelativeParamAct(DataChangedEvent e)
         {
+            if (editing) return;
             LoadRelativeParamAct();
             RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
             int idRelative = 0;
@@ -153,6 +160,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControls(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -224,6 +232,10 @@ namespace ParamManager.Functions.Forms
                     service.InsertRelativeParamAct(relative);
                 }
                 EnableControls(false);
+                // The change's own notification came while the list was left as it is, so the
+                // list is fetched here.
+                LoadRelativeParamAct();
+                LoadRelativeParamAct(relative.Id);
                 SetDirty(true);
             }
             catch (CommonException ex)
@@ -339,8 +351,10 @@ namespace ParamManager.Functions.Forms
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
             EnableControls(false);
-            if (lv_RelativeParamAct.SelectedItems.Count == 0 && lv_RelativeParamAct.Items.Count > 0)
-                lv_RelativeParamAct.Items[0].Selected = true;
+            // The list, left as it was while editing, is fetched again; after Add, the first row.
+            int id = lv_RelativeParamAct.SelectedItems.Count > 0 ? (lv_RelativeParamAct.SelectedItems[0].Tag as RelativeParamActEntity).Id : 0;
+            LoadRelativeParamAct();
+            LoadRelativeParamAct(id);
             LoadRelativeParamActInfor();
         }
 

@@ -347,10 +347,12 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Cancel_Click(object sender, EventArgs e)
         {
-            // Back to the row being modified, or to the first row after Add.
+            // Back to the row being modified, or to the first row after Add, with the list, left
+            // as it was while editing, fetched again.
             int id;
             int.TryParse(txtID.Text, out id);
             EnableControls(false);
+            LoadSuppliers();
             LoadSuppliers(id);
             LoadSupplierInfor();
         }

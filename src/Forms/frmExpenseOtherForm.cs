@@ -18,6 +18,8 @@ namespace ParamManager.Functions.Forms
         /// stored here, so a refresh from this cache brings back the full list.
         /// </summary>
         private IList<ExpenseOtherEntity> _list_expenseOther = new List<ExpenseOtherEntity>();
+        // True while an entry is added or modified; the monitor handlers then leave the list as it is.
+        private bool editing = false;
 
         public frmExpenseOtherForm()
         {
@@ -82,6 +84,9 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnInsertExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // While an entry is added or modified the list is locked and left as it is, since
+            // selecting another row would make Save update that row.
+            if (editing) return;
             LoadExpenseOther();
             ExpenseOtherEntity expenseOther = e.Entity as ExpenseOtherEntity;
             LoadExpenseOther(expenseOther.Id);
@@ -92,6 +97,8 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnUpdateExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             LoadExpenseOther();
             ExpenseOtherEntity expenseOther = e.Entity as ExpenseOtherEntity;
             LoadExpenseOther(expenseOther.Id);
@@ -105,6 +112,8 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private void Monitor_OnDeleteExpenseOther(Monitors.Events.DataChangedEvent e)
         {
+            // Left as it is while an entry is edited, as on insert.
+            if (editing) return;
             try
             {
                 LoadExpenseOther();
@@ -231,6 +240,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void EnableControlsExpense(bool enable)
         {
+            editing = enable;
             bt_Add.Enabled = !enable;
             bt_Modify.Enabled = !enable;
             bt_Delete.Enabled = !enable;
@@ -325,8 +335,8 @@ namespace ParamManager.Functions.Forms
             {
                 EnableControlsExpense(false);
                 txtID.Enabled = true;
-                // The list is fetched again and the chosen entry shown as stored; after Add,
-                // which cleared the selection, the first one.
+                // The list, left as it was while editing, is fetched again and the chosen entry
+                // shown as stored; after Add, which cleared the selection, the first one.
                 int id = lv_ExpenseOther.SelectedItems.Count > 0 ? (lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity).Id : 0;
                 LoadExpenseOther();
                 LoadExpenseOther(id);
@@ -345,8 +355,9 @@ namespace ParamManager.Functions.Forms
                 // This returns to view mode before deleting. The list is redrawn by the delete
                 // notice, not here.
                 EnableControlsExpense(false);
-                DeleteExpense();
-                SetDirty(true);
+                // The form is marked dirty only when the entry was deleted.
+                if (DeleteExpense())
+                    SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -354,7 +365,7 @@ namespace ParamManager.Functions.Forms
             }            
 
         }
-        public void DeleteExpense()
+        public bool DeleteExpense()
         {
             try
             {
@@ -377,6 +388,7 @@ namespace ParamManager.Functions.Forms
                         ExpenseOtherEntity expenseEn = null;
                         expenseEn = (lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity);
                         expenseOtherServices.DeleteExpenseOther(expenseEn);
+                        return true;
                     }                    
                 }
                 #endregion
@@ -391,7 +403,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }   
 
-
+            return false;
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -469,8 +481,10 @@ namespace ParamManager.Functions.Forms
                 {
                     #region Update
 
-                    // A new entity is sent, not the one held in the row's Tag, so the cached list
-                    // keeps the stored values if the service call fails.
+                    // The entity held in the row's Tag is edited in place, so the cached list
+                    // reflects the new values even if the service call fails; the edit then stays
+                    // open, and Cancel fetches the list again.
+                    expenseEntity = lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
                     expenseEntity.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
                     expenseEntity.ExpenseOtherName = txtName.Text;
                     expenseEntity.Description = txtDescription.Text;
