@@ -230,9 +230,9 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Có dòng đang chọn thì sửa thủ thuật đó, không có (sau khi bấm Thêm) thì thêm mới.
-        /// Giá được nhập như khi hiển thị, dấu chấm phân cách hàng nghìn.
+        /// Giá được nhập như khi hiển thị, dấu chấm phân cách hàng nghìn; trả về false khi lưu lỗi.
         /// </summary>
-        public void InsertOrUpdateParamAct()
+        public bool InsertOrUpdateParamAct()
         {
             try
             {
@@ -262,12 +262,8 @@ namespace ParamManager.Functions.Forms
                     act.Description = txtDescription.Text;
                     service.InsertParamAct(act);
                 }
-                EnableControls(false);
-                // The change's own notification came while the list was left as it is, so the
-                // list is fetched here.
-                LoadParamAct();
-                LoadParamAct(act.Id);
                 SetDirty(true);
+                return true;
             }
             catch (CommonException ex)
             {
@@ -277,6 +273,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -377,8 +374,13 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Save_Click(object sender, EventArgs e)
         {
-            if (CheckDataInput())
-                InsertOrUpdateParamAct();
+            if (!CheckDataInput())
+                return;
+            // Edit mode ends before the save, so the change's own notification refreshes the list;
+            // a save that failed and showed its error goes back to edit mode.
+            EnableControls(false);
+            if (!InsertOrUpdateParamAct())
+                EnableControls(true);
         }
 
         private void bt_Cancel_Click(object sender, EventArgs e)

@@ -206,9 +206,9 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Có dòng đang chọn thì sửa họ thủ thuật đó, không có (sau khi bấm Thêm) thì thêm mới.
+        /// Có dòng đang chọn thì sửa họ thủ thuật đó, không có (sau khi bấm Thêm) thì thêm mới; trả về false khi lưu lỗi.
         /// </summary>
-        public void InsertOrUpdateRelativeParamAct()
+        public bool InsertOrUpdateRelativeParamAct()
         {
             try
             {
@@ -231,12 +231,8 @@ namespace ParamManager.Functions.Forms
                     relative.Description = txtDescription.Text;
                     service.InsertRelativeParamAct(relative);
                 }
-                EnableControls(false);
-                // The change's own notification came while the list was left as it is, so the
-                // list is fetched here.
-                LoadRelativeParamAct();
-                LoadRelativeParamAct(relative.Id);
                 SetDirty(true);
+                return true;
             }
             catch (CommonException ex)
             {
@@ -246,6 +242,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         /// <summary>
@@ -344,8 +341,13 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Save_Click(object sender, EventArgs e)
         {
-            if (CheckDataInput())
-                InsertOrUpdateRelativeParamAct();
+            if (!CheckDataInput())
+                return;
+            // Edit mode ends before the save, so the change's own notification refreshes the list;
+            // a save that failed and showed its error goes back to edit mode.
+            EnableControls(false);
+            if (!InsertOrUpdateRelativeParamAct())
+                EnableControls(true);
         }
 
         private void bt_Cancel_Click(object sender, EventArgs e)
