@@ -2,6 +2,7 @@ using BaseImplementModule.Commons.Functions;
 using ParamManager.Functions.Forms;
 
 using System.Windows.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -27,7 +28,7 @@ namespace ParamManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_04_03"; }
+            get { return Constants.ACT_MANAGER_FUNCTION_ID; }
         }
 
         public override string FunctionName

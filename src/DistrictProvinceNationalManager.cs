@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using BaseImplementModule.Commons.Functions;
 using Entities;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -22,9 +23,9 @@ namespace ParamManager.Functions
         {
             get
             {
-                // Fixed function code for this entry; the other entry in this module uses
-                // MD_04_09, so the two codes stay distinct.
-                return "MD_04_15";
+                // Fixed function code for this entry; it must stay unique among the module's
+                // functions.
+                return Constants.DISTRICT_PROVINCE_NATIONAL_ID;
             }
         }
 
@@ -43,7 +44,7 @@ namespace ParamManager.Functions
         }
 
         /// <summary>
-        /// Ctrl+Shift+P; the other entry here uses Ctrl+Shift+B, so their shortcuts do not clash.
+        /// Ctrl+Shift+P; the shortcut must stay unique among the module's functions.
         /// </summary>
         public override Shortcut ShortCutKey
         {

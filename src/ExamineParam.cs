@@ -1,4 +1,5 @@
 using BaseImplementModule.Commons.Functions;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -17,7 +18,7 @@ namespace ParamManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_04_08"; }
+            get { return Constants.EXAMINETYPE_PARAM_MANAGER_ID; }
         }
 
         public override string FunctionName

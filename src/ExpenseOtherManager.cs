@@ -2,6 +2,7 @@ using BaseImplementModule.Commons.Functions;
 using BaseImplementModule.Commons;
 using System.Windows.Forms;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 
 namespace ParamManager.Functions
@@ -27,7 +28,7 @@ namespace ParamManager.Functions
             {
                 // Each function in this module has its own ID; reusing one would make two menu
                 // entries share an identity.
-                return "MD_04_13";
+                return Constants.EXPENSE_OTHER_PARAM_MANAGER_ID;
             }
         }
 

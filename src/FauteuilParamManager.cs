@@ -2,6 +2,7 @@ using BaseImplementModule.Commons.Functions;
 using ParamManager.Functions.Forms;
 using System.Windows.Forms;
 using ParamManager.Properties;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -17,7 +18,7 @@ namespace ParamManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_04_04"; }
+            get { return Constants.FAUREUIL_PARAM_MANAGER_FUNCTION_ID; }
         }
 
         public override string FunctionName

@@ -1,5 +1,6 @@
 using BaseImplementModule.Commons.Functions;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -15,7 +16,7 @@ namespace ParamManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_04_12"; }
+            get { return Constants.INSURANCE_BRANCH_PARAM_MANAGER_ID; }
         }
 
         public override string FunctionName

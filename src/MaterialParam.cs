@@ -1,4 +1,5 @@
 using BaseImplementModule.Commons.Functions;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -16,7 +17,7 @@ namespace ParamManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_04_06"; }
+            get { return Constants.MATERIAL_PARAM_MANAGER_ID; }
         }
 
         public override string FunctionName

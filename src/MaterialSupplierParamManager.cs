@@ -2,13 +2,13 @@ using BaseImplementModule.Commons.Functions;
 using BaseImplementModule.Commons;
 using System.Windows.Forms;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 
 namespace ParamManager.Functions
 {
     /// <summary>
-    /// Menu entry for clinic materials and suppliers, both edited on one form; the class name
-    /// differs from its file name.
+    /// Menu entry for clinic materials and suppliers, both edited on one form.
     /// </summary>
     public class MaterialSupplierParamManager : AbsFunction
     {
@@ -28,7 +28,7 @@ namespace ParamManager.Functions
             {
                 // The ID must stay unique among this module's functions, alongside MD_04_13 and
                 // MD_04_23.
-                return "MD_04_22";
+                return Constants.MATERIAL_SUPPILER_ID;
             }
         }
 

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using BaseImplementModule.Commons.Functions;
 using Entities;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -22,8 +23,8 @@ namespace ParamManager.Functions
         {
             get
             {
-                // Fixed function code; it differs from MD_04_15 used by the other entry.
-                return "MD_04_09";
+                // Fixed function code; it must stay unique among the module's functions.
+                return Constants.MEDICAL_HISTORY_PARAM_MANAGER_ID;
             }
         }
 
@@ -44,7 +45,7 @@ namespace ParamManager.Functions
         {
             get
             {
-                // Ctrl+Shift+B, kept different from the Ctrl+Shift+P entry.
+                // Ctrl+Shift+B; the shortcut must stay unique among the module's functions.
                 return Shortcut.CtrlShiftB;
             }
         }

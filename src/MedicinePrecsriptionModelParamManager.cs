@@ -1,3 +1,5 @@
+using ParamManager.Commons;
+
 namespace ParamManager.Functions
 {
     /// <summary>
@@ -24,7 +26,7 @@ namespace ParamManager.Functions
         {
             get
             {
-                return "MD_04_21";
+                return Constants.MEDICINE_PRESCRIPTION_MODEL_ID;
             }
         }
 

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 using BaseImplementModule.Commons.Functions;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions
 {
@@ -30,7 +31,7 @@ namespace ParamManager.Functions
 		{
 			get
 			{
-				return "MD_04_11";
+				return Constants.SUPPLIER_PARAM_MANAGER_ID;
 			}
 		}
 		public override string FunctionName
@@ -80,7 +81,7 @@ namespace ParamManager.Functions
 		{
 			get
 			{
-				return "MD_04_16";
+				return Constants.RECOMMENDED_RESOURCES_ID;
 			}
 		}
 		public override string FunctionName
@@ -124,7 +125,7 @@ namespace ParamManager.Functions
 		{
 			get
 			{
-				return "MD_04_05";
+				return Constants.MEDICINE_PARAM_MANAGER_ID;
 			}
 		}
 		public override string FunctionName

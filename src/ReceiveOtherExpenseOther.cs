@@ -1,3 +1,5 @@
+using ParamManager.Commons;
+
 namespace ParamManager.Functions
 {
     /// <summary>
@@ -23,7 +25,7 @@ namespace ParamManager.Functions
         {
             get
             {
-                return "MD_04_24";
+                return Constants.RECEIVEOTHER_EXPENSEOTHER_ID;
             }
         }
 

@@ -1,3 +1,5 @@
+using ParamManager.Commons;
+
 namespace ParamManager.Functions
 {
     /// <summary>
@@ -21,7 +23,7 @@ namespace ParamManager.Functions
         {
             get
             {
-                return "MD_04_10";
+                return Constants.RELATIVE_PARAMACT_PARAM_MANAGER_ID;
             }
         }
 

@@ -2,6 +2,7 @@ using BaseImplementModule.Commons.Functions;
 using BaseImplementModule.Commons;
 using System.Windows.Forms;
 using ParamManager.Functions.Forms;
+using ParamManager.Commons;
 
 
 namespace ParamManager.Functions
@@ -28,7 +29,7 @@ namespace ParamManager.Functions
             {
                 // This ID sits next to MD_04_22 in the same module, so a new function needs a
                 // number neither already uses.
-                return "MD_04_23";
+                return Constants.RELATIVE_PARAMACT_EXAMINETYPE_ID;
             }
         }
 

@@ -1,5 +1,6 @@
 using BaseImplementModule.Commons.Module;
 using System.Windows.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager
 {
@@ -11,17 +12,17 @@ namespace ParamManager
         #region AbstractModule Members
 
         /// <summary>
-        /// Function opened when the module starts; neither ExamineParam ("MD_04_08") nor
-        /// MaterialParam ("MD_04_06") has this ID.
+        /// Function opened when the module starts: the Professions function (ProfessionManager),
+        /// which owns MD_04_01.
         /// </summary>
         public override string StartFunctionID
         {
-            get { return "MD_04_01"; }
+            get { return Constants.PROFESSION_FUNCTION_ID; }
         }
 
         public override string ModuleID
         {
-            get { return "MD_04"; }
+            get { return Constants.MODULE_ID; }
         }
 
         public override string ModuleName

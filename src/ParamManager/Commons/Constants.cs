@@ -24,8 +24,8 @@ namespace ParamManager.Commons
         public const string DISTRICT_PROVINCE_NATIONAL_ID = "MD_04_15";
         public const string RECOMMENDED_RESOURCES_ID = "MD_04_16";
         /// <summary>
-        /// The numbering jumps from 16 to 21 here. These ids join two screens, such as medicine
-        /// with prescription model, rather than naming a single screen.
+        /// The numbering jumps from 16 to 21 here. The ids 21 to 24 each join two or more screens,
+        /// such as medicine with prescription model; DIAGNOSIS_ID (25) names a single screen.
         /// </summary>
         public const string MEDICINE_PRESCRIPTION_MODEL_ID = "MD_04_21";
         public const string MATERIAL_SUPPILER_ID = "MD_04_22";
