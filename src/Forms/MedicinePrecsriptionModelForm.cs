@@ -15,6 +15,7 @@ namespace ParamManager.Functions.Forms
 	using AppcationExceptions;
 	using Translator;
 	using SupportLibrary.Forms;
+	using ParamManager.Commons;
 
 	public class MedicinePrecsriptionModelForm : BaseDialog
 	{
@@ -105,12 +106,12 @@ namespace ParamManager.Functions.Forms
 		private ListViewSorter.ExListViewSorter lvMedicine;
 		private ColumnHeader columnHeader5;
 		private ColumnHeader columnHeader6;
-		private bool stateSave = true;
+		private bool isAddingMedicine = true;
 		private bool store = false;
 		private bool sell = false;
 		private bool life = false;
 		
-		private bool selectInsertOrUpdate = false;
+		private bool isEditingPrescription = false;
 		private ParamPrescriptionEntity paramPrescription_entity = null;
 		private IList<ParamPrescriptionEntity> pp_list = new List<ParamPrescriptionEntity>();
 		private IList<MedicineEntity> m_list = new List<MedicineEntity>();
@@ -1179,7 +1180,7 @@ namespace ParamManager.Functions.Forms
 			//
 			InitializeComponent();
 			// FunctionID identifies this screen to BaseDialog.
-			this.FunctionID = "MD_04_21";	
+			this.FunctionID = Constants.MEDICINE_PRESCRIPTION_MODEL_ID;	
 		}
 		#endregion
 
@@ -1217,21 +1218,21 @@ namespace ParamManager.Functions.Forms
 		
 		private void LoadUnitLife()
 		{
-			DateEntity entity1 = new DateEntity();
-			DateEntity entity2 = new DateEntity();
-			DateEntity entity3 = new DateEntity();
-			entity1.Name = "Ngày";
+			DateEntity dayUnit = new DateEntity();
+			DateEntity monthUnit = new DateEntity();
+			DateEntity yearUnit = new DateEntity();
+			dayUnit.Name = "Ngày";
 			// These values are what gets stored in UnitLife and matched through SelectedValue when
 			// a medicine is shown. Renumbering them changes what stored records mean.
-			entity1.Value = 1;
-			entity2.Name = "Tháng";
-			entity2.Value = 2;
-			entity3.Name = "Năm";
-			entity3.Value = 3;
+			dayUnit.Value = 1;
+			monthUnit.Name = "Tháng";
+			monthUnit.Value = 2;
+			yearUnit.Name = "Năm";
+			yearUnit.Value = 3;
 			IList<DateEntity> list = new List<DateEntity>();
-			list.Add(entity1);
-			list.Add(entity2);
-			list.Add(entity3);
+			list.Add(dayUnit);
+			list.Add(monthUnit);
+			list.Add(yearUnit);
 			cbbUnitMedicine.DisplayMember = "Name";
 			cbbUnitMedicine.ValueMember = "Value";
 			cbbUnitMedicine.DataSource = list;
@@ -1294,9 +1295,9 @@ namespace ParamManager.Functions.Forms
 		{
 			lvMedicine.Items.Clear();
 			ListViewItem item = null;
-			AbstractServiceFactory monitorServiceFactory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
-			IParamServices monitorService = monitorServiceFactory.CreateParamServices();
-			IList<MedicineEntity> medicines = monitorService.SelectAllMedicine();
+			AbstractServiceFactory serviceFactory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
+			IParamServices paramServices = serviceFactory.CreateParamServices();
+			IList<MedicineEntity> medicines = paramServices.SelectAllMedicine();
 			
 			for(int i = 0; i < medicines.Count; i++)
 			{
@@ -1354,7 +1355,6 @@ namespace ParamManager.Functions.Forms
 				bt_MedicineSearch.Enabled = false;
 				bt_Modify.Enabled = false;
 				bt_Save.Enabled = false;
-				bt_Select.Enabled = false;
 			}
 			LoadPrescriptionModel(pp_list, 0);
 			LoadPrescriptionInfor();
@@ -1421,8 +1421,8 @@ namespace ParamManager.Functions.Forms
 			IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
 			try
 			{
-				// If loading fails, an error is shown and pp_list and m_list keep their previous
-				// contents.
+				// If loading fails, an error is shown and m_list keeps its previous contents.
+				// pp_list does too, unless only the medicine load failed: it is already replaced.
 				pp_list = medicineForPrescriptionServices.SelectAllParamPrescription(true);
 				m_list = medicineForPrescriptionServices.SelectAllMedicine();
 			}
@@ -1447,7 +1447,7 @@ namespace ParamManager.Functions.Forms
 		public void LoadPrescriptionModel(IList<ParamPrescriptionEntity> list, int id)
 		{
 			lv_PrescriptionModel.Items.Clear();
-			ParamPrescriptionEntity listModel = null;
+			ParamPrescriptionEntity prescriptionModel = null;
 			// On an empty list the view stays cleared and nothing is selected. Callers that show
 			// details must clear those fields themselves, as the delete handler does.
 			if(list.Count <= 0)
@@ -1455,13 +1455,13 @@ namespace ParamManager.Functions.Forms
 			for(int i = 0; i < list.Count; i++)
 			{
 				ListViewItem item;
-				listModel = list[i];
-				item = new ListViewItem(listModel.ParamPrescriptionCode);
+				prescriptionModel = list[i];
+				item = new ListViewItem(prescriptionModel.ParamPrescriptionCode);
 				item.Tag = list[i];
-				item.SubItems.Add(listModel.ParamPrescriptionName);
+				item.SubItems.Add(prescriptionModel.ParamPrescriptionName);
 				lv_PrescriptionModel.Items.Add(item);
 				if(id != 0)
-					if(id == listModel.Id)
+					if(id == prescriptionModel.Id)
 						item.Selected = true;
 			}
             // The list sorts itself as rows are added, so the matching row is selected through its
@@ -1492,7 +1492,6 @@ namespace ParamManager.Functions.Forms
 				
 				for(int i = 0; i < list.Count; i++)
 				{
-					p_Entity = new ParamPrescription_MedicineEntity();
 					p_Entity = list[i];
 					item = new ListViewItem(p_Entity.Medicine.MedicineCode);
 					item.Tag = p_Entity;
@@ -1622,10 +1621,10 @@ namespace ParamManager.Functions.Forms
 		{
 			bool exists = false;
 			ParamPrescriptionEntity entity = null;
-			// selectInsertOrUpdate is true while editing an existing template and false while
+			// isEditingPrescription is true while editing an existing template and false while
 			// creating one. It also decides whether medicine rows are written straight to the
 			// store.
-			if(selectInsertOrUpdate)
+			if(isEditingPrescription)
 			{
 				if(lv_PrescriptionModel.Items.Count > 0)
 					for(int i = 0; i < lv_PrescriptionModel.Items.Count; i++)
@@ -1697,12 +1696,11 @@ namespace ParamManager.Functions.Forms
 				}
 
                 p_M_entity = new ParamPrescription_MedicineEntity();
-				medicineItem = null;
                 medicine_entity = lv_Medicine.SelectedItems[0].Tag as MedicineEntity;
 
 				// Duplicates are detected by comparing medicine codes with the first column of the
 				// template rows.
-				if(CheckMedicineCode(medicine_entity.MedicineCode)==false)
+				if(!CheckMedicineCode(medicine_entity.MedicineCode))
 				{
 					// A new row starts with quantity "0" and empty directions. The fifth empty
 					// cell matches the spare cell that LoadMedicineForPrescription appends to each
@@ -1717,7 +1715,7 @@ namespace ParamManager.Functions.Forms
 					// While editing an existing template, the link row is written to the store
 					// immediately. For a new template it is only kept in the view and saved with
 					// the template in InsertParamPrescription.
-					if(selectInsertOrUpdate)
+					if(isEditingPrescription)
 					{
 						ParamPrescription_MedicinePK p_m_PK = new ParamPrescription_MedicinePK();
 						p_m_PK.MedicineID = medicine_entity.Id;
@@ -1782,7 +1780,6 @@ namespace ParamManager.Functions.Forms
 			entity.ParamPrescriptionCode = txt_PrescriptionCodeInfo.Text;
 			entity.ParamPrescriptionName = txt_PrescriptionNameInfo.Text;
 			entity.Description = txt_PrescriptionDesInfo.Text;
-			int itemCount = lv_PrescriptionMedicine.Items.Count;
 
             UserEntity user = this.Module.Mainframe.getUser();
             try
@@ -1844,9 +1841,7 @@ namespace ParamManager.Functions.Forms
 				paramPrescription_entity.Description = txt_PrescriptionDesInfo.Text;
 				for(int i = 0; i < lv_PrescriptionMedicine.Items.Count; i++)
 				{
-					p_M_entity = new ParamPrescription_MedicineEntity();
 					p_M_entity = lv_PrescriptionMedicine.Items[i].Tag as ParamPrescription_MedicineEntity;
-                    medicine_entity = new MedicineEntity();
                     medicine_entity = MedicineByCode(lv_PrescriptionMedicine.Items[i].SubItems[0].Text);
 
 					// The composite key is rebuilt for every row from the medicine Id and the
@@ -1908,7 +1903,7 @@ namespace ParamManager.Functions.Forms
 			if(lvMedicine.SelectedItems.Count > 0)
 			{
 				StateForm(true);
-				stateSave = false;
+				isAddingMedicine = false;
 				txtMedicineID.TabIndex = 0;
 				txtMedicineID.Focus();
 			}
@@ -1916,7 +1911,7 @@ namespace ParamManager.Functions.Forms
 				ExMessageBox.Show("Bạn phải chọn thuốc cần sửa","Thông báo");
 		}
 
-		private bool CheckState(MedicineEntity entity)
+		private bool HasInvalidMedicineInput(MedicineEntity entity)
 		{
 
 			// A null entity means SetMedicineEntity has already shown a parse error, so saving
@@ -1929,13 +1924,13 @@ namespace ParamManager.Functions.Forms
 			// own code.
 			if(entity.MedicineCode != "")
 			{
-				MedicineEntity mediTemp = null;
+				MedicineEntity listedMedicine = null;
 				for(int i = 0; i < lvMedicine.Items.Count; i++)
 				{
-					mediTemp = lvMedicine.Items[i].Tag as MedicineEntity;
-					if(stateSave)
+					listedMedicine = lvMedicine.Items[i].Tag as MedicineEntity;
+					if(isAddingMedicine)
 					{
-						if(entity.MedicineCode == mediTemp.MedicineCode)
+						if(entity.MedicineCode == listedMedicine.MedicineCode)
 						{
 							ExMessageBox.Show("Mã thuốc này đã có rồi!","Thông báo");
 							txtMedicineID.Text = "";
@@ -1945,7 +1940,7 @@ namespace ParamManager.Functions.Forms
 					}
 					else
 						if(i != lvMedicine.Items.IndexOf(lvMedicine.SelectedItems[0]))
-							if(entity.MedicineCode == mediTemp.MedicineCode)
+							if(entity.MedicineCode == listedMedicine.MedicineCode)
 						{
 							ExMessageBox.Show("Mã thuốc này đã có rồi!","Thông báo");
 							txtMedicineID.Text = "";
@@ -1957,9 +1952,9 @@ namespace ParamManager.Functions.Forms
 				// shelf-life field, so these checks reject blank inputs.
 				if(entity.MedicineName != "")
 				{
-					if(entity.StorePrice != (decimal)-1)
+					if(entity.StorePrice != -1)
 					{
-						if(entity.SellPrice != (decimal)-1)
+						if(entity.SellPrice != -1)
 						{
 							if(entity.ServiceLife != -1)
 							{
@@ -2014,7 +2009,7 @@ namespace ParamManager.Functions.Forms
 			TexttxtStore();
 			TexttxtSell();
 			TexttxtLife();
-			if(stateSave)
+			if(isAddingMedicine)
 			{
 				medicine = new MedicineEntity();
 			}
@@ -2072,7 +2067,7 @@ namespace ParamManager.Functions.Forms
 					return null;
 				}
 			// The selected unit value is 1, 2 or 3, as set up in LoadUnitLife.
-			medicine.UnitLife = (int)Convert.ToInt16(cbbUnitMedicine.SelectedValue);
+			medicine.UnitLife = Convert.ToInt16(cbbUnitMedicine.SelectedValue);
 			medicine.UsesOfMedicine = txtNote.Text;
 
 			return medicine;
@@ -2188,18 +2183,18 @@ namespace ParamManager.Functions.Forms
 			lvMedicine.Items.Clear();
 			if(listMedicine != null)
 			{
-				ListViewItem objT = null;
+				ListViewItem item = null;
 				for(int i=0; i< listMedicine.Count;++i)
 				{
                     // Only code and name are shown, and the full entity is kept in Tag for the
                     // detail fields.
                     string[] itemRow = new string[2] {listMedicine[i].MedicineCode.ToString(),
                                                       listMedicine[i].MedicineName};
-					objT = new ListViewItem(itemRow);
-					objT.Tag = listMedicine[i];
+					item = new ListViewItem(itemRow);
+					item.Tag = listMedicine[i];
 					if(i == 0)
-						objT.Selected = true;
-					lvMedicine.Items.Add(objT);
+						item.Selected = true;
+					lvMedicine.Items.Add(item);
 				}
 				lvMedicine.ReSort();
 			}
@@ -2252,7 +2247,7 @@ namespace ParamManager.Functions.Forms
 			StateForm(true);
 			txtMedicineID.TabIndex = 0;
 			txtMedicineID.Focus();
-			stateSave = true;
+			isAddingMedicine = true;
 		}
 
 		private void btEdit_Click(object sender, System.EventArgs e)
@@ -2265,7 +2260,7 @@ namespace ParamManager.Functions.Forms
 			if(lvMedicine.SelectedItems.Count > 0)
 			{
                 DialogResult result = ExMessageBox.Show("Bạn có chắc chắn muốn xóa thuốc này không?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (result.ToString() == "Yes") 
+                    if (result == DialogResult.Yes) 
                     {
                         try
                         {
@@ -2296,12 +2291,11 @@ namespace ParamManager.Functions.Forms
 			AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
 			IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
 			MedicineEntity entity = SetMedicineEntity();
-			bool checkCode = CheckState(entity);
-			if(checkCode)
+			if(HasInvalidMedicineInput(entity))
 				return;
 			try
 			{
-				if(stateSave)
+				if(isAddingMedicine)
 				{
 					medicineForPrescriptionServices.SaveMedicine(entity);
 					AddItem(entity);
@@ -2394,7 +2388,7 @@ namespace ParamManager.Functions.Forms
 			// In edit mode the link row is deleted from the store straight away, after it is
 			// removed from the view. A failed delete leaves the row gone from the view but still
 			// in the store.
-			if(selectInsertOrUpdate)
+			if(isEditingPrescription)
 			{
 				AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
 				IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
@@ -2428,7 +2422,7 @@ namespace ParamManager.Functions.Forms
                 lv_PrescriptionMedicine.Focus();
                 return;
             }
-			if(selectInsertOrUpdate)
+			if(isEditingPrescription)
 			{
 				AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
 				IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
@@ -2457,7 +2451,7 @@ namespace ParamManager.Functions.Forms
 
 		private void bt_Add_Click(object sender, System.EventArgs e)
 		{
-			selectInsertOrUpdate = false;
+			isEditingPrescription = false;
 			paramPrescription_entity = null;
 			txt_PrescriptionCodeInfo.Text = "";
 			txt_PrescriptionCodeInfo.Focus();
@@ -2475,7 +2469,7 @@ namespace ParamManager.Functions.Forms
 				return;
 			}
 			EnableControls(true);
-			selectInsertOrUpdate = true;
+			isEditingPrescription = true;
 			paramPrescription_entity = lv_PrescriptionModel.SelectedItems[0].Tag as ParamPrescriptionEntity;
 		}
 
@@ -2500,8 +2494,8 @@ namespace ParamManager.Functions.Forms
 					IList<ParamPrescription_MedicineEntity> medicines = medicineForPrescriptionServices.SelectParamPrescription_MedicineByParamPrescriptionID(paramPrescription_entity.Id);
                     // A template that is referenced by an examination type is refused before any
                     // delete is attempted.
-                    IList<ParamPrescriptionEntity> forms = medicineForPrescriptionServices.SearchParamPrescriptionInExamineType(paramPrescription_entity.Id);
-                    if (forms.Count > 0) {
+                    IList<ParamPrescriptionEntity> examineTypeUses = medicineForPrescriptionServices.SearchParamPrescriptionInExamineType(paramPrescription_entity.Id);
+                    if (examineTypeUses.Count > 0) {
                         ExMessageBox.Show("Đơn thuốc này đã dùng cho một kiểu khám nên không thể xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     } else {
 						paramPrescription_entity.FKtbParamPrescription_Medicine = null;
@@ -2524,14 +2518,13 @@ namespace ParamManager.Functions.Forms
 
 		private void bt_Save_Click(object sender, System.EventArgs e)
 		{
-			bool condition = MessForCheckPrescription();
-			if(condition)
+			if(MessForCheckPrescription())
 			{
 				// After a successful save, the list refresh comes from the monitor insert and
 				// update handlers.
 				// A template that was not saved keeps the form in edit mode, so nothing typed
 				// is lost.
-				if(selectInsertOrUpdate)
+				if(isEditingPrescription)
 				{
 					if(!UpdateParamPrescription())
 						return;
