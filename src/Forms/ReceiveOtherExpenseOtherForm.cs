@@ -9,6 +9,7 @@ using ISevicesLib;
 using Entities;
 using SupportLibrary.Forms;
 using ISevicesLib.Factories;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -70,7 +71,7 @@ namespace ParamManager.Functions.Forms
         {
             
             InitializeComponent();
-            this.FunctionID = "MD_04_24";
+            this.FunctionID = Constants.RECEIVEOTHER_EXPENSEOTHER_ID;
         }
 
         /// <summary>
@@ -749,8 +750,8 @@ namespace ParamManager.Functions.Forms
             // LoadExpenseOther(id) would draw the old list, and the new entry would be neither
             // shown nor selected.
             this.LoadExpenseOther();
-            ExpenseOtherEntity temp = e.Entity as ExpenseOtherEntity;
-            this.LoadExpenseOther(temp.Id);
+            ExpenseOtherEntity insertedExpense = e.Entity as ExpenseOtherEntity;
+            this.LoadExpenseOther(insertedExpense.Id);
         }
 
         /// <summary>
@@ -762,8 +763,8 @@ namespace ParamManager.Functions.Forms
             // Left as it is while an entry is edited, as on insert.
             if (this.editingExpense) return;
             this.LoadExpenseOther();
-            ExpenseOtherEntity temp = e.Entity as ExpenseOtherEntity;
-            this.LoadExpenseOther(temp.Id);
+            ExpenseOtherEntity updatedExpense = e.Entity as ExpenseOtherEntity;
+            this.LoadExpenseOther(updatedExpense.Id);
         }
 
         private void Monitor_OnDeleteExpenseOther(Monitors.Events.DataChangedEvent e)
@@ -773,12 +774,12 @@ namespace ParamManager.Functions.Forms
             try
             {
                 this.LoadExpenseOther();
-                ExpenseOtherEntity temp = e.Entity as ExpenseOtherEntity;
+                ExpenseOtherEntity deletedExpense = e.Entity as ExpenseOtherEntity;
                 // Choose what to select after a delete: the surviving entry with the largest Id
                 // still below the deleted Id. Start from the first entry of the reloaded list; if
                 // the list is now empty, indexing [0] throws and the empty catch below leaves the
                 // view as it is, with nothing selected.
-                int minSubtraction = temp.Id - _list_expenseOther[0].Id;
+                int minSubtraction = deletedExpense.Id - _list_expenseOther[0].Id;
                 int idSelected = _list_expenseOther[0].Id;
 
                 // The early break assumes the reloaded list is in ascending Id order. Example:
@@ -788,11 +789,11 @@ namespace ParamManager.Functions.Forms
                 // one.
                 for (int i = 0; i < this._list_expenseOther.Count; i++)
                 {
-                    if (this._list_expenseOther[i].Id < temp.Id)
+                    if (this._list_expenseOther[i].Id < deletedExpense.Id)
                     {
-                        if (temp.Id - this._list_expenseOther[i].Id < minSubtraction)
+                        if (deletedExpense.Id - this._list_expenseOther[i].Id < minSubtraction)
                         {
-                            minSubtraction = temp.Id - this._list_expenseOther[i].Id;
+                            minSubtraction = deletedExpense.Id - this._list_expenseOther[i].Id;
                             idSelected = this._list_expenseOther[i].Id;
                         }
                     }
@@ -815,10 +816,8 @@ namespace ParamManager.Functions.Forms
             lv_ExpenseOther.Items.Clear();
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             IParamServices iParam = serviceFactory.CreateParamServices();
-            IPermissionServices iPermission = serviceFactory.CreatePermissionServices();
 
-            IList<ExpenseOtherEntity> list_expense = (iParam).SelectAllExpenseOtherEntity();
-            this._list_expenseOther = list_expense;
+            this._list_expenseOther = iParam.SelectAllExpenseOtherEntity();
         }
 
         /// <summary>
@@ -1049,11 +1048,7 @@ namespace ParamManager.Functions.Forms
                     // Nothing is deleted unless the user answers Yes.
                     if (DialogResult.Yes == ExMessageBox.Show("Bạn có chắc chắn muốn xoá hay không?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        IBusinessServices business = serviceFactory.CreateBusinessServices();
-
-                        ExpenseOtherEntity expenseOtherTemp = null;
-
-                        expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
+                        ExpenseOtherEntity expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
                         iParam.DeleteExpenseOther(expenseOtherTemp);
                         return true;
                     }
@@ -1103,7 +1098,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public bool CheckDataInputExpense()
         {
-            bool flag = false;
+            bool isValid = false;
             try
             {
                 if (this.txtID.Text == "")
@@ -1121,7 +1116,7 @@ namespace ParamManager.Functions.Forms
                         this.txtName.Focus();
                     }
                     else
-                        flag = true;
+                        isValid = true;
                 }
             }
             catch (Exception ex)
@@ -1129,7 +1124,7 @@ namespace ParamManager.Functions.Forms
                 ex.ToString();
             }
 
-            return flag;
+            return isValid;
         }
         public bool InsertOrUpdateExpenseOther()
         {
@@ -1150,7 +1145,7 @@ namespace ParamManager.Functions.Forms
                     expenseOtherTemp = this.lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
                     // The Id is taken from the read-only box, which holds the selected entity's
                     // own Id.
-                    expenseOtherTemp.Id = Convert.ToInt32(this.txtID.Text.ToString().Trim());
+                    expenseOtherTemp.Id = Convert.ToInt32(this.txtID.Text.Trim());
                     expenseOtherTemp.ExpenseOtherName = this.txtName.Text;
                     expenseOtherTemp.Description = this.txtDescription.Text;
 
@@ -1262,8 +1257,8 @@ namespace ParamManager.Functions.Forms
             if (this.editingReceive) return;
             // Reload the cache first, for the same reason as the expense insert handler.
             this.LoadreceiveOther();
-            ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
-            this.LoadreceiveOther(temp.Id);
+            ReceiveOtherEntity insertedReceive = e.Entity as ReceiveOtherEntity;
+            this.LoadreceiveOther(insertedReceive.Id);
         }
 
         /// <summary>
@@ -1274,8 +1269,8 @@ namespace ParamManager.Functions.Forms
         {
             if (this.editingReceive) return;
             this.LoadreceiveOther();
-            ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
-            this.LoadreceiveOther(temp.Id);
+            ReceiveOtherEntity updatedReceive = e.Entity as ReceiveOtherEntity;
+            this.LoadreceiveOther(updatedReceive.Id);
         }
 
         private void Monitor_OnDeleteReceiveOther(Monitors.Events.DataChangedEvent e)
@@ -1284,20 +1279,20 @@ namespace ParamManager.Functions.Forms
             try
             {
                 this.LoadreceiveOther();
-                ReceiveOtherEntity temp = e.Entity as ReceiveOtherEntity;
+                ReceiveOtherEntity deletedReceive = e.Entity as ReceiveOtherEntity;
                 // Same nearest-lower-Id rule as the expense tab. Picking the first entry as the
                 // start also covers deleting the smallest Id: no entry is below it, so the first
                 // entry stays selected.
-                int minSubtraction = temp.Id - _list_receiveOther[0].Id;
+                int minSubtraction = deletedReceive.Id - _list_receiveOther[0].Id;
                 int idSelected = _list_receiveOther[0].Id;
 
                 for (int i = 0; i < this._list_receiveOther.Count; i++)
                 {
-                    if (this._list_receiveOther[i].Id < temp.Id)
+                    if (this._list_receiveOther[i].Id < deletedReceive.Id)
                     {
-                        if (temp.Id - this._list_receiveOther[i].Id < minSubtraction)
+                        if (deletedReceive.Id - this._list_receiveOther[i].Id < minSubtraction)
                         {
-                            minSubtraction = temp.Id - this._list_receiveOther[i].Id;
+                            minSubtraction = deletedReceive.Id - this._list_receiveOther[i].Id;
                             idSelected = this._list_receiveOther[i].Id;
                         }
                     }
@@ -1321,11 +1316,8 @@ namespace ParamManager.Functions.Forms
 
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             IParamServices iParam = serviceFactory.CreateParamServices();
-            IPermissionServices iPermission = serviceFactory.CreatePermissionServices();
 
-            IList<ReceiveOtherEntity> list_receive = (iParam).SelectAllReceiveOtherEntity();
-
-            this._list_receiveOther = list_receive;
+            this._list_receiveOther = iParam.SelectAllReceiveOtherEntity();
         }
 
         /// <summary>
@@ -1517,7 +1509,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public bool CheckDataInput()
         {
-            bool flag = false;
+            bool isValid = false;
             try
             {
                 if (this.txtIdReceive.Text == "")
@@ -1535,7 +1527,7 @@ namespace ParamManager.Functions.Forms
                         this.txtNameReceive.Focus();
                     }
                     else
-                        flag = true;
+                        isValid = true;
                 }
             }
             catch (Exception ex)
@@ -1543,7 +1535,7 @@ namespace ParamManager.Functions.Forms
                 ex.ToString();
             }
 
-            return flag;
+            return isValid;
         }
 
         public bool InsertOrUpdateReceiveOther()
@@ -1561,7 +1553,7 @@ namespace ParamManager.Functions.Forms
                 if (this.lv_ReceiveOther.SelectedItems.Count > 0)
                 {
                     receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
-                    receiveOtherTemp.Id = Convert.ToInt32(this.txtIdReceive.Text.ToString().Trim());
+                    receiveOtherTemp.Id = Convert.ToInt32(this.txtIdReceive.Text.Trim());
                     receiveOtherTemp.ReceiveOtherName = this.txtNameReceive.Text;
                     receiveOtherTemp.Description = this.txtDescReceive.Text;
 
@@ -1703,11 +1695,7 @@ namespace ParamManager.Functions.Forms
                     // The entry is deleted only after the user confirms with Yes.
                     if (DialogResult.Yes == ExMessageBox.Show("Bạn có chắc chắn muốn xoá hay không?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        IBusinessServices business = serviceFactory.CreateBusinessServices();
-
-                        ReceiveOtherEntity receiveOtherTemp = null;
-
-                        receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
+                        ReceiveOtherEntity receiveOtherTemp = this.lv_ReceiveOther.SelectedItems[0].Tag as ReceiveOtherEntity;
                         iParam.DeleteReceiveOther(receiveOtherTemp);
                         return true;
                     }

@@ -6,6 +6,7 @@ using Entities;
 using AppcationExceptions;
 using Translator;
 using ParamManager.Properties;
+using ParamManager.Commons;
 using ISevicesLib.Factories;
 using ListViewSorter;
 
@@ -26,7 +27,7 @@ namespace ParamManager.Functions.Forms
             InitializeComponent();
             // Function code of this dialog, in the same scheme as the codes declared by the menu
             // functions.
-            FunctionID = "MD_04_13";
+            FunctionID = Constants.EXPENSE_OTHER_PARAM_MANAGER_ID;
         }
 
         private void bt_Close_Click(object sender, EventArgs e)
@@ -106,7 +107,7 @@ namespace ParamManager.Functions.Forms
         }
         /// <summary>
         /// After a delete, this selects the closest remaining Id below the deleted one. For Ids 1,
-        /// 3, 7 and a deleted 5: key starts at 4, Id 3 gives 2, and Id 7 stops the loop, so 3 is
+        /// 3, 7 and a deleted 5: minDifference starts at 4, Id 3 gives 2, and Id 7 stops the loop, so 3 is
         /// selected. The early break assumes the list is ascending by Id. If no lower Id exists,
         /// the first row stays chosen. An empty list throws on index 0, which is swallowed.
         /// </summary>
@@ -117,23 +118,23 @@ namespace ParamManager.Functions.Forms
             try
             {
                 LoadExpenseOther();
-                ExpenseOtherEntity ex = e.Entity as ExpenseOtherEntity;
-                int key = ex.Id - _list_expenseOther[0].Id;
-                int id = _list_expenseOther[0].Id;
+                ExpenseOtherEntity deletedExpense = e.Entity as ExpenseOtherEntity;
+                int minDifference = deletedExpense.Id - _list_expenseOther[0].Id;
+                int idToSelect = _list_expenseOther[0].Id;
                 for (int i = 0; i < _list_expenseOther.Count; i++)
                 {
-                    if (_list_expenseOther[i].Id < ex.Id)
+                    if (_list_expenseOther[i].Id < deletedExpense.Id)
                     {
-                        if (ex.Id - _list_expenseOther[i].Id < key)
+                        if (deletedExpense.Id - _list_expenseOther[i].Id < minDifference)
                         {
-                            key = ex.Id - _list_expenseOther[i].Id;
-                            id = _list_expenseOther[i].Id;
+                            minDifference = deletedExpense.Id - _list_expenseOther[i].Id;
+                            idToSelect = _list_expenseOther[i].Id;
                         }
                     }
                     else
                         break;
                 }
-                LoadExpenseOther(id);
+                LoadExpenseOther(idToSelect);
 
             }
             catch { }
@@ -151,10 +152,7 @@ namespace ParamManager.Functions.Forms
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
 
             ISevicesLib.IParamServices expenseServices = serviceFactory.CreateParamServices();
-            ISevicesLib.IPermissionServices permissionServices = serviceFactory.CreatePermissionServices();
-            IList<ExpenseOtherEntity> listExpenseOther = expenseServices.SelectAllExpenseOtherEntity();
-
-            _list_expenseOther = listExpenseOther;
+            _list_expenseOther = expenseServices.SelectAllExpenseOtherEntity();
             
         }
         /// <summary>
@@ -165,20 +163,20 @@ namespace ParamManager.Functions.Forms
         public void LoadExpenseOther(int id)
         {
             ExpenseOtherEntity expenseOtherEntity = null;
-            ListViewItem lv = null;
+            ListViewItem item = null;
             lv_ExpenseOther.Items.Clear();
             if (_list_expenseOther.Count > 0)
             {
                 for (int i = 0; i < _list_expenseOther.Count; i++)
                 {
                     expenseOtherEntity = _list_expenseOther[i];
-                    lv = new ListViewItem(new string[] { expenseOtherEntity.Id.ToString(), expenseOtherEntity.ExpenseOtherName });
-                    lv.Tag = expenseOtherEntity;
+                    item = new ListViewItem(new string[] { expenseOtherEntity.Id.ToString(), expenseOtherEntity.ExpenseOtherName });
+                    item.Tag = expenseOtherEntity;
                     if (id == expenseOtherEntity.Id)
                     {
-                        lv.Selected = true;
+                        item.Selected = true;
                     }
-                    lv_ExpenseOther.Items.Add(lv);
+                    lv_ExpenseOther.Items.Add(item);
                 }
             }
             if (lv_ExpenseOther.SelectedItems.Count <= 0)
@@ -384,9 +382,7 @@ namespace ParamManager.Functions.Forms
                     if (DialogResult.Yes == ExMessageBox.Show("Bạn có chắc chắn muốn xoá hay không?", "Thông báo",
                                      MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        ISevicesLib.IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
-                        ExpenseOtherEntity expenseEn = null;
-                        expenseEn = (lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity);
+                        ExpenseOtherEntity expenseEn = lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
                         expenseOtherServices.DeleteExpenseOther(expenseEn);
                         return true;
                     }                    
@@ -410,7 +406,7 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                // View mode is entered first, and edit mode is restored only if validation fails.
+                // View mode is entered first; edit mode is restored if validation or saving fails.
                 // CheckDataInputExpense also re-enables edit mode itself on failure.
                 EnableControlsExpense(false);                
                 if (CheckDataInputExpense())
@@ -440,7 +436,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public bool CheckDataInputExpense()
         {
-            bool check = false;
+            bool isValid = false;
             try
             {
                 if (txtID.Text == "")
@@ -459,13 +455,13 @@ namespace ParamManager.Functions.Forms
                 }
 
                 else
-                    check = true;
+                    isValid = true;
             }
             catch (Exception ex)
             {
                 ex.ToString();
             }
-            return check;
+            return isValid;
         }
         public bool InsertOrUpdateExpenseOther()
         {
@@ -485,7 +481,7 @@ namespace ParamManager.Functions.Forms
                     // reflects the new values even if the service call fails; the edit then stays
                     // open, and Cancel fetches the list again.
                     expenseEntity = lv_ExpenseOther.SelectedItems[0].Tag as ExpenseOtherEntity;
-                    expenseEntity.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
+                    expenseEntity.Id = Convert.ToInt32(txtID.Text.Trim());
                     expenseEntity.ExpenseOtherName = txtName.Text;
                     expenseEntity.Description = txtDescription.Text;
                     expenseServices.UpdateExpenseOther(expenseEntity);
