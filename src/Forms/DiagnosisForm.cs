@@ -8,6 +8,7 @@ using Communication.Function;
 using Entities;
 using ISevicesLib.Factories;
 using Monitors.Events;
+using ParamManager.Commons;
 using ParamManager.Properties;
 using SupportLibrary.Forms;
 
@@ -17,7 +18,7 @@ namespace ParamManager.Functions.Forms
 {
     public class DiagnosisForm : BaseDialog
     {
-        private IList<DiagnosisEntity> _list_clinical = new List<DiagnosisEntity>();
+        private IList<DiagnosisEntity> _list_Diagnosis = new List<DiagnosisEntity>();
         // True while an entry is added or modified; the monitor handlers then leave the list as it is.
         private bool editing = false;
         private Button bt_Add;
@@ -45,7 +46,7 @@ namespace ParamManager.Functions.Forms
         public DiagnosisForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_25";
+            FunctionID = Constants.DIAGNOSIS_ID;
         }
 
         public override void connectHandler()
@@ -64,19 +65,19 @@ namespace ParamManager.Functions.Forms
             // The list must be reloaded before the new entry's id can be matched for selection,
             // because the overload that takes an id only reads the cached list.
             LoadMedicalHistory();
-            var clinical = e.Entity as DiagnosisEntity;
-            LoadMedicalHistory(clinical.Id);
+            var diagnosis = e.Entity as DiagnosisEntity;
+            LoadMedicalHistory(diagnosis.Id);
         }
 
         private void Monitor_OnUpdateDiagnosis(DataChangedEvent e)
         {
             // Left as it is while an entry is edited, as on insert.
             if (editing) return;
-            var clinical = e.Entity as DiagnosisEntity;
+            var diagnosis = e.Entity as DiagnosisEntity;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
             LoadMedicalHistory();
-            LoadMedicalHistory(clinical.Id);
+            LoadMedicalHistory(diagnosis.Id);
         }
 
         private void Monitor_OnDeleteDiagnosis(DataChangedEvent e)
@@ -86,32 +87,32 @@ namespace ParamManager.Functions.Forms
             try
             {
                 LoadMedicalHistory();
-                var clinical = e.Entity as DiagnosisEntity;
+                var deletedDiagnosis = e.Entity as DiagnosisEntity;
                 // The reload runs first so the deleted entry is no longer in the list; the loop
                 // then picks the nearest remaining id below it. For ids 1, 3, 7 and deleted id 5:
-                // start minR = 4 and minID = 1, id 1 gives 4 and is skipped, id 3 gives 2 and
+                // start smallestGap = 4 and idToSelect = 1, id 1 gives 4 and is skipped, id 3 gives 2 and
                 // wins, id 7 stops the loop, so 3 is selected.
-                var minR = clinical.Id - _list_clinical[0].Id;
-                var minID = _list_clinical[0].Id;
+                var smallestGap = deletedDiagnosis.Id - _list_Diagnosis[0].Id;
+                var idToSelect = _list_Diagnosis[0].Id;
                 // The early break assumes the list comes back in ascending id order; in any other
                 // order the scan stops at the first larger id it meets.
-                for (var i = 0; i < _list_clinical.Count; i++)
+                for (var i = 0; i < _list_Diagnosis.Count; i++)
                 {
-                    if (_list_clinical[i].Id >= clinical.Id)
+                    if (_list_Diagnosis[i].Id >= deletedDiagnosis.Id)
                     {
                         break;
                     }
-                    if (clinical.Id - _list_clinical[i].Id >= minR)
+                    if (deletedDiagnosis.Id - _list_Diagnosis[i].Id >= smallestGap)
                     {
                         continue;
                     }
-                    minR = clinical.Id - _list_clinical[i].Id;
-                    minID = _list_clinical[i].Id;
+                    smallestGap = deletedDiagnosis.Id - _list_Diagnosis[i].Id;
+                    idToSelect = _list_Diagnosis[i].Id;
                 }
                 // If the deleted id was below every remaining id, the loop breaks at once and the
                 // first entry stays selected. An empty list throws at index 0, the catch swallows
                 // it, and the view stays cleared.
-                LoadMedicalHistory(minID);
+                LoadMedicalHistory(idToSelect);
             }
             catch
             {
@@ -127,10 +128,8 @@ namespace ParamManager.Functions.Forms
             lv_Diagnosis.Items.Clear();
             var factory = AbstractServiceFactory.getServiceFactory();
             var iparams = factory.CreateParamServices();
-            var _iPermission = factory.CreatePermissionServices();
 
-            var list = iparams.SelectAllDiagnosisEntity();
-            _list_clinical = list;
+            _list_Diagnosis = iparams.SelectAllDiagnosisEntity();
         }
 
         /// <summary>
@@ -140,19 +139,19 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadMedicalHistory(int idMedical)
         {
-            DiagnosisEntity doc = null;
+            DiagnosisEntity diagnosis = null;
             ListViewItem item = null;
             lv_Diagnosis.Items.Clear();
-            if (_list_clinical.Count > 0)
+            if (_list_Diagnosis.Count > 0)
             {
-                for (var i = 0; i < _list_clinical.Count; i++)
+                for (var i = 0; i < _list_Diagnosis.Count; i++)
                 {
-                    doc = _list_clinical[i];
+                    diagnosis = _list_Diagnosis[i];
                     var itemString = new[]
-                    {doc.Id.ToString(), doc.Name};
+                    {diagnosis.Id.ToString(), diagnosis.Name};
 
-                    item = new ListViewItem(itemString) {Tag = doc};
-                    if (idMedical == doc.Id)
+                    item = new ListViewItem(itemString) {Tag = diagnosis};
+                    if (idMedical == diagnosis.Id)
                     {
                         item.Selected = true;
                     }
@@ -234,14 +233,14 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadMedicalHistoryInfor()
         {
-            DiagnosisEntity clinical = null;
+            DiagnosisEntity diagnosis = null;
             if (lv_Diagnosis.Items.Count > 0)
             {
                 if (lv_Diagnosis.SelectedItems.Count > 0)
                 {
                     try
                     {
-                        clinical = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
+                        diagnosis = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
                     }
                     catch
                     {
@@ -251,15 +250,15 @@ namespace ParamManager.Functions.Forms
                 {
                     try
                     {
-                        clinical = lv_Diagnosis.Items[0].Tag as DiagnosisEntity;
+                        diagnosis = lv_Diagnosis.Items[0].Tag as DiagnosisEntity;
                     }
                     catch
                     {
                     }
                 }
-                txtID.Text = clinical.Id.ToString();
-                txtName.Text = clinical.Name;
-                txtDescription.Text = clinical.Description;
+                txtID.Text = diagnosis.Id.ToString();
+                txtName.Text = diagnosis.Name;
+                txtDescription.Text = diagnosis.Description;
             }
             else
             {
@@ -302,14 +301,14 @@ namespace ParamManager.Functions.Forms
         {
             var factory = AbstractServiceFactory.getServiceFactory();
             var iparams = factory.CreateParamServices();
-            var _clinicals = iparams.SelectAllDiagnosisEntity();
+            var allDiagnoses = iparams.SelectAllDiagnosisEntity();
             var id = 0;
             try
             {
-                for (var i = 0; i < _clinicals.Count; i++)
+                for (var i = 0; i < allDiagnoses.Count; i++)
                 {
-                    if (id <= _clinicals[i].Id)
-                        id = _clinicals[i].Id;
+                    if (id <= allDiagnoses[i].Id)
+                        id = allDiagnoses[i].Id;
                 }
                 // If an exception is thrown before this step, id is returned without the +1.
                 id = id + 1;
@@ -343,10 +342,8 @@ namespace ParamManager.Functions.Forms
                                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (DialogResult.Yes == dialog)
                     {
-                        var services = factory.CreateBusinessServices();
-                        DiagnosisEntity newClinical = null;
-                        newClinical = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
-                        iparams.DeleteDiagnosis(newClinical);
+                        DiagnosisEntity diagnosisToDelete = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
+                        iparams.DeleteDiagnosis(diagnosisToDelete);
                         return true;
                     }
                 }
@@ -464,26 +461,26 @@ namespace ParamManager.Functions.Forms
             {
                 var factory = AbstractServiceFactory.getServiceFactory();
                 var iparams = factory.CreateParamServices();
-                DiagnosisEntity clinical = new DiagnosisEntity();
+                DiagnosisEntity diagnosis = new DiagnosisEntity();
                 if (lv_Diagnosis.SelectedItems.Count > 0)
                 {
                     // The fields are written onto the cached entity held in the row's Tag, so the
                     // cached list reflects the edit even before any reload.
-                    clinical = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
+                    diagnosis = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
                     // Throws a format exception if the code is not numeric; the handler below only
                     // reports it.
-                    clinical.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
-                    clinical.Name = txtName.Text;
-                    clinical.Description = txtDescription.Text;
-                    iparams.UpdateDiagnosis(clinical);
+                    diagnosis.Id = Convert.ToInt32(txtID.Text.Trim());
+                    diagnosis.Name = txtName.Text;
+                    diagnosis.Description = txtDescription.Text;
+                    iparams.UpdateDiagnosis(diagnosis);
                 }
                 else
                 {
                     // The id is recomputed here instead of being read from txtID.
-                    clinical.Id = CreateNewClinicalID();
-                    clinical.Name = txtName.Text;
-                    clinical.Description = txtDescription.Text;
-                    iparams.InsertDiagnosis(clinical);
+                    diagnosis.Id = CreateNewClinicalID();
+                    diagnosis.Name = txtName.Text;
+                    diagnosis.Description = txtDescription.Text;
+                    iparams.InsertDiagnosis(diagnosis);
                 }
                 return true;
             }
@@ -502,7 +499,7 @@ namespace ParamManager.Functions.Forms
 
         private void bntSearch_Click(object sender, EventArgs e)
         {
-            SearchingMedicalHistory();
+            SearchingDiagnosis();
         }
 
         private void bt_Cancel_Click(object sender, EventArgs e)
@@ -540,14 +537,14 @@ namespace ParamManager.Functions.Forms
         /// empty search text returns the same list instance, not a copy.
         /// </summary>
         private IList<DiagnosisEntity> SelectDiagnosisByName(IList<DiagnosisEntity> listClinical,
-                                                             string txtNameSearchClinical)
+                                                             string name)
         {
             IList<DiagnosisEntity> list = new List<DiagnosisEntity>();
-            if (txtNameSearchClinical != "")
+            if (name != "")
             {
                 for (var i = 0; i < listClinical.Count; i++)
                 {
-                    if (txtNameSearchClinical == listClinical[i].Name)
+                    if (name == listClinical[i].Name)
                     {
                         list.Add(listClinical[i]);
                     }
@@ -558,9 +555,9 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Unlike LoadMedicalHistory(int), this does not update the cached list, so a later
-        /// notification redraws the full catalogue and drops the search filter. The first row in
-        /// input order is selected, before any sorting.
+        /// Like LoadMedicalHistory(int), this does not update the cached list; only
+        /// LoadMedicalHistory() refetches it, so a later notification redraws the full catalogue and
+        /// drops the search filter. The first row in input order is selected, before any sorting.
         /// </summary>
         private void ViewAllDiagnosis(IList<DiagnosisEntity> listClinical)
         {
@@ -583,12 +580,12 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Checks run in order, and the first failure shows its message, switches back to edit mode
-        /// and focuses the offending field. A name made only of spaces is rejected, but the code is
-        /// checked only for being empty.
+        /// and focuses the offending field. A name made only of spaces is rejected; the code is
+        /// checked for being empty and then for being a duplicate.
         /// </summary>
         public bool CheckDataInput()
         {
-            var giatri = false;
+            var isValid = false;
             try
             {
                 if (txtID.Text == "")
@@ -614,14 +611,14 @@ namespace ParamManager.Functions.Forms
                 }
                 else
                 {
-                    giatri = true;
+                    isValid = true;
                 }
             }
             catch (Exception ex)
             {
                 ex.ToString();
             }
-            return giatri;
+            return isValid;
         }
 
         /// <summary>
@@ -630,25 +627,24 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public bool TestClinicalIDCode(string IDCode)
         {
-            var giatri = false;
+            var isDuplicate = false;
             try
             {
-                var idClinical = "";
+                var selectedId = "";
                 var factory = AbstractServiceFactory.getServiceFactory();
                 var iparams = factory.CreateParamServices();
-                var iLists = iparams.SelectAllDiagnosisEntity();
-                DiagnosisEntity newClinical = null;
+                var allDiagnoses = iparams.SelectAllDiagnosisEntity();
 
                 if (lv_Diagnosis.SelectedItems.Count > 0)
                 {
-                    newClinical = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
-                    idClinical = newClinical.Id.ToString();
+                    DiagnosisEntity selected = lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity;
+                    selectedId = selected.Id.ToString();
                 }
-                for (var i = 0; i < iLists.Count; i++)
+                for (var i = 0; i < allDiagnoses.Count; i++)
                 {
-                    if (iLists[i].Id.ToString().Equals(IDCode) && iLists[i].Id.ToString() != idClinical)
+                    if (allDiagnoses[i].Id.ToString().Equals(IDCode) && allDiagnoses[i].Id.ToString() != selectedId)
                     {
-                        giatri = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
@@ -663,14 +659,14 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
                                   MessageBoxIcon.Stop);
             }
-            return giatri;
+            return isDuplicate;
         }
 
         /// <summary>
         /// The search text is trimmed before the service search. A blank box shows the whole
         /// catalogue again.
         /// </summary>
-        private void SearchingMedicalHistory()
+        private void SearchingDiagnosis()
         {
             var factory = AbstractServiceFactory.getServiceFactory();
             var iparams = factory.CreateParamServices();
@@ -700,10 +696,6 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        private void txtPrice_KeyDown(object sender, KeyEventArgs e)
-        {
-        }
-
         private void txtDiagnosisNameSearch_TextChanged(object sender, EventArgs e)
         {
         }
@@ -715,7 +707,7 @@ namespace ParamManager.Functions.Forms
         {
             if (e.KeyCode == Keys.Enter)
             {
-                SearchingMedicalHistory();
+                SearchingDiagnosis();
             }
         }
 

@@ -16,6 +16,7 @@ using Translator;
 using AppcationExceptions;
 using ISevicesLib;
 using ISevicesLib.Factories;
+using ParamManager.Commons;
 namespace ParamManager.Functions.Forms
 {
     /// <summary>
@@ -62,7 +63,7 @@ namespace ParamManager.Functions.Forms
         public InsuranceBranchManagerForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_12";
+            FunctionID = Constants.INSURANCE_BRANCH_PARAM_MANAGER_ID;
         }
 
         /// <summary>
@@ -120,39 +121,39 @@ namespace ParamManager.Functions.Forms
             try
             {
                 LoadInsuranceBranch();
-                InsuranceBranchEntity EntityParam = e.Entity as InsuranceBranchEntity;
-                // No starts as the gap to the first entry in the reloaded list; the loop narrows
+                InsuranceBranchEntity deletedBranch = e.Entity as InsuranceBranchEntity;
+                // smallestGap starts as the gap to the first entry in the reloaded list; the loop narrows
                 // it to the closest Id below the deleted one. Example: list Ids 1, 3, 7 and
-                // deleted Id 5 gives No 4, then 2 at Id 3, and the loop stops at 7, so Id 3 is
+                // deleted Id 5 gives smallestGap 4, then 2 at Id 3, and the loop stops at 7, so Id 3 is
                 // selected.
-                int No = EntityParam.Id - _list_InsuranceBranch[0].Id;
-                int id_ParamTemp = _list_InsuranceBranch[0].Id;
-                int RowsList = 0;
+                int smallestGap = deletedBranch.Id - _list_InsuranceBranch[0].Id;
+                int idToSelect = _list_InsuranceBranch[0].Id;
+                int i = 0;
 
                 // The early break relies on _list_InsuranceBranch being ordered by ascending Id as
                 // the service returns it; with another order the scan can stop before the nearest
                 // lower Id.
-                while (RowsList < _list_InsuranceBranch.Count)
+                while (i < _list_InsuranceBranch.Count)
                 // tim phan tu trong da bi xoa va lua phan tu voi khoang cach gan voi no nhat
                 {
-                    if (_list_InsuranceBranch[RowsList].Id < EntityParam.Id)
+                    if (_list_InsuranceBranch[i].Id < deletedBranch.Id)
                     {
-                        if (EntityParam.Id - _list_InsuranceBranch[RowsList].Id < No)
+                        if (deletedBranch.Id - _list_InsuranceBranch[i].Id < smallestGap)
                         {
-                            No = EntityParam.Id - _list_InsuranceBranch[RowsList].Id;
-                            id_ParamTemp = _list_InsuranceBranch[RowsList].Id;
+                            smallestGap = deletedBranch.Id - _list_InsuranceBranch[i].Id;
+                            idToSelect = _list_InsuranceBranch[i].Id;
                         }
                     }
                     else
                     {
                         break;
                     }
-                    RowsList++;
+                    i++;
                 }
 
-                // When no Id lies below the deleted one, id_ParamTemp stays the first entry's Id,
+                // When no Id lies below the deleted one, idToSelect stays the first entry's Id,
                 // so the first row is selected.
-                LoadInsuranceBranch(id_ParamTemp);
+                LoadInsuranceBranch(idToSelect);
             }
             catch
             {
@@ -318,10 +319,7 @@ namespace ParamManager.Functions.Forms
 		    lv_Insurance.Items.Clear();
 		    AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
 		    IParamServices services = factory.CreateParamServices();
-		    // services1 is created but not read in this method.
-		    IPermissionServices services1 = factory.CreatePermissionServices();
-		    IList<InsuranceBranchEntity> list = services.SelectAllInsuranceBranch();
-		    _list_InsuranceBranch = list;
+		    _list_InsuranceBranch = services.SelectAllInsuranceBranch();
         }
 
         /// <summary>
@@ -366,24 +364,24 @@ namespace ParamManager.Functions.Forms
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices services = factory.CreateParamServices();
             IList<InsuranceBranchEntity> list = services.SelectAllInsuranceBranch();
-            int _id = 0;
+            int maxId = 0;
             try
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    if (_id <= list[i].Id)
-                        _id = list[i].Id;
+                    if (maxId <= list[i].Id)
+                        maxId = list[i].Id;
                 }
                 // Next Id is the highest existing Id plus one; with no entries it is 1. Example:
                 // Ids 2, 9, 4 give 10.
-                _id++;
+                maxId++;
             }
             catch (Exception Err)
             {
                 ExMessageBox.Show(Err.ToString());
             }
 
-            return _id;
+            return maxId;
         }
 
         /// <summary>
@@ -454,11 +452,7 @@ namespace ParamManager.Functions.Forms
                     return false;
                 }
 
-                IBusinessServices services1 = factory.CreateBusinessServices();
-
-                InsuranceBranchEntity RemoveInsuranceBranch = null;
-
-                RemoveInsuranceBranch = lv_Insurance.SelectedItems[0].Tag as InsuranceBranchEntity;
+                InsuranceBranchEntity branchToDelete = lv_Insurance.SelectedItems[0].Tag as InsuranceBranchEntity;
                 
                 DialogResult dlgRes = ExMessageBox.Show("Bạn chắc chắn muốn xóa hãng bảo hiểm này không ?", "Thông báo", MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question);
@@ -467,7 +461,7 @@ namespace ParamManager.Functions.Forms
                 {
                     // The list is not refreshed here; it reloads when the OnDeleteInsuranceBranch
                     // handler runs.
-                    services.DeleteInsuranceBranch(RemoveInsuranceBranch);
+                    services.DeleteInsuranceBranch(branchToDelete);
                     return true;
                 }
             }
@@ -494,7 +488,6 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                txtIdInsurance.Enabled = true;
                 txtIdInsurance.Enabled = true;
                 // The list, left as it was while editing, is fetched again and the selected entry
                 // shown as stored, so the discarded input is not saved by a later Modify; after
@@ -655,15 +648,13 @@ namespace ParamManager.Functions.Forms
                     // call, so the list view object holds the edited values even if the update
                     // fails.
                     EntityInsuranceBranch = lv_Insurance.SelectedItems[0].Tag as InsuranceBranchEntity;
-                    EntityInsuranceBranch.Id = Convert.ToInt32(txtIdInsurance.Text.ToString().Trim());
+                    EntityInsuranceBranch.Id = Convert.ToInt32(txtIdInsurance.Text.Trim());
                     EntityInsuranceBranch.Insurance_Branch_Name = txtNameInsurance.Text;
                     EntityInsuranceBranch.Insurance_Branch_Address = txtAddressInsurance.Text;
                     EntityInsuranceBranch.Insurance_Branch_Tel = txtTelInsurance .Text;
                     EntityInsuranceBranch.Insurance_Branch_Fax = txtFaxInsurance .Text;
                     EntityInsuranceBranch.Insurance_Branch_Email = txtEmailInsurance.Text;
                     EntityInsuranceBranch.Insurance_Branch_Desc = txtDescription.Text;
-
-                    EntityInsuranceBranch.Insurance_Branch_Address = txtAddressInsurance.Text;
 
                     services.UpdateInsuranceBranch(EntityInsuranceBranch);
                 }

@@ -12,6 +12,7 @@ using SupportLibrary;
 using SupportLibrary.Forms;
 using Translator;
 using AppcationExceptions;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -37,14 +38,14 @@ namespace ParamManager.Functions.Forms
         private Button bt_Close;
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2; 
-        private IList<RecommendedResourcesEntity> _list_relative = new List<RecommendedResourcesEntity>();
+        private IList<RecommendedResourcesEntity> _list_RecommendedResources = new List<RecommendedResourcesEntity>();
         // True while an entry is added or modified; the monitor handlers then leave the list as it is.
         private bool editing = false;
 
         public RecommendedResourcesForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_16";
+            FunctionID = Constants.RECOMMENDED_RESOURCES_ID;
         }
 
         /// <summary>
@@ -54,9 +55,9 @@ namespace ParamManager.Functions.Forms
         public override void connectHandler()
         {
             lv_RecommendResourcesParam.setColumnStyle(0, HeaderStyles.Normal);
-            Monitor.OnInsertRecommendedResources += Monitor_OnInsertRelativeParamActe;
-            Monitor.OnUpdateRecommendedResources += Monitor_OnUpdateRelativeParamActe;
-            Monitor.OnDeleteRecommendedResources += Monitor_OnDeleteRelativeParamActe;
+            Monitor.OnInsertRecommendedResources += Monitor_OnInsertRecommendedResources;
+            Monitor.OnUpdateRecommendedResources += Monitor_OnUpdateRecommendedResources;
+            Monitor.OnDeleteRecommendedResources += Monitor_OnDeleteRecommendedResources;
         }
 
         /// <summary>
@@ -65,56 +66,56 @@ namespace ParamManager.Functions.Forms
         /// or modified: the list is then locked and left as it is, since selecting another row
         /// would make Save update that row.
         /// </summary>
-        private void Monitor_OnInsertRelativeParamActe(DataChangedEvent e)
+        private void Monitor_OnInsertRecommendedResources(DataChangedEvent e)
         {
             if (editing) return;
             // The list is fetched again before the view is rebuilt, so the new entry is present
             // and can be selected by its Id.
             LoadRelative();
-            RecommendedResourcesEntity nationality = e.Entity as RecommendedResourcesEntity;
-            LoadRelative(nationality.Id);
+            RecommendedResourcesEntity resource = e.Entity as RecommendedResourcesEntity;
+            LoadRelative(resource.Id);
         }
 
-        private void Monitor_OnUpdateRelativeParamActe(DataChangedEvent e)
+        private void Monitor_OnUpdateRecommendedResources(DataChangedEvent e)
         {
             if (editing) return;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
             LoadRelative();
-            RecommendedResourcesEntity nationality = e.Entity as RecommendedResourcesEntity;
-            LoadRelative(nationality.Id);
+            RecommendedResourcesEntity resource = e.Entity as RecommendedResourcesEntity;
+            LoadRelative(resource.Id);
         }
 
-        private void Monitor_OnDeleteRelativeParamActe(DataChangedEvent e)
+        private void Monitor_OnDeleteRecommendedResources(DataChangedEvent e)
         {
             if (editing) return;
             // The list is fetched again first, so the search below runs over the rows that remain
             // after the delete and not over the cached rows.
             LoadRelative();
-            RecommendedResourcesEntity nationality = e.Entity as RecommendedResourcesEntity;
+            RecommendedResourcesEntity deletedResource = e.Entity as RecommendedResourcesEntity;
             // An empty list after the reload leaves nothing to pick. LoadRelative(0) only clears
             // the view.
-            if (_list_relative.Count == 0)
+            if (_list_RecommendedResources.Count == 0)
             {
                 LoadRelative(0);
                 return;
             }
             // Picks the entry to select after a delete: the entry with the largest Id below the
             // deleted one. The loop stops at the first Id not below the deleted Id, so this relies
-            // on _list_relative coming back in ascending Id order. For example, with Ids 1, 3, 5
-            // and Id 4 deleted, kc starts at 3 with temp 1, then becomes 1 with temp 3, and the
+            // on _list_RecommendedResources coming back in ascending Id order. For example, with Ids 1, 3, 5
+            // and Id 4 deleted, kc starts at 3 with idToSelect 1, then becomes 1 with idToSelect 3, and the
             // loop breaks at 5, so 3 is selected. If the deleted Id is lower than every remaining
             // Id, the first entry stays selected.
-            int kc = nationality.Id - _list_relative[0].Id;
-            int temp = _list_relative[0].Id;
-            for (int i = 0; i < _list_relative.Count; i++)
+            int kc = deletedResource.Id - _list_RecommendedResources[0].Id;
+            int idToSelect = _list_RecommendedResources[0].Id;
+            for (int i = 0; i < _list_RecommendedResources.Count; i++)
             {
-                if (_list_relative[i].Id < nationality.Id)
+                if (_list_RecommendedResources[i].Id < deletedResource.Id)
                 {
-                    if (nationality.Id - _list_relative[i].Id < kc)
+                    if (deletedResource.Id - _list_RecommendedResources[i].Id < kc)
                     {
-                        kc = nationality.Id - _list_relative[i].Id;
-                        temp = _list_relative[i].Id;
+                        kc = deletedResource.Id - _list_RecommendedResources[i].Id;
+                        idToSelect = _list_RecommendedResources[i].Id;
                     }
                 }
                 else
@@ -122,7 +123,7 @@ namespace ParamManager.Functions.Forms
                     break;
                 }
             }
-            LoadRelative(temp);
+            LoadRelative(idToSelect);
         }
 
         /// <summary>
@@ -171,8 +172,7 @@ namespace ParamManager.Functions.Forms
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
             ISevicesLib.IPermissionServices permissionServices = serviceFactory.CreatePermissionServices();
-            IList<RecommendedResourcesEntity> listQuocgia = paramServices.SelectAllRecommendedResourcesEntity();
-            _list_relative = listQuocgia;
+            _list_RecommendedResources = paramServices.SelectAllRecommendedResourcesEntity();
         }
 
         /// <summary>
@@ -182,21 +182,21 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadRelative(int idRelative)
         {
-            RecommendedResourcesEntity nationality = null;
-            ListViewItem lv = null;
+            RecommendedResourcesEntity resource = null;
+            ListViewItem item = null;
             lv_RecommendResourcesParam.Items.Clear();
-            if (_list_relative.Count > 0)
+            if (_list_RecommendedResources.Count > 0)
             {
-                for (int i = 0; i < _list_relative.Count; i++)
+                for (int i = 0; i < _list_RecommendedResources.Count; i++)
                 {
-                    nationality = _list_relative[i];
-                    lv = new ListViewItem(new string[2] {nationality.Id.ToString(), nationality.Name});
-                    lv.Tag = nationality;
-                    if (idRelative == nationality.Id)
+                    resource = _list_RecommendedResources[i];
+                    item = new ListViewItem(new string[2] {resource.Id.ToString(), resource.Name});
+                    item.Tag = resource;
+                    if (idRelative == resource.Id)
                     {
-                        lv.Selected = true;
+                        item.Selected = true;
                     }
-                    lv_RecommendResourcesParam.Items.Add(lv);
+                    lv_RecommendResourcesParam.Items.Add(item);
                 }
             }
 
@@ -211,13 +211,13 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadRelativeInfor()
         {
-            RecommendedResourcesEntity nationality = null;
+            RecommendedResourcesEntity resource = null;
             if (lv_RecommendResourcesParam.Items.Count > 0)
             {
                 if (lv_RecommendResourcesParam.SelectedItems.Count > 0)
                 {
                     try { 
-                        nationality = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
+                        resource = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
                     }catch
                     {
                     }
@@ -226,14 +226,14 @@ namespace ParamManager.Functions.Forms
                 {
                     try
                     {
-                        nationality = lv_RecommendResourcesParam.Items[0].Tag as RecommendedResourcesEntity;
+                        resource = lv_RecommendResourcesParam.Items[0].Tag as RecommendedResourcesEntity;
                     }catch
                     {
                     }
                 }
-                txtID.Text = nationality.Id.ToString();
-                txtName.Text = nationality.Name;
-                txtDescription.Text = nationality.Description;
+                txtID.Text = resource.Id.ToString();
+                txtName.Text = resource.Name;
+                txtDescription.Text = resource.Description;
             }
             else
             {
@@ -339,26 +339,25 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public bool TestRelativeIDCode(string IDCode)
         {
-            bool check = false;
+            bool isDuplicate = false;
             try
             {
 
-                string id_edit = "";
+                string selectedId = "";
                 AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
                 ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
-                IList<RecommendedResourcesEntity> listQuocgia = paramServices.SelectAllRecommendedResourcesEntity();
+                IList<RecommendedResourcesEntity> allResources = paramServices.SelectAllRecommendedResourcesEntity();
 
-                RecommendedResourcesEntity quocgia = null;
                 if (lv_RecommendResourcesParam.SelectedItems.Count > 0)
                 {
-                    quocgia = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
-                    id_edit = quocgia.Id.ToString();
+                    RecommendedResourcesEntity selected = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
+                    selectedId = selected.Id.ToString();
                 }
-                for (int i = 0; i < listQuocgia.Count; i++)
+                for (int i = 0; i < allResources.Count; i++)
                 {
-                    if (listQuocgia[i].Id.ToString().Equals(IDCode) && (listQuocgia[i].Id.ToString() != id_edit))
+                    if (allResources[i].Id.ToString().Equals(IDCode) && (allResources[i].Id.ToString() != selectedId))
                     {
-                        check = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
@@ -373,7 +372,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK,
                                   MessageBoxIcon.Error);
             }
-            return check;
+            return isDuplicate;
         }
 
         /// <summary>
@@ -388,23 +387,23 @@ namespace ParamManager.Functions.Forms
             {
                 AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
                 ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
-                RecommendedResourcesEntity relativeInsert = new RecommendedResourcesEntity();
+                RecommendedResourcesEntity resource = new RecommendedResourcesEntity();
                 if (lv_RecommendResourcesParam.SelectedItems.Count > 0)
                 {
-                    relativeInsert = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
+                    resource = lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
                     // txtID must hold an integer here. Convert.ToInt32 throws otherwise, and the
                     // catch below reports the error.
-                    relativeInsert.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
-                    relativeInsert.Name = txtName.Text;
-                    relativeInsert.Description = txtDescription.Text;
-                    paramServices.UpdateRecommendedResources(relativeInsert);
+                    resource.Id = Convert.ToInt32(txtID.Text.Trim());
+                    resource.Name = txtName.Text;
+                    resource.Description = txtDescription.Text;
+                    paramServices.UpdateRecommendedResources(resource);
                 }
                 else
                 {
-                    relativeInsert.Id = CreateNewRelativeID();
-                    relativeInsert.Name = txtName.Text;
-                    relativeInsert.Description = txtDescription.Text;
-                    paramServices.InsertRecommendedResources(relativeInsert);
+                    resource.Id = CreateNewRelativeID();
+                    resource.Name = txtName.Text;
+                    resource.Description = txtDescription.Text;
+                    paramServices.InsertRecommendedResources(resource);
                 }
                 return true;
             }
@@ -472,10 +471,9 @@ namespace ParamManager.Functions.Forms
                                           MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
                         ISevicesLib.IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
-                        RecommendedResourcesEntity nationalityDelete = null;
-                        nationalityDelete =
+                        RecommendedResourcesEntity resourceToDelete =
                             lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
-                        paramServices.DeleteRecommendedResources(nationalityDelete);
+                        paramServices.DeleteRecommendedResources(resourceToDelete);
                         return true;
                     }
                 }       
@@ -497,22 +495,22 @@ namespace ParamManager.Functions.Forms
         /// A search text that is blank after trimming shows the full list. Otherwise the name
         /// search runs on the service.
         /// </summary>
-        private void SearchingRelativeParam()
+        private void SearchingRecommendedResources()
         {
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
-            IList<RecommendedResourcesEntity> listQuocgiaSearch = null;
+            IList<RecommendedResourcesEntity> matches = null;
             try
             {
                 if (txtRecommendedResourceslNameSearch.Text.Trim() != "")
                 {
-                    listQuocgiaSearch = paramServices.SelectRecommendedResourcesByName(txtRecommendedResourceslNameSearch.Text.Trim());
-                    ViewAllRelativeParam(listQuocgiaSearch);
+                    matches = paramServices.SelectRecommendedResourcesByName(txtRecommendedResourceslNameSearch.Text.Trim());
+                    ViewAllRecommendedResources(matches);
                 }
                 else
                 {
-                    listQuocgiaSearch = paramServices.SelectAllRecommendedResourcesEntity();
-                    ViewAllRelativeParam(listQuocgiaSearch);
+                    matches = paramServices.SelectAllRecommendedResourcesEntity();
+                    ViewAllRecommendedResources(matches);
                 }
             }
             catch (CommonException ex)
@@ -527,38 +525,38 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        private IList<RecommendedResourcesEntity> SelectRelativeParamByID(IList<RecommendedResourcesEntity> listRelativeParam
-            , int txtIdSearchRelativeParam)
+        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByID(IList<RecommendedResourcesEntity> listRelativeParam
+            , int id)
         {
-            IList<RecommendedResourcesEntity> listQuocgiaSearch = new List<RecommendedResourcesEntity>();
+            IList<RecommendedResourcesEntity> matches = new List<RecommendedResourcesEntity>();
             for (int i = 0; i < listRelativeParam.Count; i++)
             {
-                if (txtIdSearchRelativeParam == listRelativeParam[i].Id)
+                if (id == listRelativeParam[i].Id)
                 {
-                    listQuocgiaSearch.Add(listRelativeParam[i]);
+                    matches.Add(listRelativeParam[i]);
                 }
             }
-            return listQuocgiaSearch;
+            return matches;
         }
 
         /// <summary>
         /// Matches only names exactly equal to the text, case included. An empty text returns the
         /// input list unchanged, not a copy.
         /// </summary>
-        private IList<RecommendedResourcesEntity> SelectRelativeParamByName(IList<RecommendedResourcesEntity> listRelativeParam
-            , String txtNameSearchRelativeParam)
+        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByName(IList<RecommendedResourcesEntity> listRelativeParam
+            , String name)
         {
-            IList<RecommendedResourcesEntity> listQuocgiaSearch = new List<RecommendedResourcesEntity>();
-            if (txtNameSearchRelativeParam != "")
+            IList<RecommendedResourcesEntity> matches = new List<RecommendedResourcesEntity>();
+            if (name != "")
             {
                 for (int i = 0; i < listRelativeParam.Count; i++)
                 {
-                    if (txtNameSearchRelativeParam == listRelativeParam[i].Name)
+                    if (name == listRelativeParam[i].Name)
                     {
-                        listQuocgiaSearch.Add(listRelativeParam[i]);
+                        matches.Add(listRelativeParam[i]);
                     }
                 }
-                return listQuocgiaSearch;
+                return matches;
             }
             return listRelativeParam;
         }
@@ -567,7 +565,7 @@ namespace ParamManager.Functions.Forms
         /// A null list leaves the view empty. The first row is selected so the detail boxes have
         /// something to show.
         /// </summary>
-        private void ViewAllRelativeParam(IList<RecommendedResourcesEntity> listRelativeParam)
+        private void ViewAllRecommendedResources(IList<RecommendedResourcesEntity> listRelativeParam)
         {
             lv_RecommendResourcesParam.Items.Clear();
             if (listRelativeParam != null)
@@ -584,17 +582,12 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        private void txtPrice_KeyDown(object sender, KeyEventArgs e)
-        {
-
-        }
-
         #region Button__________________________________________
 
         /// <summary>
         /// The selection is cleared so that Save inserts instead of updating. The try block absorbs
-        /// the error raised when no row is selected. The proposed code is computed when the dialog
-        /// opens the new entry, not when it is saved.
+        /// the error raised when no row is selected. The code shown is only a preview: the insert
+        /// computes the Id again when the entry is saved.
         /// </summary>
         private void bt_Add_Click(object sender, EventArgs e)
         {
@@ -617,7 +610,7 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                if (!(lv_RecommendResourcesParam.SelectedItems.Count > 0))
+                if (lv_RecommendResourcesParam.SelectedItems.Count == 0)
                 {
                     ExMessageBox.Show("Bạn hãy chọn một Nguồn giới thiệu cần sửa!",
                                       "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -655,7 +648,7 @@ namespace ParamManager.Functions.Forms
 
         private void bntSearch_Click(object sender, EventArgs e)
         {
-                SearchingRelativeParam();
+                SearchingRecommendedResources();
         }
 
         private void bt_Save_Click(object sender, EventArgs e)
@@ -723,7 +716,7 @@ namespace ParamManager.Functions.Forms
         {
             if (e.KeyCode == Keys.Return)
             {
-                SearchingRelativeParam();
+                SearchingRecommendedResources();
             }
         }
         #endregion
