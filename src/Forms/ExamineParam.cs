@@ -13,6 +13,7 @@ using Worker.Events;
 using AppcationExceptions;
 using Translator;
 using Communication.Commons.Defines;
+using ParamManager.Commons;
 
 
 namespace ParamManager.Functions.Forms
@@ -37,16 +38,16 @@ namespace ParamManager.Functions.Forms
         /// one. In update mode, choosing or removing an act also edits the selected entity's link
         /// list right away.
         /// </summary>
-        bool Flag = true;
+        bool isInsertMode = true;
         /// <summary>
         /// Each of these loaders shows the error and returns an empty list on failure, so callers
         /// can loop without a null check.
         /// </summary>
-        private IList<ParamActEntity> ListAllParamAct(IParamServices ParamService)
+        private IList<ParamActEntity> ListAllParamAct(IParamServices paramService)
         {
             try
             {
-                return ParamService.SelectAllParamAct();
+                return paramService.SelectAllParamAct();
             }
             catch (CommonException ex)
             {
@@ -61,11 +62,11 @@ namespace ParamManager.Functions.Forms
             return new List<ParamActEntity>();
         }
 
-        private IList<MedicineEntity> ListAllMedicine(IParamServices ParamService)
+        private IList<MedicineEntity> ListAllMedicine(IParamServices paramService)
         {
             try
             {
-                return ParamService.SelectAllMedicine();
+                return paramService.SelectAllMedicine();
             }
             catch (CommonException ex)
             {
@@ -80,11 +81,11 @@ namespace ParamManager.Functions.Forms
             return new List<MedicineEntity>();
         }
 
-        private IList<ExamineTypeEntity> ListAllExamineType(IParamServices ParamService)
+        private IList<ExamineTypeEntity> ListAllExamineType(IParamServices paramService)
         {
             try
             {
-                return ParamService.SelectAllExamineType(false);
+                return paramService.SelectAllExamineType(false);
             }
             catch (CommonException ex)
             {
@@ -173,30 +174,30 @@ namespace ParamManager.Functions.Forms
         /// True puts the form in edit mode: the type list is locked and the act and prescription
         /// controls are opened. False returns to browsing.
         /// </summary>
-        private void FormState(bool state)
+        private void FormState(bool editing)
         {
-            this.lv_ExamineList.Enabled = !state;
-            this.txt_ExamineName.ReadOnly = !state;
-            this.txt_ExamineDiscription.ReadOnly = !state;
-            this.txt_ActName.ReadOnly = !state;
-            this.bt_SearchAct.Enabled = state;
-            this.cb_AllAct.Enabled = state;
-            this.lv_SearchActlist.Enabled = state;
-            this.bt_ChooseAct.Enabled = state;
-            this.bt_RemoveAct.Enabled = state;
-            this.bt_DeleteActAll.Enabled = state;
-            this.cbb_Precription.Enabled = state;
-            this.bt_AddNewMedicine.Enabled = state;
-            this.bt_Save.Enabled = state;
-            this.bt_Cancel.Enabled = state;
-            this.bt_Add.Enabled = !state;
-            this.bt_Modify.Enabled = !state;
-            this.bt_Delete.Enabled = !state;
-            this.bt_ChooseAct.Visible = state;
-            this.bt_RemoveAct.Visible = state;
-            this.bt_DeleteActAll.Visible = state;
-            this.bt_Save.Visible = state;
-            this.bt_Cancel.Visible = state;
+            this.lv_ExamineList.Enabled = !editing;
+            this.txt_ExamineName.ReadOnly = !editing;
+            this.txt_ExamineDiscription.ReadOnly = !editing;
+            this.txt_ActName.ReadOnly = !editing;
+            this.bt_SearchAct.Enabled = editing;
+            this.cb_AllAct.Enabled = editing;
+            this.lv_SearchActlist.Enabled = editing;
+            this.bt_ChooseAct.Enabled = editing;
+            this.bt_RemoveAct.Enabled = editing;
+            this.bt_DeleteActAll.Enabled = editing;
+            this.cbb_Precription.Enabled = editing;
+            this.bt_AddNewMedicine.Enabled = editing;
+            this.bt_Save.Enabled = editing;
+            this.bt_Cancel.Enabled = editing;
+            this.bt_Add.Enabled = !editing;
+            this.bt_Modify.Enabled = !editing;
+            this.bt_Delete.Enabled = !editing;
+            this.bt_ChooseAct.Visible = editing;
+            this.bt_RemoveAct.Visible = editing;
+            this.bt_DeleteActAll.Visible = editing;
+            this.bt_Save.Visible = editing;
+            this.bt_Cancel.Visible = editing;
         }
 
         private void LoadListViewMedicine(IList<ParamPrescription_MedicineEntity> list)
@@ -248,13 +249,13 @@ namespace ParamManager.Functions.Forms
                 for (int i = 0; i < count; i++)
                 {
                     ParamActEntity actSelected = lv_SearchActlist.SelectedItems[i].Tag as ParamActEntity;
-                    bool state = true;
+                    bool notListed = true;
                     for (int j = 0; j < lv_ActList.Items.Count; j++)
                         if (actSelected.Id == (lv_ActList.Items[j].Tag as ParamActEntity).Id)
                         {
-                            state = false; break;
+                            notListed = false; break;
                         }
-                    if (state)
+                    if (notListed)
                     {
                         ListViewItem item = new ListViewItem(actSelected.ParamActCode);
                         item.SubItems.Add(actSelected.ParamActName);
@@ -265,7 +266,7 @@ namespace ParamManager.Functions.Forms
                         item.Tag = actSelected;
                         lv_ActList.Items.Add(item);
                         lv_ActList.ReSort();
-                        if (!Flag) 
+                        if (!isInsertMode) 
                             SaveExamineType_ParamAct(actSelected);
                     }
                 }
@@ -282,7 +283,7 @@ namespace ParamManager.Functions.Forms
             int count = lv_ActList.SelectedItems.Count;
             for (int i = 0; i < count; i++)
             {
-                if (!Flag) DeleteExamineType_ParamAct();
+                if (!isInsertMode) DeleteExamineType_ParamAct();
                 lv_ActList.SelectedItems[0].Remove();
             }
             if (lv_ActList.Items.Count > 0) lv_ActList.Items[0].Selected = true;
@@ -320,13 +321,13 @@ namespace ParamManager.Functions.Forms
                 ListViewItem item = null;
                 for (int i = 0; i < listParamAct.Count; i++)
                 {
-                    bool state = false;
+                    bool alreadyChosen = false;
                     for (int j = 0; j < lv_ActList.Items.Count; j++)
                         if (listParamAct[i].Id == (lv_ActList.Items[j].Tag as ParamActEntity).Id)
                         {
-                            state = true; break;
+                            alreadyChosen = true; break;
                         }
-                    if (!state)
+                    if (!alreadyChosen)
                     {
                         item = new ListViewItem(listParamAct[i].ParamActCode);
                         item.SubItems.Add(listParamAct[i].ParamActName);
@@ -352,13 +353,13 @@ namespace ParamManager.Functions.Forms
             for (int i = 0; i < lv_ActList.SelectedItems.Count; i++)
             {
                 ParamActEntity actSelected = lv_ActList.SelectedItems[i].Tag as ParamActEntity;
-                bool state = true;
+                bool notListed = true;
                 for (int j = 0; j < lv_SearchActlist.Items.Count; j++)
                     if (actSelected.Id == (lv_SearchActlist.Items[j].Tag as ParamActEntity).Id)
                     {
-                        state = false; break;
+                        notListed = false; break;
                     }
-                if (state)
+                if (notListed)
                 {
                     ListViewItem item = new ListViewItem(actSelected.ParamActCode);
                     item.SubItems.Add(actSelected.ParamActName);
@@ -378,13 +379,13 @@ namespace ParamManager.Functions.Forms
             for (int i = 0; i < lv_ActList.Items.Count; i++)
             {
                 ParamActEntity actSelected = lv_ActList.Items[i].Tag as ParamActEntity;
-                bool state = true;
+                bool notListed = true;
                 for (int j = 0; j < lv_SearchActlist.Items.Count; j++)
                     if (actSelected.Id == (lv_SearchActlist.Items[j].Tag as ParamActEntity).Id)
                     {
-                        state = false; break;
+                        notListed = false; break;
                     }
-                if (state)
+                if (notListed)
                 {
                     ListViewItem item = new ListViewItem(actSelected.ParamActCode);
                     item.SubItems.Add(actSelected.ParamActName);
@@ -524,7 +525,7 @@ namespace ParamManager.Functions.Forms
             ExamineTypeEntity entity = null;
             // A new entity is used for insert. For update the selected row's entity is changed
             // directly, so the row's Tag reflects the edits.
-            if (Flag)
+            if (isInsertMode)
             {
                 entity = new ExamineTypeEntity();
             }
@@ -548,7 +549,7 @@ namespace ParamManager.Functions.Forms
                 entity.ParamPrescription = cbb_Precription.SelectedValue as ParamPrescriptionEntity;
                 if (entity.ParamPrescription.ParamPrescriptionName == "") entity.ParamPrescription = null;
 
-                if (Flag)
+                if (isInsertMode)
                 {
                     IList<ExamineType_ParamActEntity> list = new List<ExamineType_ParamActEntity>();
                     for (int i = 0; i < lv_ActList.Items.Count; i++)
@@ -595,14 +596,14 @@ namespace ParamManager.Functions.Forms
             try
             {
                 IList<ExamineType_ParamActEntity> listParamAct = paramService.SelectAllExamineType_ParamAct();
-                ExamineTypeEntity examinTypeEntity = GetSelectedExamineTypeEntity();
+                ExamineTypeEntity examineType = GetSelectedExamineTypeEntity();
                 ExamineType_ParamActEntity entity = new ExamineType_ParamActEntity();
                 Entities.PrimaryKeys.ExamineType_ParamActPK pk = new Entities.PrimaryKeys.ExamineType_ParamActPK();
                 pk.ParamActID = paramAct.Id;
-                pk.ExamineTypeID = examinTypeEntity.Id;
+                pk.ExamineTypeID = examineType.Id;
                 entity.Id = pk;
                 entity.ParamAct = paramAct;
-                examinTypeEntity.FKExamineType_ParamAct.Add(entity);
+                examineType.FKExamineType_ParamAct.Add(entity);
             }
             catch (CommonException ex)
             {
@@ -629,20 +630,20 @@ namespace ParamManager.Functions.Forms
                     IParamServices paramService = ParamService();
                     IList<ExamineType_ParamActEntity> listParamAct = paramService.SelectAllExamineType_ParamAct();
                     ExamineType_ParamActEntity entity = new ExamineType_ParamActEntity();
-                    ExamineTypeEntity examinTypeEntity = GetSelectedExamineTypeEntity();
+                    ExamineTypeEntity examineType = GetSelectedExamineTypeEntity();
                     ParamActEntity paramAct = lv_ActList.SelectedItems[0].Tag as ParamActEntity;
                     Entities.PrimaryKeys.ExamineType_ParamActPK pk = new Entities.PrimaryKeys.ExamineType_ParamActPK();
-                    pk.ExamineTypeID = examinTypeEntity.Id;
+                    pk.ExamineTypeID = examineType.Id;
                     pk.ParamActID = paramAct.Id;
                     entity.Id = pk;
                     entity.ParamAct = paramAct;
 
-                    for (int i = 0; i < examinTypeEntity.FKExamineType_ParamAct.Count; i++)
+                    for (int i = 0; i < examineType.FKExamineType_ParamAct.Count; i++)
                     {
-                        if (examinTypeEntity.FKExamineType_ParamAct[i].Id.ParamActID == entity.Id.ParamActID
-                            && examinTypeEntity.FKExamineType_ParamAct[i].Id.ExamineTypeID == entity.Id.ExamineTypeID)
+                        if (examineType.FKExamineType_ParamAct[i].Id.ParamActID == entity.Id.ParamActID
+                            && examineType.FKExamineType_ParamAct[i].Id.ExamineTypeID == entity.Id.ExamineTypeID)
                         {
-                            examinTypeEntity.FKExamineType_ParamAct.Remove(examinTypeEntity.FKExamineType_ParamAct[i]);
+                            examineType.FKExamineType_ParamAct.Remove(examineType.FKExamineType_ParamAct[i]);
                             break;
                         }
                     }
@@ -669,18 +670,18 @@ namespace ParamManager.Functions.Forms
         public ExamineParam()
         {
             InitializeComponent();
-            FunctionID = "MD_04_08";
+            FunctionID = Constants.EXAMINETYPE_PARAM_MANAGER_ID;
         }
         /// <summary>
         /// Checking cb_AllAct fills the search list with all acts through its CheckedChanged
-        /// handler. Flag set to true makes Save insert.
+        /// handler. isInsertMode set to true makes Save insert.
         /// </summary>
         private void bt_Add_Click(object sender, EventArgs e)
         {
             FormState(true);
             LoadSelectedExamineType(null);
             cb_AllAct.Checked = true;
-            Flag = true;
+            isInsertMode = true;
             txt_ExamineName.Focus();
         }
 
@@ -744,7 +745,7 @@ namespace ParamManager.Functions.Forms
             if (lv_ActList.Items.Count == 0) return;
             AddAllItemSearchParamAct();
             RemoveAllItemParamAct();
-            if (Flag) return;
+            if (isInsertMode) return;
 
             ExamineTypeEntity entity = GetSelectedExamineTypeEntity();
             if (entity == null) return;
@@ -789,7 +790,7 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Editing needs a selected type. Flag set to false makes Save update it and makes act
+        /// Editing needs a selected type. isInsertMode set to false makes Save update it and makes act
         /// changes apply to its links.
         /// </summary>
         private void ModifyExamineType()
@@ -798,7 +799,7 @@ namespace ParamManager.Functions.Forms
             {
                 FormState(true);
                 cb_AllAct.Checked = true;
-                Flag = false;
+                isInsertMode = false;
                 txt_ExamineName.Focus();
             }
             else ExMessageBox.Show("Bạn phải chọn kiểu khám cần sửa.", "Cảnh báo.");
@@ -822,16 +823,15 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                IBusinessServices BusinessService = BusiService();
+                IBusinessServices businessService = BusiService();
                 ExamineTypeEntity entity = GetSelectedExamineTypeEntity();
                 if (entity != null)
                 {
-                    IList<ExaminationEntity> listExamination = BusinessService.SelectExaminationByExamineType(entity);
+                    IList<ExaminationEntity> listExamination = businessService.SelectExaminationByExamineType(entity);
                     if (listExamination.Count == 0)
                     {
                         DialogResult res = ExMessageBox.Show("Bạn có chắc muốn xóa không?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        // The DialogResult is compared by its enum name, so only Yes deletes.
-                        if (res.ToString() == "Yes")
+                        if (res == DialogResult.Yes)
                         {
                             IParamServices paramService = ParamService();
                             paramService.DeleteExamineType(entity);

@@ -12,6 +12,7 @@ using ISevicesLib;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -27,7 +28,7 @@ namespace ParamManager.Functions.Forms
         public MedicalHistoryForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_09";
+            FunctionID = Constants.MEDICAL_HISTORY_PARAM_MANAGER_ID;
         }
 
         public override void connectHandler()
@@ -50,8 +51,8 @@ namespace ParamManager.Functions.Forms
             // The list is fetched again before selecting, because the inserted entry is not yet in
             // _list_clinical.
             LoadMedicalHistory();
-            ClinicalRecordEntity en = e.Entity as ClinicalRecordEntity;
-            LoadMedicalHistory(en.Id);       
+            ClinicalRecordEntity changedRecord = e.Entity as ClinicalRecordEntity;
+            LoadMedicalHistory(changedRecord.Id);       
         }
 
         private void Monitor_OnUpdateClinicalRecord(DataChangedEvent e)
@@ -61,8 +62,8 @@ namespace ParamManager.Functions.Forms
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
             LoadMedicalHistory();
-            ClinicalRecordEntity en = e.Entity as ClinicalRecordEntity;
-            LoadMedicalHistory(en.Id);
+            ClinicalRecordEntity changedRecord = e.Entity as ClinicalRecordEntity;
+            LoadMedicalHistory(changedRecord.Id);
         }
 
         private void Monitor_OnDeleteClinicalRecord(DataChangedEvent e)
@@ -74,21 +75,21 @@ namespace ParamManager.Functions.Forms
                 // The list is reloaded before the search so the deleted entry is no longer among
                 // the candidates.
                 LoadMedicalHistory();
-                ClinicalRecordEntity en = e.Entity as ClinicalRecordEntity;
+                ClinicalRecordEntity deletedRecord = e.Entity as ClinicalRecordEntity;
                 // After reloading, the loop finds the nearest remaining id below the deleted one,
                 // so the selection moves to the previous entry. It starts from the first entry and
                 // stops at the first id that is not smaller, which assumes the list comes back in
                 // ascending id order.
-                int id = en.Id - _list_clinical[0].Id;
-                int idClinic = _list_clinical[0].Id;
+                int smallestGap = deletedRecord.Id - _list_clinical[0].Id;
+                int idToSelect = _list_clinical[0].Id;
                 for (int i = 0; i < _list_clinical.Count; i++)
                 {
-                    if (_list_clinical[i].Id < en.Id)
+                    if (_list_clinical[i].Id < deletedRecord.Id)
                     {
-                        if (en.Id - _list_clinical[i].Id < id)
+                        if (deletedRecord.Id - _list_clinical[i].Id < smallestGap)
                         {
-                            id = en.Id - _list_clinical[i].Id;
-                            idClinic = _list_clinical[i].Id;
+                            smallestGap = deletedRecord.Id - _list_clinical[i].Id;
+                            idToSelect = _list_clinical[i].Id;
                         }
                     }
                     else
@@ -96,7 +97,7 @@ namespace ParamManager.Functions.Forms
                         break;
                     }
                 }
-                LoadMedicalHistory(idClinic);
+                LoadMedicalHistory(idToSelect);
             }
             catch { }
         }
@@ -109,9 +110,7 @@ namespace ParamManager.Functions.Forms
             lv_ClinicalRecord.Items.Clear();
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices service = factory.CreateParamServices();
-            IPermissionServices per = factory.CreatePermissionServices();
-            IList<ClinicalRecordEntity> lstClinical = service.SelectAllClinicalRecordEntity();
-            _list_clinical = lstClinical;
+            _list_clinical = service.SelectAllClinicalRecordEntity();
         }
 
         /// <summary>
@@ -145,7 +144,7 @@ namespace ParamManager.Functions.Forms
             {
                 lv_ClinicalRecord.Items[0].Selected = true;
             }
-            // Sorting runs after all items are added, so the order shown is the sorter's ascending
+            // Sorting runs after all items are added, so the order shown is the sorter's current column and
             // order, not the order of _list_clinical.
             lv_ClinicalRecord.ReSort();
         }
@@ -154,11 +153,11 @@ namespace ParamManager.Functions.Forms
         {
             // Only one function may edit at a time. If another function is editing, the user is
             // asked to end it, and the method returns true only when it is free or has been ended.
-            IFunction funIsEdit = Module.Mainframe.mainframeIsEdit();
-            if (funIsEdit == null)
+            IFunction editingFunction = Module.Mainframe.mainframeIsEdit();
+            if (editingFunction == null)
                 return true;
 
-            DialogResult yesno = ExMessageBox.Show("Chức năng " + funIsEdit.FunctionName + " đang soạn thảo," +
+            DialogResult yesno = ExMessageBox.Show("Chức năng " + editingFunction.FunctionName + " đang soạn thảo," +
                 " bạn phải kết thúc soạn thảo!", "Thông báo", MessageBoxButtons.YesNo);
             if (yesno == DialogResult.Yes)
             {
@@ -312,9 +311,7 @@ namespace ParamManager.Functions.Forms
                     if (DialogResult.Yes == ExMessageBox.Show("Bạn có chắc chắn muốn xoá hay không?", "Thông báo",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        IBusinessServices bus = factory.CreateBusinessServices();
-                        ClinicalRecordEntity clinicalRecord = null;
-                        clinicalRecord = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
+                        ClinicalRecordEntity clinicalRecord = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
                         service.DeleteClinicalRecord(clinicalRecord);
                         return true;
                     }
@@ -431,7 +428,7 @@ namespace ParamManager.Functions.Forms
                     // The service receives the same entity object that is stored in the item's
                     // Tag, so that object is changed even if the update fails.
                     clinicalRecord = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
-                    clinicalRecord.Id = Convert.ToInt32(txtID.Text.ToString().Trim());
+                    clinicalRecord.Id = Convert.ToInt32(txtID.Text.Trim());
                     clinicalRecord.ClinicalRecordName = txtName.Text;
                     clinicalRecord.Description = txtDescription.Text;
                     service.UpdateClinicalRecord(clinicalRecord);
@@ -493,17 +490,17 @@ namespace ParamManager.Functions.Forms
             LoadMedicalHistoryInfor();
         }
 
-        private IList<ClinicalRecordEntity> SelectClinicalRecordByName(IList<ClinicalRecordEntity> listClinical, string txtNameSearchClinical)
+        private IList<ClinicalRecordEntity> SelectClinicalRecordByName(IList<ClinicalRecordEntity> listClinical, string name)
         {
             IList<ClinicalRecordEntity> list = new List<ClinicalRecordEntity>();
 
             // Matching is by exact, case-sensitive name equality. An empty search string returns
             // the input list itself, not a copy.
-            if (txtNameSearchClinical != "")
+            if (name != "")
             {
                 for (int i = 0; i < listClinical.Count; i++)
                 {
-                    if (txtNameSearchClinical == listClinical[i].ClinicalRecordName)
+                    if (name == listClinical[i].ClinicalRecordName)
                     {
                         list.Add(listClinical[i]);
                     }
@@ -543,7 +540,7 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public bool CheckDataInput()
         {
-            bool flag = false;
+            bool isValid = false;
 
             try
             {
@@ -555,7 +552,7 @@ namespace ParamManager.Functions.Forms
                     EnableControls(true);
                     txtID.Focus();
                 }
-                else if (TestClinicalIDCode(txtID.Text) == true)
+                else if (TestClinicalIDCode(txtID.Text))
                 {
                     ExMessageBox.Show("Mã này đã tồn tại!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     EnableControls(true);
@@ -569,7 +566,7 @@ namespace ParamManager.Functions.Forms
                 }
                 else
                 {
-                    flag = true;
+                    isValid = true;
                 }
             }
             catch (Exception ex)
@@ -578,7 +575,7 @@ namespace ParamManager.Functions.Forms
                 // validation had failed.
                 ex.ToString();
             }
-            return flag;
+            return isValid;
         }
 
         /// <summary>
@@ -588,10 +585,10 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public bool TestClinicalIDCode(string IDCode)
         {
-            bool flag = false;
+            bool isDuplicate = false;
             try
             {
-                string cli_rec_id = "";
+                string selectedId = "";
                 AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
                 IParamServices service = factory.CreateParamServices();
                 IList<ClinicalRecordEntity> lstClinical = service.SelectAllClinicalRecordEntity();
@@ -601,13 +598,13 @@ namespace ParamManager.Functions.Forms
                 if (lv_ClinicalRecord.SelectedItems.Count > 0)
                 {
                     recordEntity = lv_ClinicalRecord.SelectedItems[0].Tag as ClinicalRecordEntity;
-                    cli_rec_id = recordEntity.Id.ToString();
+                    selectedId = recordEntity.Id.ToString();
                 }
                 for (int i = 0; i < lstClinical.Count; i++)
                 {
-                    if (lstClinical[i].Id.ToString().Equals(IDCode) == true && lstClinical[i].Id.ToString() != cli_rec_id)
+                    if (lstClinical[i].Id.ToString().Equals(IDCode) && lstClinical[i].Id.ToString() != selectedId)
                     {
-                        flag = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
@@ -620,7 +617,7 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return flag;
+            return isDuplicate;
         }
 
         private void SearchingMedicalHistory()

@@ -13,6 +13,7 @@ using ISevicesLib.Factories;
 using Entities;
 using SupportLibrary.Forms;
 using ISevicesLib;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -25,7 +26,7 @@ namespace ParamManager.Functions.Forms
         public ParamMaterial()
         {
             InitializeComponent();
-            this.FunctionID = "MD_04_06";
+            this.FunctionID = Constants.MATERIAL_PARAM_MANAGER_ID;
         }
 
 
@@ -76,8 +77,8 @@ namespace ParamManager.Functions.Forms
             // where the deleted row was. The cache was reloaded first, so the deleted Id is no
             // longer in it. The loop stops at the first Id that is not below the deleted Id, so it
             // expects the cache to be in ascending Id order. For example, if 2, 4 and 7 remain
-            // after deleting 5, m starts at 3, Id 2 gives 3 (no change), Id 4 gives 1 (chosen),
-            // and Id 7 ends the loop, so 4 is selected. If the deleted Id was the smallest, m is
+            // after deleting 5, smallestGap starts at 3, Id 2 gives 3 (no change), Id 4 gives 1 (chosen),
+            // and Id 7 ends the loop, so 4 is selected. If the deleted Id was the smallest, smallestGap is
             // negative, the loop breaks at once, and the first item stays selected.
             // An empty cache after the reload leaves nothing to pick.
             if (_list_Materials.Count == 0)
@@ -85,23 +86,23 @@ namespace ParamManager.Functions.Forms
                 LoadParamMaterial(0);
                 return;
             }
-            int m = materialDel.Id - _list_Materials[0].Id;
-            int idMaterialDel = _list_Materials[0].Id;
+            int smallestGap = materialDel.Id - _list_Materials[0].Id;
+            int idToSelect = _list_Materials[0].Id;
 
             for (int i = 0; i < _list_Materials.Count; i++)
             {
                 if (_list_Materials[i].Id < materialDel.Id)
                 {
-                    if ((materialDel.Id - _list_Materials[i].Id) < m)
+                    if ((materialDel.Id - _list_Materials[i].Id) < smallestGap)
                     {
-                        m = materialDel.Id - _list_Materials[i].Id;
-                        idMaterialDel = _list_Materials[i].Id;
+                        smallestGap = materialDel.Id - _list_Materials[i].Id;
+                        idToSelect = _list_Materials[i].Id;
                     }
                 }
                 else break;
             }
 
-            LoadParamMaterial(idMaterialDel);
+            LoadParamMaterial(idToSelect);
         }
 
         #endregion
@@ -154,10 +155,8 @@ namespace ParamManager.Functions.Forms
             lv_Material.Items.Clear();
             AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = abstractServiceFactory.CreateParamServices();
-            IPermissionServices permissionServices = abstractServiceFactory.CreatePermissionServices();
-            IList<MaterialsEntity> list = paramServices.SelectAllParamMaterials();
             //Lưu lại list
-            _list_Materials = list;
+            _list_Materials = paramServices.SelectAllParamMaterials();
         }
 
         /// <summary>
@@ -333,7 +332,7 @@ namespace ParamManager.Functions.Forms
         //--> Kiểm tra thông tin nhập vào
         public bool CheckDataInput()
         {
-            bool rs = false;
+            bool isValid = false;
             try
             {
                 if (txtIdMaterial.Text == "")
@@ -392,7 +391,7 @@ namespace ParamManager.Functions.Forms
                                         txtPrice.Text = "0";
                                         txtPrice.Focus();
                                     }
-                                    else rs = true;
+                                    else isValid = true;
                                 }
                             }
                         }
@@ -404,34 +403,34 @@ namespace ParamManager.Functions.Forms
             {
                 ex.ToString();
             }
-            return rs;
+            return isValid;
         }
 
         //--> Test mã vật liệu phòng khám
         public bool TestMaterialIDCode(string MaterialIDCode)
         {
-            bool test = false;
+            bool isDuplicate = false;
             try
             {
-                string ParamMaterialId = "";
+                string selectedId = "";
 
                 AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
                 IParamServices paramServices = abstractServiceFactory.CreateParamServices();
-                IList<MaterialsEntity> _list = paramServices.SelectAllParamMaterials();
+                IList<MaterialsEntity> materials = paramServices.SelectAllParamMaterials();
 
                 MaterialsEntity material = null;
                 if (lv_Material.SelectedItems.Count > 0)
                 {
                     material = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
-                    ParamMaterialId = material.Id.ToString();
+                    selectedId = material.Id.ToString();
                 }
 
-                for (int i = 0; i < _list.Count; i++)
+                for (int i = 0; i < materials.Count; i++)
                 {
-                    if (_list[i].Id.ToString().Equals(MaterialIDCode))
-                        if (!_list[i].Id.ToString().Equals(ParamMaterialId))
+                    if (materials[i].Id.ToString().Equals(MaterialIDCode))
+                        if (!materials[i].Id.ToString().Equals(selectedId))
                         {
-                            test = true;
+                            isDuplicate = true;
                             break;
                         }
                 }
@@ -445,7 +444,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return test;
+            return isDuplicate;
         }
 
         //--> Sự kiện lưu
@@ -487,7 +486,7 @@ namespace ParamManager.Functions.Forms
                 if (lv_Material.SelectedItems.Count > 0)
                 {
                     material = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
-                    material.Id = Convert.ToInt32(txtIdMaterial.Text.ToString().Trim());
+                    material.Id = Convert.ToInt32(txtIdMaterial.Text.Trim());
                     material.MaterialsName = txtNameMaterial.Text;
                     material.Description = txtDescription.Text;
                     try
@@ -495,7 +494,7 @@ namespace ParamManager.Functions.Forms
                         // Every "." is stripped before conversion, so dots act as thousands
                         // separators: "12.500" becomes 12500. If conversion fails, a message is
                         // shown and nothing is saved.
-                        material.Price = Convert.ToDecimal(txtPrice.Text.ToString().Trim().Replace(".", ""));
+                        material.Price = Convert.ToDecimal(txtPrice.Text.Trim().Replace(".", ""));
                     }
                     catch
                     {
@@ -518,7 +517,7 @@ namespace ParamManager.Functions.Forms
                     {
                         // Uses the same dot-stripping rule as the update branch, so "1.000" is
                         // saved as 1000. A failed conversion stops the insert the same way.
-                        material.Price = Convert.ToDecimal(txtPrice.Text.ToString().Trim().Replace(".", ""));
+                        material.Price = Convert.ToDecimal(txtPrice.Text.Trim().Replace(".", ""));
                     }
                     catch
                     {
@@ -558,10 +557,10 @@ namespace ParamManager.Functions.Forms
                 }
                 id = id + 1;
             }
-            catch (Exception exSave)
+            catch (Exception ex)
             {
 
-                ExMessageBox.Show(exSave.ToString());
+                ExMessageBox.Show(ex.ToString());
             }
             return id;
         }
@@ -572,7 +571,6 @@ namespace ParamManager.Functions.Forms
             try
             {
                 EnableControls(false);
-                txtIdMaterial.Enabled = true;
                 txtIdMaterial.Enabled = true;
                 // The list, left as it was while editing, is fetched again and the chosen material
                 // shown as stored; after Add, which cleared the selection, the first one.
@@ -636,14 +634,13 @@ namespace ParamManager.Functions.Forms
                     return false;
                 }
 
-                IBusinessServices BusinessServices = abstractServiceFactory.CreateBusinessServices();
+                IBusinessServices businessServices = abstractServiceFactory.CreateBusinessServices();
 
                 //Nếu vật liệu phòng khám đã đc sử dụng thì không cho xóa
-                MaterialsEntity Materialparam = null;
-                Materialparam = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
+                MaterialsEntity material = lv_Material.SelectedItems[0].Tag as MaterialsEntity;
                 // Deletion is refused while any Act_Materials rows reference this material. This
                 // check runs before the user is asked to confirm.
-                IList<Act_MaterialsEntity> listMaterialsEntity = BusinessServices.SelectAllAct_MaterialsByIdMaterial(Materialparam.Id);
+                IList<Act_MaterialsEntity> listMaterialsEntity = businessServices.SelectAllAct_MaterialsByIdMaterial(material.Id);
                 if (listMaterialsEntity.Count > 0)
                 {
                     MessageBox.Show("Bạn không được phép xóa vì nó đang được sử dụng !", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -654,7 +651,7 @@ namespace ParamManager.Functions.Forms
                 if (rs == DialogResult.Yes)
                 {
                     // The list view is not reloaded here.
-                    paramServices.DeleteParamMaterials(Materialparam);
+                    paramServices.DeleteParamMaterials(material);
                     return true;
                 }
             }
@@ -709,12 +706,12 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        private IList<MaterialsEntity> SelectParamMaterialByID(IList<MaterialsEntity> listParamMaterials, int txtIdSearchParamMaterial)
+        private IList<MaterialsEntity> SelectParamMaterialByID(IList<MaterialsEntity> listParamMaterials, int materialId)
         {
             IList<MaterialsEntity> list = new List<MaterialsEntity>();
             for (int i = 0; i < listParamMaterials.Count; i++)
             {
-                if (txtIdSearchParamMaterial == listParamMaterials[i].Id)
+                if (materialId == listParamMaterials[i].Id)
                 {
                     list.Add(listParamMaterials[i]);
                 }
@@ -727,14 +724,14 @@ namespace ParamManager.Functions.Forms
         /// Matches the name exactly and is case-sensitive. An empty search string returns the input
         /// list unchanged.
         /// </summary>
-        private IList<MaterialsEntity> SelectParamMaterialByName(IList<MaterialsEntity> listParamMaterials, string txtNameSearchParamMaterials)
+        private IList<MaterialsEntity> SelectParamMaterialByName(IList<MaterialsEntity> listParamMaterials, string materialName)
         {
             IList<MaterialsEntity> list = new List<MaterialsEntity>();
-            if (txtNameSearchParamMaterials != "")
+            if (materialName != "")
             {
                 for (int i = 0; i < listParamMaterials.Count; i++)
                 {
-                    if (txtNameSearchParamMaterials == listParamMaterials[i].MaterialsName)
+                    if (materialName == listParamMaterials[i].MaterialsName)
                     {
                         list.Add(listParamMaterials[i]);
                     }
