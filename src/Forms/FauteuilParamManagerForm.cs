@@ -12,6 +12,7 @@ using Monitors;
 using Monitors.Handlers;
 using ISevicesLib;
 using ISevicesLib.Factories;
+using ParamManager.Commons;
 namespace ParamManager.Functions.Forms
 {
     public class FauteuilParamManagerForm : BaseDialog
@@ -33,7 +34,7 @@ namespace ParamManager.Functions.Forms
         private Button bt_Save;
         private Button bt_Cancel;
         private Button bt_Close;
-        private bool insertOrUpdate = false;
+        private bool isUpdate = false;
         private ChairEntity c_entity = null;
         private IList<ChairEntity> c_list = new List<ChairEntity>();
         private System.ComponentModel.IContainer components = null;
@@ -41,7 +42,7 @@ namespace ParamManager.Functions.Forms
         {
             InitializeComponent();
             // This id identifies the form to the base dialog.
-            this.FunctionID = "MD_04_04";
+            this.FunctionID = Constants.FAUREUIL_PARAM_MANAGER_FUNCTION_ID;
         }
 
         /// <summary>
@@ -89,10 +90,10 @@ namespace ParamManager.Functions.Forms
             // The list is fetched again before redrawing, so changes saved from other windows also
             // show here.
             ChairList();
-            ChairEntity tmp = e.Entity as ChairEntity;
-            // e.Entity is cast with "as", so an event whose entity is not a ChairEntity makes tmp
+            ChairEntity changedChair = e.Entity as ChairEntity;
+            // e.Entity is cast with "as", so an event whose entity is not a ChairEntity makes changedChair
             // null and the Id read throws.
-            LoadChairs(tmp.Id);
+            LoadChairs(changedChair.Id);
         }
 
         /// <summary>
@@ -102,8 +103,8 @@ namespace ParamManager.Functions.Forms
         void Monitor_OnUpdateChair(DataChangedEvent e)
         {
             ChairList();
-            ChairEntity tmp = e.Entity as ChairEntity;
-            LoadChairs(tmp.Id);
+            ChairEntity changedChair = e.Entity as ChairEntity;
+            LoadChairs(changedChair.Id);
         }
         
         /// <summary>
@@ -113,7 +114,7 @@ namespace ParamManager.Functions.Forms
         void Monitor_OnDeleteChair(DataChangedEvent e)
         {
             ChairList();
-            ChairEntity tmp = e.Entity as ChairEntity;
+            ChairEntity deletedChair = e.Entity as ChairEntity;
             if (c_list.Count == 0)
             {
                 // With no chair left, the fields of the deleted chair are cleared by hand.
@@ -128,16 +129,16 @@ namespace ParamManager.Functions.Forms
             // The loop assumes c_list is in ascending Id order and stops at the first Id not below
             // it. Example: Ids 2, 5, 9 and deleted 7 select 5. If no Id is below, the first chair
             // stays selected.
-            int khoangCachLonNhat = tmp.Id - c_list[0].Id;
-            int idPhieuThu = c_list[0].Id;
+            int khoangCachNhoNhat = deletedChair.Id - c_list[0].Id;
+            int idGheChon = c_list[0].Id;
             for (int i = 0; i < c_list.Count; i++)
             {
-                if (c_list[i].Id < tmp.Id)
+                if (c_list[i].Id < deletedChair.Id)
                 {
-                    if (tmp.Id - c_list[i].Id < khoangCachLonNhat)
+                    if (deletedChair.Id - c_list[i].Id < khoangCachNhoNhat)
                     {
-                        khoangCachLonNhat = tmp.Id - c_list[i].Id;
-                        idPhieuThu = c_list[i].Id;
+                        khoangCachNhoNhat = deletedChair.Id - c_list[i].Id;
+                        idGheChon = c_list[i].Id;
                     }
                 }
                 else
@@ -145,7 +146,7 @@ namespace ParamManager.Functions.Forms
                     break;
                 }
             }
-            LoadChairs(idPhieuThu);
+            LoadChairs(idGheChon);
         }
        
         /// <summary>
@@ -181,7 +182,7 @@ namespace ParamManager.Functions.Forms
             // The list view is rebuilt from c_list, so ChairList must run first or stale data is
             // shown.
             IList<ChairEntity> tmpList = c_list;
-            ListViewItem lv = null;
+            ListViewItem item = null;
             ChairEntity c = null;
             // An empty list leaves the view cleared with nothing selected. Items[0] below would
             // throw on an empty list.
@@ -189,12 +190,12 @@ namespace ParamManager.Functions.Forms
             for (int i = 0; i < tmpList.Count; i++)
             {
                 c = tmpList[i];
-                lv = new ListViewItem(new string[] { c.ChairIDCode, c.ChairName });
-                lv.Tag = c;
-                lv_Chair.Items.Add(lv);
+                item = new ListViewItem(new string[] { c.ChairIDCode, c.ChairName });
+                item.Tag = c;
+                lv_Chair.Items.Add(item);
                 // The list sorts itself, so the item just added is selected, not Items[i]. Id 0
                 // means no particular chair is requested.
-                if (id != 0 && id == c.Id) lv.Selected = true;
+                if (id != 0 && id == c.Id) item.Selected = true;
             }
             // If the requested Id is missing, or the Id is 0, the first row is selected so the
             // detail fields always show a chair.
@@ -259,29 +260,29 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public bool TestChairIDCode(string ChairIDCode)
         {
-            bool n = false;
-            string CodeTmp = "";
+            bool isDuplicate = false;
+            string oldChairIDCode = "";
             IList<ChairEntity> cList = c_list;
             ChairEntity c = null;
-            // On an insert, or with no selected item, CodeTmp stays empty, so every existing code
+            // On an insert, or with no selected item, oldChairIDCode stays empty, so every existing code
             // counts against the input.
-            if (insertOrUpdate && lv_Chair.SelectedItems.Count > 0)
+            if (isUpdate && lv_Chair.SelectedItems.Count > 0)
             {
                 c = lv_Chair.SelectedItems[0].Tag as ChairEntity;
-                CodeTmp = c.ChairIDCode;
+                oldChairIDCode = c.ChairIDCode;
             }
             for (int i = 0; i < cList.Count; i++)
             {
                 // A code counts as a duplicate only if it matches another chair, ignoring case.
                 // On an edit the selected chair's own code is excluded, so an edit that keeps its
                 // code passes.
-                if (cList[i].ChairIDCode.ToLower() == ChairIDCode.ToLower() && cList[i].ChairIDCode.ToLower() != CodeTmp.ToLower())
+                if (cList[i].ChairIDCode.ToLower() == ChairIDCode.ToLower() && cList[i].ChairIDCode.ToLower() != oldChairIDCode.ToLower())
                 {
-                    n = true;
+                    isDuplicate = true;
                     break;
                 }
             }
-            return n;
+            return isDuplicate;
         }
         
         /// <summary>
@@ -296,7 +297,7 @@ namespace ParamManager.Functions.Forms
             try
             {
                 //Update
-                if (insertOrUpdate)
+                if (isUpdate)
                 {
                     // A new entity with c_entity's Id is sent, so the cached chair only changes
                     // when the update notification reloads the list.
@@ -344,8 +345,7 @@ namespace ParamManager.Functions.Forms
                 ExMessageBox.Show("Bạn hãy chọn ghế khám cần xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            ChairEntity c = null;
-            c = lv_Chair.SelectedItems[0].Tag as ChairEntity;
+            ChairEntity c = lv_Chair.SelectedItems[0].Tag as ChairEntity;
             // The confirmation is asked outside the try, and only Yes deletes.
             DialogResult result = ExMessageBox.Show("Bạn có chắc là xóa ghế khám này?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             try
@@ -374,30 +374,30 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public bool CheckDataInput()
         {
-            bool n = false;
+            bool isValid = false;
             // Only the empty string is rejected, so a code made of spaces passes. The code is
             // checked before the name, and the first failing field gets focus.
             if (txt_ChairIDCode.Text == "")
             {
                 ExMessageBox.Show("Bạn hãy nhập mã ghế khám!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txt_ChairIDCode.Focus();
-                return n;
+                return isValid;
             }
             //Nếu trùng mã
-            if (TestChairIDCode(txt_ChairIDCode.Text) == true)
+            if (TestChairIDCode(txt_ChairIDCode.Text))
             {
                 ExMessageBox.Show("Mã này đã tồn tại!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txt_ChairIDCode.Focus();
-                return n;
+                return isValid;
             }
             if (txt_ChairName.Text == "")
             {
                 ExMessageBox.Show("Bạn hãy nhập tên ghế khám!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txt_ChairName.Focus();
-                return n;
+                return isValid;
             }
-            n = true;
-            return n;
+            isValid = true;
+            return isValid;
         }
 
         private void lv_Chair_SelectedIndexChanged(object sender, EventArgs e)
@@ -406,7 +406,7 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// The fields are cleared for a new entry. insertOrUpdate = false sends Save down the
+        /// The fields are cleared for a new entry. isUpdate = false sends Save down the
         /// insert path.
         /// </summary>
         private void bt_Add_Click(object sender, EventArgs e)
@@ -415,7 +415,7 @@ namespace ParamManager.Functions.Forms
             txt_ChairIDCode.Text = "";
             txt_ChairName.Text = "";
             txt_Description.Text = "";
-            insertOrUpdate = false;
+            isUpdate = false;
         }
 
         private void bt_Modify_Click(object sender, EventArgs e)
@@ -430,7 +430,7 @@ namespace ParamManager.Functions.Forms
             else
             {
                 EnableControls(true);
-                insertOrUpdate = true;
+                isUpdate = true;
                 // This check is always true here, because the empty-selection case returned above.
                 if (lv_Chair.SelectedItems.Count > 0)
                 {
@@ -456,7 +456,7 @@ namespace ParamManager.Functions.Forms
         private void bt_Save_Click(object sender, EventArgs e)
         {
             // If validation fails the form stays in edit mode so the input can be corrected.
-            if (CheckDataInput() == true)
+            if (CheckDataInput())
             {
                 // The list refreshes through the Monitor insert and update events, not here. A
                 // save that failed and showed its error stays in edit mode, unsaved.

@@ -14,6 +14,7 @@ using ISevicesLib.Factories;
 using ParamManager.Properties;
 using SupportLibrary.Forms;
 using Translator;
+using ParamManager.Commons;
 
 
 namespace ParamManager.Functions.Forms
@@ -46,12 +47,12 @@ namespace ParamManager.Functions.Forms
         public ProfessionManagerForm()
         {
             InitializeComponent();
-            this.FunctionID = "MD_04_01";
+            this.FunctionID = Constants.PROFESSION_FUNCTION_ID;
         }
          
         // biến dùng để phân biệt được insert hay update
-        private bool insertOrUpdate = false;
-        // biến dùng để lấy đối tượng profesionlist
+        private bool isUpdate = false;
+        // biến dùng để lưu nghề nghiệp đang được sửa
         private ProfessionEntity pf_entity = null;
         // biến dùng để lưu trữ tạm các đối tượng professlist
         private IList<ProfessionEntity> p_list = new List<ProfessionEntity>();
@@ -119,8 +120,8 @@ namespace ParamManager.Functions.Forms
             // Reloads from the service and selects the entity carried in the event, so changes
             // saved on other screens appear here too.
             ProfessionList();
-            ProfessionEntity newP = e.Entity as ProfessionEntity;
-            LoadProfessions(newP.Id);
+            ProfessionEntity changedProfession = e.Entity as ProfessionEntity;
+            LoadProfessions(changedProfession.Id);
         }
 
         /// <summary>
@@ -130,8 +131,8 @@ namespace ParamManager.Functions.Forms
         private void Monitor_OnUpdateProfession(Monitors.Events.DataChangedEvent e)
         {
             ProfessionList();
-            ProfessionEntity newP = e.Entity as ProfessionEntity;
-            LoadProfessions(newP.Id);
+            ProfessionEntity changedProfession = e.Entity as ProfessionEntity;
+            LoadProfessions(changedProfession.Id);
         }
 
         /// <summary>
@@ -145,29 +146,29 @@ namespace ParamManager.Functions.Forms
             // cleared by hand; LoadProfessions(0) then only empties the list view.
             if (p_list.Count > 0)
             {
-                ProfessionEntity newP = e.Entity as ProfessionEntity;
+                ProfessionEntity deletedProfession = e.Entity as ProfessionEntity;
                 // Picks the nearest remaining Id below the deleted one, so the selection lands on
                 // the entry just before it. It assumes the list is ordered by ascending Id; it
                 // stops at the first Id not smaller than the deleted one. Example: Ids 3, 7, 12
-                // remain and 9 was deleted, so frank starts at 9-3=6, then 9-7=2 wins, and the
-                // loop stops at 12, selecting 7. When every remaining Id is larger, rightIndexId
+                // remain and 9 was deleted, so smallestGap starts at 9-3=6, then 9-7=2 wins, and the
+                // loop stops at 12, selecting 7. When every remaining Id is larger, idToSelect
                 // stays at the first entry.
-                int frank = newP.Id - p_list[0].Id;  
-                int rightIndexId = p_list[0].Id;
+                int smallestGap = deletedProfession.Id - p_list[0].Id;  
+                int idToSelect = p_list[0].Id;
                 for (int i = 0; i < p_list.Count; i++)
                 {
-                    if (p_list[i].Id >= newP.Id)
+                    if (p_list[i].Id >= deletedProfession.Id)
                     {
                         break;
                     }
 
-                    if ((newP.Id - p_list[i].Id) < frank)
+                    if ((deletedProfession.Id - p_list[i].Id) < smallestGap)
                     {
-                        frank = (newP.Id - p_list[i].Id);
-                        rightIndexId = p_list[i].Id;
+                        smallestGap = (deletedProfession.Id - p_list[i].Id);
+                        idToSelect = p_list[i].Id;
                     }
                 }
-                LoadProfessions(rightIndexId);
+                LoadProfessions(idToSelect);
             }
             else
             {
@@ -285,7 +286,7 @@ namespace ParamManager.Functions.Forms
         
         public bool TestProfessionIDCode(string ProfessionIDCode)
         {
-            bool Result = false;
+            bool isDuplicate = false;
             string strOldProfessionIDCode = "";
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IParamServices paramServices = factory.CreateParamServices();
@@ -294,7 +295,7 @@ namespace ParamManager.Functions.Forms
             // With no occupation loaded at all, false is returned before the service is asked. The
             // cached full list is tested, not the list view, which a search can leave empty.
             if (this.p_list.Count == 0)
-                return Result;
+                return isDuplicate;
             if (this.lv_Profession.SelectedItems.Count > 0)
             {
                 professionEntity = this.lv_Profession.SelectedItems[0].Tag as ProfessionEntity;
@@ -305,7 +306,7 @@ namespace ParamManager.Functions.Forms
             // When editing, a match on the entry's own current code is ignored, so saving without
             // changing the code is not reported as a duplicate. The comparison ignores case, so
             // "ab" and "AB" count as the same code.
-            if (this.insertOrUpdate == true)
+            if (this.isUpdate)
             {
                 for (int i = 0; i < arrList.Count; i++)
                 {
@@ -313,7 +314,7 @@ namespace ParamManager.Functions.Forms
                         (arrList[i].ProfessionIDCode.ToLower() != strOldProfessionIDCode.ToLower())
                         )
                     {
-                        Result = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
@@ -324,12 +325,12 @@ namespace ParamManager.Functions.Forms
                 {
                     if (arrList[i].ProfessionIDCode.ToLower() == ProfessionIDCode.ToLower())
                     {
-                        Result = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
             }
-            return Result;
+            return isDuplicate;
         }
 
         /// <summary>
@@ -343,7 +344,7 @@ namespace ParamManager.Functions.Forms
             ProfessionEntity professionEntity = null;
             try
             {
-                if (this.insertOrUpdate == true)
+                if (this.isUpdate)
                 {
                     // A new entity with pf_entity's Id is sent, so the row's cached entity only
                     // changes when the update notification reloads the list.
@@ -386,7 +387,7 @@ namespace ParamManager.Functions.Forms
         {
             AbstractServiceFactory factory = AbstractServiceFactory.getServiceFactory();
             IBusinessServices businessServices = factory.CreateBusinessServices();
-            bool resultTest = false;
+            bool isInUse = false;
             try
             {
                 // Loads every patient and scans them in memory; patients with no occupation set
@@ -399,7 +400,7 @@ namespace ParamManager.Functions.Forms
                     {
                         if (arrList[i].Profession.Id == entity.Id)
                         {
-                            resultTest = true;
+                            isInUse = true;
                             break;
                         }
                     }
@@ -408,14 +409,14 @@ namespace ParamManager.Functions.Forms
             catch (AppcationExceptions.CommonException ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                resultTest = true;
+                isInUse = true;
             }
             catch (Exception ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                resultTest = true;
+                isInUse = true;
             }
-            return resultTest;
+            return isInUse;
         
         }
 
@@ -434,8 +435,7 @@ namespace ParamManager.Functions.Forms
             }
             try
             {
-                ProfessionEntity deleteProfession = new ProfessionEntity();
-                deleteProfession = this.lv_Profession.SelectedItems[0].Tag as ProfessionEntity;
+                ProfessionEntity deleteProfession = this.lv_Profession.SelectedItems[0].Tag as ProfessionEntity;
                 DialogResult dialogResult = ExMessageBox.Show("Bạn có chắc là xóa nghề nghiệp này?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
@@ -472,7 +472,7 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public bool CheckDataInput()
         {
-            bool checkData = false;
+            bool isValid = false;
             // Checks run in this order: empty code, duplicate code, empty name. The first failure
             // shows a message, moves focus to that field and returns false. Only the exact empty
             // string is rejected, so a code of spaces passes.
@@ -480,22 +480,22 @@ namespace ParamManager.Functions.Forms
             {
                 ExMessageBox.Show("Bạn hãy nhập mã nghề nghiệp!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txt_ProfessionIDCode.Focus();
-                return checkData;
+                return isValid;
             }
             if (TestProfessionIDCode(txt_ProfessionIDCode.Text))
             {
                 ExMessageBox.Show("Mã này đã tồn tại!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txt_ProfessionIDCode.Focus();
-                return checkData;
+                return isValid;
             }
             if (txt_ProfessionName.Text == "")
             {
                 ExMessageBox.Show("Bạn hãy nhập tên nghề nghiệp!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txt_ProfessionName.Focus();
-                return checkData;
+                return isValid;
             }
-            checkData = true;
-            return checkData;
+            isValid = true;
+            return isValid;
         }
 
         private void lv_Profession_SelectedIndexChanged(object sender, EventArgs e)
@@ -506,8 +506,8 @@ namespace ParamManager.Functions.Forms
         private void bt_Check_Click(object sender, EventArgs e)
         {
 
-            // A duplicate code empties the field and leaves the form out of edit mode; only a free
-            // code turns on the edit controls.
+            // A duplicate code shows a message and empties the field, and the form stays in edit
+            // mode; a free code shows a message and turns on the edit controls.
             if (TestProfessionIDCode(txt_ProfessionIDCode.Text))
             {
                 ExMessageBox.Show("Mã này đã tồn tại!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -515,7 +515,7 @@ namespace ParamManager.Functions.Forms
             }
             else
             {
-                if (insertOrUpdate == true)
+                if (isUpdate)
                 {
                     ExMessageBox.Show("Mã này đang dùng, bạn có thể dùng được!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -539,7 +539,7 @@ namespace ParamManager.Functions.Forms
             // Controls are locked before validation and reopened on failure, so the buttons stay
             // in the editing state only while the input is still wrong.
             this.EnableControls(false);
-            if (this.CheckDataInput() == true)
+            if (this.CheckDataInput())
             {
                 // A save that failed and showed its error goes back to edit mode, unsaved.
                 if (!this.InsertOrUpdateProfession())
@@ -571,7 +571,7 @@ namespace ParamManager.Functions.Forms
             this.txt_Description.Text = "";
             // false marks the next save as an insert, and pf_entity is cleared because an insert
             // builds a new entity.
-            insertOrUpdate = false;
+            isUpdate = false;
             this.pf_entity = null;
         }
 
@@ -586,7 +586,7 @@ namespace ParamManager.Functions.Forms
             this.EnableControls(true);
             // true makes the next save an update of pf_entity, and makes the code check skip the
             // entity's own code.
-            insertOrUpdate = true;
+            isUpdate = true;
             if (lv_Profession.SelectedItems.Count > 0)
             {
                 pf_entity = this.lv_Profession.SelectedItems[0].Tag as ProfessionEntity;
@@ -646,16 +646,16 @@ namespace ParamManager.Functions.Forms
         /// Fills the list view straight from the search result without touching p_list, and selects
         /// the first row. A null result leaves the list empty.
         /// </summary>
-        private void ViewAllProfession(IList<ProfessionEntity> listClinical)
+        private void ViewAllProfession(IList<ProfessionEntity> professions)
         {
             this.lv_Profession.Items.Clear();
-            if (listClinical != null)
+            if (professions != null)
             {
                 ListViewItem item = null;
-                for (int i = 0; i < listClinical.Count; i++)
+                for (int i = 0; i < professions.Count; i++)
                 {
-                    item = new ListViewItem(new string[] { listClinical[i].ProfessionIDCode.ToString(), listClinical[i].ProfessionName });
-                    item.Tag = listClinical[i];
+                    item = new ListViewItem(new string[] { professions[i].ProfessionIDCode.ToString(), professions[i].ProfessionName });
+                    item.Tag = professions[i];
                     if (i == 0)
                         item.Selected = true;
                     this.lv_Profession.Items.Add(item);

@@ -5,6 +5,7 @@ using SupportLibrary.Forms;
 using BaseImplementModule.Commons.Forms;
 using System.IO;
 using ConfigSupport;
+using ParamManager.Commons;
 namespace ParamManager.Functions.Forms
 {
     public partial class SystemParamManagerForm : BaseDialog
@@ -26,7 +27,7 @@ namespace ParamManager.Functions.Forms
         public SystemParamManagerForm()
         {
             InitializeComponent();
-            this.FunctionID = "MD_04_02";
+            this.FunctionID = Constants.SYSTEM_PARAM_MANAGER_ID;
         }
 
         public override void LoadData()
@@ -35,8 +36,8 @@ namespace ParamManager.Functions.Forms
             // TextChanged and CheckedChanged handlers.
             isloading = true;
             InitCbbDays();
-            global::ISevicesLib.Factories.AbstractServiceFactory factory = global::ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
-            global::ISevicesLib.IParamServices paramService = factory.CreateParamServices();
+            ISevicesLib.Factories.AbstractServiceFactory factory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
+            ISevicesLib.IParamServices paramService = factory.CreateParamServices();
             LoadClinicData(paramService);
             LoadDatabaseInfo();
             LoadWarrantyLogInfo();
@@ -64,7 +65,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadbackupInfo()
         {
-            global::Entities.Commons.BackupInfo bacInfo = ConfigManager.getConfiguration().getConfig("BACKUP_INFO") as global::Entities.Commons.BackupInfo;
+            Entities.Commons.BackupInfo bacInfo = ConfigManager.getConfiguration().getConfig("BACKUP_INFO") as Entities.Commons.BackupInfo;
             if (bacInfo == null)
             {
                 this.checkBox_Backup.Checked = false;
@@ -99,9 +100,9 @@ namespace ParamManager.Functions.Forms
         /// <summary>
         /// lay thong tin ve phong kham
         /// </summary>
-        public void LoadClinicData(global::ISevicesLib.IParamServices paramService)
+        public void LoadClinicData(ISevicesLib.IParamServices paramService)
         {
-            global::CommonVariables.ClinicInfoEntity enti =    global::CommonVariables.EnvironmentVars.getClinicInfo();
+            CommonVariables.ClinicInfoEntity enti =    CommonVariables.EnvironmentVars.getClinicInfo();
 
             if (enti != null)
                 ShowClinicInfo(enti);
@@ -120,7 +121,7 @@ namespace ParamManager.Functions.Forms
         /// hien thi thong tin phong kham
         /// </summary>
         /// <param name="clinicEntity"></param>
-        public void ShowClinicInfo(global::CommonVariables.ClinicInfoEntity clinicEntity)
+        public void ShowClinicInfo(CommonVariables.ClinicInfoEntity clinicEntity)
         {
             // A null entity leaves the fields showing their current text instead of clearing them.
             if (clinicEntity == null) return;
@@ -133,11 +134,11 @@ namespace ParamManager.Functions.Forms
         /// luu thong tin phong kham vao co so du lieu
         /// </summary>
         /// <param name="clinicEntity"></param>
-        public void SaveClinic(global::ISevicesLib.IParamServices paramService, global::Entities.SystemInfoEntities.ClinicEntity clinicEntity)
+        public void SaveClinic(ISevicesLib.IParamServices paramService, Entities.SystemInfoEntities.ClinicEntity clinicEntity)
         {
             // Updates the CLINIC_INFO row if one exists, otherwise inserts one, so the name is
             // never stored twice by this method.
-            global::Entities.ConfigurationEntity configEnti = paramService.SelectConfigurationByName("CLINIC_INFO");
+            Entities.ConfigurationEntity configEnti = paramService.SelectConfigurationByName("CLINIC_INFO");
             if (configEnti != null)
             {
                 configEnti.ConfigurationValue = clinicEntity.ToString();
@@ -145,7 +146,7 @@ namespace ParamManager.Functions.Forms
             }
             else
             {
-                configEnti = new global::Entities.ConfigurationEntity();
+                configEnti = new Entities.ConfigurationEntity();
                 configEnti.ConfigurationName = "CLINIC_INFO";
                 configEnti.ConfigurationValue = clinicEntity.ToString();
                 paramService.InsertConfiguration(configEnti);
@@ -170,7 +171,7 @@ namespace ParamManager.Functions.Forms
         /// <returns></returns>
         public Entities.SystemInfoEntities.ClinicEntity getClinicFromUI()
         {
-            global::Entities.SystemInfoEntities.ClinicEntity clinicEntity = new Entities.SystemInfoEntities.ClinicEntity();
+            Entities.SystemInfoEntities.ClinicEntity clinicEntity = new Entities.SystemInfoEntities.ClinicEntity();
             clinicEntity.Address = this.txt_Clinic_Address.Text.Trim();
             clinicEntity.Fax = this.txt_Clinic_Fax.Text.Trim();
             clinicEntity.Name = this.txt_Clinic_Name.Text.Trim();
@@ -184,7 +185,7 @@ namespace ParamManager.Functions.Forms
         public void LoadWarrantyLogInfo()
         {
             
-            global::Entities.Commons.WarrantyLogInfo warrantyLogEntity = ConfigManager.getConfiguration().getConfig("WARRANTY_LOG_INFO") as global::Entities.Commons.WarrantyLogInfo;
+            Entities.Commons.WarrantyLogInfo warrantyLogEntity = ConfigManager.getConfiguration().getConfig("WARRANTY_LOG_INFO") as Entities.Commons.WarrantyLogInfo;
 
             if (warrantyLogEntity != null)
             {
@@ -197,7 +198,7 @@ namespace ParamManager.Functions.Forms
         /// hien thi thong tin lich su thao tac cua may
         /// </summary>
         /// <param name="WarrantyLogInfoEntity"></param>
-        public void ShowWarrantyLogInfo(global::Entities.Commons.WarrantyLogInfo WarrantyLogInfoEntity)
+        public void ShowWarrantyLogInfo(Entities.Commons.WarrantyLogInfo WarrantyLogInfoEntity)
         {
             // The log checkbox only reflects whether a WARRANTY_LOG_INFO entry exists; its content
             // is not read.
@@ -213,7 +214,7 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         public void LoadDatabaseInfo()
         {
-            global::Entities.SystemInfoEntities.DBInfoEntity dbEntity = ConfigManager.getConfiguration().getConfig("DB_INFO") as global::Entities.SystemInfoEntities.DBInfoEntity;
+            Entities.SystemInfoEntities.DBInfoEntity dbEntity = ConfigManager.getConfiguration().getConfig("DB_INFO") as Entities.SystemInfoEntities.DBInfoEntity;
 
             if (dbEntity != null)
             {
@@ -233,7 +234,7 @@ namespace ParamManager.Functions.Forms
         /// hien thi thong tin co so du lieu
         /// </summary>
         /// <param name="dbEntity"></param>
-        public void ShowDBInfo(global::Entities.SystemInfoEntities.DBInfoEntity dbEntity)
+        public void ShowDBInfo(Entities.SystemInfoEntities.DBInfoEntity dbEntity)
         {
             if (dbEntity == null)
             {
@@ -245,14 +246,14 @@ namespace ParamManager.Functions.Forms
         /// luu thong tin co so du lieu
         /// </summary>
         /// <param name="entity"></param>
-        public void SaveDBInfor(global::Entities.SystemInfoEntities.DBInfoEntity entity)
+        public void SaveDBInfor(Entities.SystemInfoEntities.DBInfoEntity entity)
         {
             // DialogResult.Ignore from the control leads to asking for a restart; any other result
             // reloads the stored database info into the tab.
             DialogResult dg = dbConfig.SaveConfig(entity);
             if (dg == DialogResult.Ignore)
             {
-                dg = ExMessageBox.Show("Bạn có muốn khởi động lại ứng dụng không ?", "Xác nhận", MessageBoxButtons.YesNo);
+                dg = ExMessageBox.Show(Constants.QUESTION_RESTAST_APP, "Xác nhận", MessageBoxButtons.YesNo);
                 if (dg != DialogResult.Yes) return;
 
                 // StopChat is tried first, but the restart still happens if it throws.
@@ -284,12 +285,12 @@ namespace ParamManager.Functions.Forms
         /// load thong tin he thong
         /// </summary>
         /// <param name="paramService"></param>
-        public void LoadSysInfo(global::ISevicesLib.IParamServices paramService)
+        public void LoadSysInfo(ISevicesLib.IParamServices paramService)
         {
-            global::Entities.ConfigurationEntity configEntity = paramService.SelectConfigurationByName("SYSTEM_INFO");
+            Entities.ConfigurationEntity configEntity = paramService.SelectConfigurationByName("SYSTEM_INFO");
             if (configEntity != null)
             {
-                global::Entities.SystemInfoEntities.SystemInfoEntity sysEntity = global::Entities.SystemInfoEntities.SystemInfoEntity.Convert(configEntity.ConfigurationValue);
+                Entities.SystemInfoEntities.SystemInfoEntity sysEntity = Entities.SystemInfoEntities.SystemInfoEntity.Convert(configEntity.ConfigurationValue);
                 if (sysEntity != null)
                 {
                     this.ShowSysInfo(sysEntity);
@@ -312,13 +313,13 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         /// <param name="paramService"></param>
         /// <param name="sysEntity"></param>
-        public void SaveSysInfor(global::ISevicesLib.IParamServices paramService, Entities.SystemInfoEntities.SystemInfoEntity sysEntity)
+        public void SaveSysInfor(ISevicesLib.IParamServices paramService, Entities.SystemInfoEntities.SystemInfoEntity sysEntity)
         {
             // Errors are reported in a message box and not rethrown, so callers continue as if the
             // save had finished.
             try
             {
-                global::Entities.ConfigurationEntity configEntity = paramService.SelectConfigurationByName("SYSTEM_INFO");
+                Entities.ConfigurationEntity configEntity = paramService.SelectConfigurationByName("SYSTEM_INFO");
                 if (configEntity != null)
                 {
                     configEntity.ConfigurationValue = sysEntity.ToString();
@@ -326,13 +327,13 @@ namespace ParamManager.Functions.Forms
                 }
                 else
                 {
-                    configEntity = new global::Entities.ConfigurationEntity();
+                    configEntity = new Entities.ConfigurationEntity();
                     configEntity.ConfigurationName = "SYSTEM_INFO";
                     configEntity.ConfigurationValue = sysEntity.ToString();
                     paramService.InsertConfiguration(configEntity);
                 }
             }
-            catch (global::AppcationExceptions.CommonException ex)
+            catch (AppcationExceptions.CommonException ex)
             {
                 ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -346,17 +347,17 @@ namespace ParamManager.Functions.Forms
 
         private void bt_Update_Click(object sender, EventArgs e)
         {
-            global::ISevicesLib.Factories.AbstractServiceFactory factory = global::ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
-            global::ISevicesLib.IParamServices paramService = factory.CreateParamServices();
-            global::Entities.ConfigurationEntity configEntity = null;
+            ISevicesLib.Factories.AbstractServiceFactory factory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
+            ISevicesLib.IParamServices paramService = factory.CreateParamServices();
+            Entities.ConfigurationEntity configEntity = null;
 
             // A null result means backup is on but no folder is set; the whole update stops and no
             // setting is saved.
-            global::Entities.Commons.BackupInfo bacupInfo = getBackupInfo();
-            if (bacupInfo == null) return;
+            Entities.Commons.BackupInfo backupInfo = getBackupInfo();
+            if (backupInfo == null) return;
 
             // A null result from the control stops the update before anything is written.
-            global::Entities.SystemInfoEntities.DBInfoEntity dbEntity = dbConfig.getDBInfoFromUI();
+            Entities.SystemInfoEntities.DBInfoEntity dbEntity = dbConfig.getDBInfoFromUI();
             if (dbEntity == null) return;
 
             // Removing LAST_BACKUP_INFO before saving the new schedule makes the backup timing
@@ -366,7 +367,7 @@ namespace ParamManager.Functions.Forms
                 ConfigManager config = ConfigManager.getConfiguration();
                 config.Remove("LAST_BACKUP_INFO");
                 config.Save();
-                SaveBackupInfo(bacupInfo);
+                SaveBackupInfo(backupInfo);
                 SupportLibrary.BackupData.BackupManager.getBackupManager().Enable(true);
             }
            
@@ -491,7 +492,7 @@ namespace ParamManager.Functions.Forms
         /// Decided by the checkbox, not the entity: unchecked removes BACKUP_INFO, checked adds the
         /// entity, each followed by saving the configuration.
         /// </summary>
-        public void SaveBackupInfo(global::Entities.Commons.BackupInfo entity)
+        public void SaveBackupInfo(Entities.Commons.BackupInfo entity)
         {
             if (entity == null) return;
             ConfigManager config = ConfigManager.getConfiguration();
@@ -513,7 +514,7 @@ namespace ParamManager.Functions.Forms
         /// Same rule as the backup setting: unchecked removes WARRANTY_LOG_INFO, checked stores the
         /// entity with isWarrantyLog "1".
         /// </summary>
-        public void SaveWarrantyLogInfo(global::Entities.Commons.WarrantyLogInfo entity)
+        public void SaveWarrantyLogInfo(Entities.Commons.WarrantyLogInfo entity)
         {
             if (entity == null) return;
             ConfigManager config = ConfigManager.getConfiguration();
@@ -538,21 +539,21 @@ namespace ParamManager.Functions.Forms
             FolderBrowserDialog dialog = new FolderBrowserDialog();
             // Starting folder for the browser: the saved folder if it exists, else the Backup
             // folder beside the executable, created here when no backup setting is stored.
-            global::Entities.Commons.BackupInfo bacInfo = ConfigManager.getConfiguration().getConfig("BACKUP_INFO") as global::Entities.Commons.BackupInfo;
+            Entities.Commons.BackupInfo bacInfo = ConfigManager.getConfiguration().getConfig("BACKUP_INFO") as Entities.Commons.BackupInfo;
             if (bacInfo == null)
             {
                 FileInfo file= new FileInfo(Application.ExecutablePath);
-                string str = file.Directory.FullName;
-                DirectoryInfo dir = new DirectoryInfo(str +"\\Backup");
+                string folderPath = file.Directory.FullName;
+                DirectoryInfo dir = new DirectoryInfo(folderPath +"\\Backup");
 
                 if (!dir.Exists)
                 {
                     Directory.CreateDirectory(dir.FullName);
                 }
                 
-                str = dir.FullName;
+                folderPath = dir.FullName;
 
-                dialog.SelectedPath = str;
+                dialog.SelectedPath = folderPath;
             }
             else
             {
@@ -565,17 +566,17 @@ namespace ParamManager.Functions.Forms
                 {
                     FileInfo file = new FileInfo(Application.ExecutablePath);
                     dir =  file.Directory;
-                    string str = dir.FullName;
-                    dir = new DirectoryInfo(str + "\\Backup");
+                    string folderPath = dir.FullName;
+                    dir = new DirectoryInfo(folderPath + "\\Backup");
 
                     // When a saved folder is missing and no Backup folder exists, the dialog
                     // starts in the executable's folder instead.
                     if (dir.Exists)
                     {
-                        str = dir.FullName;
+                        folderPath = dir.FullName;
                     }
 
-                    dialog.SelectedPath = str;
+                    dialog.SelectedPath = folderPath;
                 }
             }
 
