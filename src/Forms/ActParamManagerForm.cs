@@ -11,6 +11,7 @@ using ISevicesLib;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -26,7 +27,7 @@ namespace ParamManager.Functions.Forms
         public ActParamManagerForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_03";
+            FunctionID = Constants.ACT_MANAGER_FUNCTION_ID;
         }
 
         public override void connectHandler()
@@ -43,16 +44,16 @@ namespace ParamManager.Functions.Forms
             // another row would make Save update that row.
             if (editing) return;
             LoadParamAct();
-            ParamActEntity en = e.Entity as ParamActEntity;
-            LoadParamAct(en.Id);
+            ParamActEntity changedAct = e.Entity as ParamActEntity;
+            LoadParamAct(changedAct.Id);
         }
 
         private void Monitor_OnUpdateParamAct(DataChangedEvent e)
         {
             if (editing) return;
             LoadParamAct();
-            ParamActEntity en = e.Entity as ParamActEntity;
-            LoadParamAct(en.Id);
+            ParamActEntity changedAct = e.Entity as ParamActEntity;
+            LoadParamAct(changedAct.Id);
         }
 
         /// <summary>
@@ -63,11 +64,11 @@ namespace ParamManager.Functions.Forms
         {
             if (editing) return;
             LoadParamAct();
-            ParamActEntity en = e.Entity as ParamActEntity;
+            ParamActEntity deletedAct = e.Entity as ParamActEntity;
             int idAct = 0;
             for (int i = 0; i < _list_act.Count; i++)
             {
-                if (_list_act[i].Id < en.Id)
+                if (_list_act[i].Id < deletedAct.Id)
                     idAct = _list_act[i].Id;
                 else
                     break;

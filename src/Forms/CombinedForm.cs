@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseImplementModule.Commons.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -77,7 +78,7 @@ namespace ParamManager.Functions.Forms
     public class MaterialSupplierForm : CombinedForm
     {
         public MaterialSupplierForm()
-            : base("MD_04_22", "Vật liệu phòng khám, Nhà cung cấp", typeof(ParamMaterial), typeof(SupplierManagerForm))
+            : base(Constants.MATERIAL_SUPPILER_ID, "Vật liệu phòng khám, Nhà cung cấp", typeof(ParamMaterial), typeof(SupplierManagerForm))
         {
         }
     }
@@ -88,7 +89,7 @@ namespace ParamManager.Functions.Forms
     public class RelativeParamActExamineTypeForm : CombinedForm
     {
         public RelativeParamActExamineTypeForm()
-            : base("MD_04_23", "Họ thủ thuật, Thủ thuật, Mẫu đợt khám", typeof(RelativeParamActForm), typeof(ActParamManagerForm), typeof(ExamineParam))
+            : base(Constants.RELATIVE_PARAMACT_EXAMINETYPE_ID, "Họ thủ thuật, Thủ thuật, Mẫu đợt khám", typeof(RelativeParamActForm), typeof(ActParamManagerForm), typeof(ExamineParam))
         {
         }
     }

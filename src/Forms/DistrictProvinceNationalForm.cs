@@ -11,6 +11,7 @@ using ISevicesLib;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -29,7 +30,7 @@ namespace ParamManager.Functions.Forms
         public DistrictProvinceNationalForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_15";
+            FunctionID = Constants.DISTRICT_PROVINCE_NATIONAL_ID;
         }
 
         public override void connectHandler()
@@ -171,13 +172,13 @@ namespace ParamManager.Functions.Forms
         /// </summary>
         private static int NewId(IEnumerable<int> ids)
         {
-            int newId = 0;
+            int maxId = 0;
             foreach (int id in ids)
             {
-                if (newId < id)
-                    newId = id;
+                if (maxId < id)
+                    maxId = id;
             }
-            return newId + 1;
+            return maxId + 1;
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using ISevicesLib;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -25,7 +26,7 @@ namespace ParamManager.Functions.Forms
         public RelativeParamActForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_10";
+            FunctionID = Constants.RELATIVE_PARAMACT_PARAM_MANAGER_ID;
         }
 
         public override void connectHandler()
@@ -42,16 +43,16 @@ namespace ParamManager.Functions.Forms
             // another row would make Save update that row.
             if (editing) return;
             LoadRelativeParamAct();
-            RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
-            LoadRelativeParamAct(en.Id);
+            RelativeParamActEntity changedRelative = e.Entity as RelativeParamActEntity;
+            LoadRelativeParamAct(changedRelative.Id);
         }
 
         private void Monitor_OnUpdateRelativeParamAct(DataChangedEvent e)
         {
             if (editing) return;
             LoadRelativeParamAct();
-            RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
-            LoadRelativeParamAct(en.Id);
+            RelativeParamActEntity changedRelative = e.Entity as RelativeParamActEntity;
+            LoadRelativeParamAct(changedRelative.Id);
         }
 
         /// <summary>
@@ -62,11 +63,11 @@ namespace ParamManager.Functions.Forms
         {
             if (editing) return;
             LoadRelativeParamAct();
-            RelativeParamActEntity en = e.Entity as RelativeParamActEntity;
+            RelativeParamActEntity deletedRelative = e.Entity as RelativeParamActEntity;
             int idRelative = 0;
             for (int i = 0; i < _list_relative.Count; i++)
             {
-                if (_list_relative[i].Id < en.Id)
+                if (_list_relative[i].Id < deletedRelative.Id)
                     idRelative = _list_relative[i].Id;
                 else
                     break;

@@ -10,6 +10,7 @@ using ISevicesLib;
 using AppcationExceptions;
 using Translator;
 using SupportLibrary.Forms;
+using ParamManager.Commons;
 
 namespace ParamManager.Functions.Forms
 {
@@ -25,7 +26,7 @@ namespace ParamManager.Functions.Forms
         public SupplierManagerForm()
         {
             InitializeComponent();
-            FunctionID = "MD_04_11";
+            FunctionID = Constants.SUPPLIER_PARAM_MANAGER_ID;
         }
 
         public override void connectHandler()
@@ -41,9 +42,9 @@ namespace ParamManager.Functions.Forms
             // While a supplier is added or modified the list is locked and left as it is, since
             // selecting another row would make Save update that row.
             if (editing) return;
-            SupplierEntity en = e.Entity as SupplierEntity;
+            SupplierEntity changedSupplier = e.Entity as SupplierEntity;
             LoadSuppliers();
-            LoadSuppliers(en.Id);
+            LoadSuppliers(changedSupplier.Id);
             LoadSupplierInfor();
         }
 
@@ -51,9 +52,9 @@ namespace ParamManager.Functions.Forms
         {
             // Left as it is while a supplier is edited, as on insert.
             if (editing) return;
-            SupplierEntity en = e.Entity as SupplierEntity;
+            SupplierEntity changedSupplier = e.Entity as SupplierEntity;
             LoadSuppliers();
-            LoadSuppliers(en.Id);
+            LoadSuppliers(changedSupplier.Id);
             LoadSupplierInfor();
         }
 
@@ -65,12 +66,12 @@ namespace ParamManager.Functions.Forms
         private void Monitor_OnDeleteSupplier(DataChangedEvent e)
         {
             if (editing) return;
-            SupplierEntity en = e.Entity as SupplierEntity;
+            SupplierEntity deletedSupplier = e.Entity as SupplierEntity;
             LoadSuppliers();
             int id = 0;
             for (int i = 0; i < _list_supplier.Count; i++)
             {
-                if (_list_supplier[i].Id < en.Id && _list_supplier[i].Id > id)
+                if (_list_supplier[i].Id < deletedSupplier.Id && _list_supplier[i].Id > id)
                     id = _list_supplier[i].Id;
             }
             LoadSuppliers(id);

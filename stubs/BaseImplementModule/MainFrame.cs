@@ -24,13 +24,12 @@ namespace BaseImplementModule.Commons.Module
 
             var menu = new MenuStrip { Name = "menuStrip" };
             var moduleMenu = new ToolStripMenuItem(module.ModuleName) { Name = "menu_" + module.ModuleID };
-            foreach (AbsFunction function in module.Functions)
+            foreach (AbsFunction f in module.Functions)
             {
-                AbsFunction f = function;
                 var item = new ToolStripMenuItem(f.FunctionName) { Name = "menu_" + f.FunctionID, Tag = f, ToolTipText = f.Description };
                 item.Click += (s, e) => f.start();
                 // Shortcut values are Keys combinations; an invalid one is left off rather than thrown.
-                var keys = (Keys)(int)f.ShortCutKey;
+                var keys = (Keys)f.ShortCutKey;
                 if (keys != Keys.None && ToolStripManager.IsValidShortcut(keys)) item.ShortcutKeys = keys;
                 moduleMenu.DropDownItems.Add(item);
             }

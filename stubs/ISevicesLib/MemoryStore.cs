@@ -326,8 +326,6 @@ namespace ISevicesLib
             this.setId = setId;
         }
 
-        internal int IdOf(T row) { return idOf(row); }
-
         internal T Find(int id)
         {
             return Rows.FirstOrDefault(r => idOf(r) == id);
