@@ -64,9 +64,9 @@ namespace ParamManager.Functions.Forms
             if (editing) return;
             // The list must be reloaded before the new entry's id can be matched for selection,
             // because the overload that takes an id only reads the cached list.
-            LoadMedicalHistory();
+            LoadDiagnosis();
             var diagnosis = e.Entity as DiagnosisEntity;
-            LoadMedicalHistory(diagnosis.Id);
+            LoadDiagnosis(diagnosis.Id);
         }
 
         private void Monitor_OnUpdateDiagnosis(DataChangedEvent e)
@@ -76,8 +76,8 @@ namespace ParamManager.Functions.Forms
             var diagnosis = e.Entity as DiagnosisEntity;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
-            LoadMedicalHistory();
-            LoadMedicalHistory(diagnosis.Id);
+            LoadDiagnosis();
+            LoadDiagnosis(diagnosis.Id);
         }
 
         private void Monitor_OnDeleteDiagnosis(DataChangedEvent e)
@@ -86,7 +86,7 @@ namespace ParamManager.Functions.Forms
             if (editing) return;
             try
             {
-                LoadMedicalHistory();
+                LoadDiagnosis();
                 var deletedDiagnosis = e.Entity as DiagnosisEntity;
                 // The reload runs first so the deleted entry is no longer in the list; the loop
                 // then picks the nearest remaining id below it. For ids 1, 3, 7 and deleted id 5:
@@ -112,7 +112,7 @@ namespace ParamManager.Functions.Forms
                 // If the deleted id was below every remaining id, the loop breaks at once and the
                 // first entry stays selected. An empty list throws at index 0, the catch swallows
                 // it, and the view stays cleared.
-                LoadMedicalHistory(idToSelect);
+                LoadDiagnosis(idToSelect);
             }
             catch
             {
@@ -123,7 +123,7 @@ namespace ParamManager.Functions.Forms
         /// Refetches every diagnosis into the cache and empties the view without drawing rows.
         /// Callers must follow it with the overload that takes an id, or the list stays blank.
         /// </summary>
-        public void LoadMedicalHistory()
+        public void LoadDiagnosis()
         {
             lv_Diagnosis.Items.Clear();
             var factory = AbstractServiceFactory.getServiceFactory();
@@ -137,7 +137,7 @@ namespace ParamManager.Functions.Forms
         /// or an id that is not in the cache, falls back to the first row. The list is re-sorted
         /// afterwards because rows are added in cache order.
         /// </summary>
-        public void LoadMedicalHistory(int idMedical)
+        public void LoadDiagnosis(int idDiagnosis)
         {
             DiagnosisEntity diagnosis = null;
             ListViewItem item = null;
@@ -151,7 +151,7 @@ namespace ParamManager.Functions.Forms
                     {diagnosis.Id.ToString(), diagnosis.Name};
 
                     item = new ListViewItem(itemString) {Tag = diagnosis};
-                    if (idMedical == diagnosis.Id)
+                    if (idDiagnosis == diagnosis.Id)
                     {
                         item.Selected = true;
                     }
@@ -199,9 +199,9 @@ namespace ParamManager.Functions.Forms
         {
             try
             {
-                LoadMedicalHistory();
-                LoadMedicalHistory(0);
-                LoadMedicalHistoryInfor();
+                LoadDiagnosis();
+                LoadDiagnosis(0);
+                LoadDiagnosisInfor();
                 EnableControls(false);
 
                 // This has to come after EnableControls(false), which re-enables Add, Modify and
@@ -231,7 +231,7 @@ namespace ParamManager.Functions.Forms
         /// Shows the selected row, or the first row if none is selected, in the detail fields. With
         /// no rows, all three fields are blanked.
         /// </summary>
-        public void LoadMedicalHistoryInfor()
+        public void LoadDiagnosisInfor()
         {
             DiagnosisEntity diagnosis = null;
             if (lv_Diagnosis.Items.Count > 0)
@@ -297,7 +297,7 @@ namespace ParamManager.Functions.Forms
         /// 4 the result is 10, and an empty catalogue gives 1. Two users adding at the same time
         /// can get the same value.
         /// </summary>
-        public int CreateNewClinicalID()
+        public int CreateNewDiagnosisID()
         {
             var factory = AbstractServiceFactory.getServiceFactory();
             var iparams = factory.CreateParamServices();
@@ -325,7 +325,7 @@ namespace ParamManager.Functions.Forms
         /// Only asks the service to delete. The list is refreshed by the delete notification, not
         /// here. Returns true only when the entry was deleted.
         /// </summary>
-        public bool DeleteClinical()
+        public bool DeleteSelectedDiagnosis()
         {
             try
             {
@@ -378,7 +378,7 @@ namespace ParamManager.Functions.Forms
 
             // This id is only for display; the insert computes the id again, so another user's
             // insert in between can make the saved id differ from the one shown.
-            var newID = CreateNewClinicalID();
+            var newID = CreateNewDiagnosisID();
             txtID.Text = newID.ToString();
             txtName.Text = "";
             txtDescription.Text = "";
@@ -413,7 +413,7 @@ namespace ParamManager.Functions.Forms
             {
                 EnableControls(false);
                 // The form is marked dirty only when the entry was deleted.
-                if (DeleteClinical())
+                if (DeleteSelectedDiagnosis())
                     SetDirty(true);
             }
             catch (Exception ex)
@@ -477,7 +477,7 @@ namespace ParamManager.Functions.Forms
                 else
                 {
                     // The id is recomputed here instead of being read from txtID.
-                    diagnosis.Id = CreateNewClinicalID();
+                    diagnosis.Id = CreateNewDiagnosisID();
                     diagnosis.Name = txtName.Text;
                     diagnosis.Description = txtDescription.Text;
                     iparams.InsertDiagnosis(diagnosis);
@@ -512,9 +512,9 @@ namespace ParamManager.Functions.Forms
                 // discarded input; after Add, the first one.
                 txtID.Enabled = false;
                 int id = lv_Diagnosis.SelectedItems.Count > 0 ? (lv_Diagnosis.SelectedItems[0].Tag as DiagnosisEntity).Id : 0;
-                LoadMedicalHistory();
-                LoadMedicalHistory(id);
-                LoadMedicalHistoryInfor();
+                LoadDiagnosis();
+                LoadDiagnosis(id);
+                LoadDiagnosisInfor();
             }
             catch (Exception ex)
             {
@@ -529,48 +529,48 @@ namespace ParamManager.Functions.Forms
 
         private void lv_Diagnosis_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LoadMedicalHistoryInfor();
+            LoadDiagnosisInfor();
         }
 
         /// <summary>
         /// Returns only the entries whose name matches the search text exactly (case-sensitive). An
         /// empty search text returns the same list instance, not a copy.
         /// </summary>
-        private IList<DiagnosisEntity> SelectDiagnosisByName(IList<DiagnosisEntity> listClinical,
+        private IList<DiagnosisEntity> SelectDiagnosisByName(IList<DiagnosisEntity> diagnoses,
                                                              string name)
         {
             IList<DiagnosisEntity> list = new List<DiagnosisEntity>();
             if (name != "")
             {
-                for (var i = 0; i < listClinical.Count; i++)
+                for (var i = 0; i < diagnoses.Count; i++)
                 {
-                    if (name == listClinical[i].Name)
+                    if (name == diagnoses[i].Name)
                     {
-                        list.Add(listClinical[i]);
+                        list.Add(diagnoses[i]);
                     }
                 }
                 return list;
             }
-            return listClinical;
+            return diagnoses;
         }
 
         /// <summary>
-        /// Like LoadMedicalHistory(int), this does not update the cached list; only
-        /// LoadMedicalHistory() refetches it, so a later notification redraws the full catalogue and
+        /// Like LoadDiagnosis(int), this does not update the cached list; only
+        /// LoadDiagnosis() refetches it, so a later notification redraws the full catalogue and
         /// drops the search filter. The first row in input order is selected, before any sorting.
         /// </summary>
-        private void ViewAllDiagnosis(IList<DiagnosisEntity> listClinical)
+        private void ViewAllDiagnosis(IList<DiagnosisEntity> diagnoses)
         {
             lv_Diagnosis.Items.Clear();
-            if (listClinical != null)
+            if (diagnoses != null)
             {
                 ListViewItem item = null;
-                for (var i = 0; i < listClinical.Count; i++)
+                for (var i = 0; i < diagnoses.Count; i++)
                 {
                     var itemString = new[]
-                    {listClinical[i].Id.ToString(), listClinical[i].Name};
+                    {diagnoses[i].Id.ToString(), diagnoses[i].Name};
 
-                    item = new ListViewItem(itemString) {Tag = listClinical[i]};
+                    item = new ListViewItem(itemString) {Tag = diagnoses[i]};
                     if (i == 0)
                         item.Selected = true;
                     lv_Diagnosis.Items.Add(item);
@@ -595,7 +595,7 @@ namespace ParamManager.Functions.Forms
                     EnableControls(true);
                     txtID.Focus();
                 }
-                else if (TestClinicalIDCode(txtID.Text))
+                else if (TestDiagnosisIDCode(txtID.Text))
                 {
                     ExMessageBox.Show("Mã này đã tồn tại!", "Thông báo",
                                       MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -625,7 +625,7 @@ namespace ParamManager.Functions.Forms
         /// Compares IDCode against a freshly fetched catalogue. The selected row's own code is not
         /// counted, so a modified entry passes; on Add no row is selected.
         /// </summary>
-        public bool TestClinicalIDCode(string IDCode)
+        public bool TestDiagnosisIDCode(string IDCode)
         {
             var isDuplicate = false;
             try

@@ -71,9 +71,9 @@ namespace ParamManager.Functions.Forms
             if (editing) return;
             // The list is fetched again before the view is rebuilt, so the new entry is present
             // and can be selected by its Id.
-            LoadRelative();
+            LoadRecommendedResources();
             RecommendedResourcesEntity resource = e.Entity as RecommendedResourcesEntity;
-            LoadRelative(resource.Id);
+            LoadRecommendedResources(resource.Id);
         }
 
         private void Monitor_OnUpdateRecommendedResources(DataChangedEvent e)
@@ -81,9 +81,9 @@ namespace ParamManager.Functions.Forms
             if (editing) return;
             // The list is fetched again, as on insert, so the changed values show even when the
             // rows on screen came from a search.
-            LoadRelative();
+            LoadRecommendedResources();
             RecommendedResourcesEntity resource = e.Entity as RecommendedResourcesEntity;
-            LoadRelative(resource.Id);
+            LoadRecommendedResources(resource.Id);
         }
 
         private void Monitor_OnDeleteRecommendedResources(DataChangedEvent e)
@@ -91,13 +91,13 @@ namespace ParamManager.Functions.Forms
             if (editing) return;
             // The list is fetched again first, so the search below runs over the rows that remain
             // after the delete and not over the cached rows.
-            LoadRelative();
+            LoadRecommendedResources();
             RecommendedResourcesEntity deletedResource = e.Entity as RecommendedResourcesEntity;
-            // An empty list after the reload leaves nothing to pick. LoadRelative(0) only clears
+            // An empty list after the reload leaves nothing to pick. LoadRecommendedResources(0) only clears
             // the view.
             if (_list_RecommendedResources.Count == 0)
             {
-                LoadRelative(0);
+                LoadRecommendedResources(0);
                 return;
             }
             // Picks the entry to select after a delete: the entry with the largest Id below the
@@ -123,7 +123,7 @@ namespace ParamManager.Functions.Forms
                     break;
                 }
             }
-            LoadRelative(idToSelect);
+            LoadRecommendedResources(idToSelect);
         }
 
         /// <summary>
@@ -136,9 +136,9 @@ namespace ParamManager.Functions.Forms
             try
             {
                 // A failure during loading is shown, and the dialog still opens, possibly empty.
-                LoadRelative();
-                LoadRelative(0);
-                LoadRelativeInfor();
+                LoadRecommendedResources();
+                LoadRecommendedResources(0);
+                LoadRecommendedResourcesInfor();
                 EnableControls(false);
                 if (IsReadOnly)
                 {
@@ -164,9 +164,9 @@ namespace ParamManager.Functions.Forms
 
         /// <summary>
         /// Replaces the cached list with a fresh fetch and clears the view. The view is not
-        /// refilled here; callers follow this with LoadRelative(id).
+        /// refilled here; callers follow this with LoadRecommendedResources(id).
         /// </summary>
-        public void LoadRelative()
+        public void LoadRecommendedResources()
         {
             lv_RecommendResourcesParam.Items.Clear();
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
@@ -176,11 +176,11 @@ namespace ParamManager.Functions.Forms
         }
 
         /// <summary>
-        /// Renders the cached list and selects the row whose Id equals idRelative. If no row
+        /// Renders the cached list and selects the row whose Id equals idRecommendedResources. If no row
         /// matches, for example when 0 is passed, the first row is selected instead. The re-sort
         /// runs after selection so the chosen row survives reordering.
         /// </summary>
-        public void LoadRelative(int idRelative)
+        public void LoadRecommendedResources(int idRecommendedResources)
         {
             RecommendedResourcesEntity resource = null;
             ListViewItem item = null;
@@ -192,7 +192,7 @@ namespace ParamManager.Functions.Forms
                     resource = _list_RecommendedResources[i];
                     item = new ListViewItem(new string[2] {resource.Id.ToString(), resource.Name});
                     item.Tag = resource;
-                    if (idRelative == resource.Id)
+                    if (idRecommendedResources == resource.Id)
                     {
                         item.Selected = true;
                     }
@@ -209,7 +209,7 @@ namespace ParamManager.Functions.Forms
         /// Copies the selected row, or the first row when none is selected, into the detail boxes.
         /// When the list is empty, the boxes are cleared.
         /// </summary>
-        public void LoadRelativeInfor()
+        public void LoadRecommendedResourcesInfor()
         {
             RecommendedResourcesEntity resource = null;
             if (lv_RecommendResourcesParam.Items.Count > 0)
@@ -306,7 +306,7 @@ namespace ParamManager.Functions.Forms
                     EnableControls(true);
                     txtID.Focus();
                 }
-                else if (TestRelativeIDCode(txtID.Text))
+                else if (TestRecommendedResourcesIDCode(txtID.Text))
                 {
                     ExMessageBox.Show("Mã này đã tồn tại!",
                                       "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -337,7 +337,7 @@ namespace ParamManager.Functions.Forms
         /// is not counted, and on Add no row is selected. Service errors are shown to the user and
         /// the method then returns false.
         /// </summary>
-        public bool TestRelativeIDCode(string IDCode)
+        public bool TestRecommendedResourcesIDCode(string IDCode)
         {
             bool isDuplicate = false;
             try
@@ -381,7 +381,7 @@ namespace ParamManager.Functions.Forms
         /// computed Id. bt_Add clears the selection so that saving a new entry takes the insert
         /// path. Returns false when the service call failed and its error was shown.
         /// </summary>
-        public bool InsertOrUpdateRelative()
+        public bool InsertOrUpdateRecommendedResources()
         {
             try
             {
@@ -400,7 +400,7 @@ namespace ParamManager.Functions.Forms
                 }
                 else
                 {
-                    resource.Id = CreateNewRelativeID();
+                    resource.Id = CreateNewRecommendedResourcesID();
                     resource.Name = txtName.Text;
                     resource.Description = txtDescription.Text;
                     paramServices.InsertRecommendedResources(resource);
@@ -425,18 +425,18 @@ namespace ParamManager.Functions.Forms
         /// For example, Ids 2, 7, 4 give 8. The list is fetched fresh so that entries added by
         /// other users count.
         /// </summary>
-        public int CreateNewRelativeID()
+        public int CreateNewRecommendedResourcesID()
         {
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
-            IList<RecommendedResourcesEntity> listRelative = paramServices.SelectAllRecommendedResourcesEntity();
+            IList<RecommendedResourcesEntity> allResources = paramServices.SelectAllRecommendedResourcesEntity();
             int max = 0;
             try
             {
-                for (int i = 0; i < listRelative.Count; i++)
+                for (int i = 0; i < allResources.Count; i++)
                 {
-                    if (max <= listRelative[i].Id)
-                        max = listRelative[i].Id;
+                    if (max <= allResources[i].Id)
+                        max = allResources[i].Id;
                 }
                 max++;
             }
@@ -452,7 +452,7 @@ namespace ParamManager.Functions.Forms
         /// errors are shown as messages and are not thrown on. Returns true only when the entry
         /// was deleted.
         /// </summary>
-        public bool DeleteRelative()
+        public bool DeleteSelectedRecommendedResources()
         {
             try
             {
@@ -525,15 +525,15 @@ namespace ParamManager.Functions.Forms
             }
         }
 
-        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByID(IList<RecommendedResourcesEntity> listRelativeParam
+        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByID(IList<RecommendedResourcesEntity> recommendedResources
             , int id)
         {
             IList<RecommendedResourcesEntity> matches = new List<RecommendedResourcesEntity>();
-            for (int i = 0; i < listRelativeParam.Count; i++)
+            for (int i = 0; i < recommendedResources.Count; i++)
             {
-                if (id == listRelativeParam[i].Id)
+                if (id == recommendedResources[i].Id)
                 {
-                    matches.Add(listRelativeParam[i]);
+                    matches.Add(recommendedResources[i]);
                 }
             }
             return matches;
@@ -543,38 +543,38 @@ namespace ParamManager.Functions.Forms
         /// Matches only names exactly equal to the text, case included. An empty text returns the
         /// input list unchanged, not a copy.
         /// </summary>
-        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByName(IList<RecommendedResourcesEntity> listRelativeParam
+        private IList<RecommendedResourcesEntity> SelectRecommendedResourcesByName(IList<RecommendedResourcesEntity> recommendedResources
             , String name)
         {
             IList<RecommendedResourcesEntity> matches = new List<RecommendedResourcesEntity>();
             if (name != "")
             {
-                for (int i = 0; i < listRelativeParam.Count; i++)
+                for (int i = 0; i < recommendedResources.Count; i++)
                 {
-                    if (name == listRelativeParam[i].Name)
+                    if (name == recommendedResources[i].Name)
                     {
-                        matches.Add(listRelativeParam[i]);
+                        matches.Add(recommendedResources[i]);
                     }
                 }
                 return matches;
             }
-            return listRelativeParam;
+            return recommendedResources;
         }
 
         /// <summary>
         /// A null list leaves the view empty. The first row is selected so the detail boxes have
         /// something to show.
         /// </summary>
-        private void ViewAllRecommendedResources(IList<RecommendedResourcesEntity> listRelativeParam)
+        private void ViewAllRecommendedResources(IList<RecommendedResourcesEntity> recommendedResources)
         {
             lv_RecommendResourcesParam.Items.Clear();
-            if (listRelativeParam != null)
+            if (recommendedResources != null)
             {
                 ListViewItem item = null;
-                for (int i = 0; i < listRelativeParam.Count; i++)
+                for (int i = 0; i < recommendedResources.Count; i++)
                 {
-                    item = new ListViewItem(new string[2] { listRelativeParam[i].Id.ToString(), listRelativeParam[i].Name });
-                    item.Tag = listRelativeParam[i];
+                    item = new ListViewItem(new string[2] { recommendedResources[i].Id.ToString(), recommendedResources[i].Name });
+                    item.Tag = recommendedResources[i];
                     if (i == 0)
                         item.Selected = true;
                     lv_RecommendResourcesParam.Items.Add(item);
@@ -599,7 +599,7 @@ namespace ParamManager.Functions.Forms
             catch
             {
             }
-            int code = this.CreateNewRelativeID();
+            int code = this.CreateNewRecommendedResourcesID();
             txtID.Text = code.ToString();
             txtName.Text = "";
             txtDescription.Text = "";
@@ -637,7 +637,7 @@ namespace ParamManager.Functions.Forms
                 // Browse mode is restored before deleting. SetDirty marks the dialog as changed
                 // only when the entry was deleted.
                 EnableControls(false);
-                if (DeleteRelative())
+                if (DeleteSelectedRecommendedResources())
                     SetDirty(true);
             }
             catch (Exception ex)
@@ -661,7 +661,7 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 if (CheckDataInput())
                 {
-                    if (!InsertOrUpdateRelative())
+                    if (!InsertOrUpdateRecommendedResources())
                     {
                         EnableControls(true);
                         return;
@@ -688,9 +688,9 @@ namespace ParamManager.Functions.Forms
                 EnableControls(false);
                 txtID.Enabled = false;
                 int id = lv_RecommendResourcesParam.SelectedItems.Count > 0 ? (lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity).Id : 0;
-                LoadRelative();
-                LoadRelative(id);
-                LoadRelativeInfor();
+                LoadRecommendedResources();
+                LoadRecommendedResources(id);
+                LoadRecommendedResourcesInfor();
             }
             catch (Exception ex)
             {
@@ -707,12 +707,12 @@ namespace ParamManager.Functions.Forms
 
         #region CheckEvent______________________________________
 
-        private void lv_RelativeParam_SelectedIndexChanged(object sender, EventArgs e)
+        private void lv_RecommendResourcesParam_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LoadRelativeInfor();
+            LoadRecommendedResourcesInfor();
         }
 
-        private void txtRelativelNameSearch_KeyDown(object sender, KeyEventArgs e)
+        private void txtRecommendedResourceslNameSearch_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -789,7 +789,7 @@ namespace ParamManager.Functions.Forms
             this.txtRecommendedResourceslNameSearch.Name = "txtRecommendedResourceslNameSearch";
             this.txtRecommendedResourceslNameSearch.Size = new System.Drawing.Size(169, 20);
             this.txtRecommendedResourceslNameSearch.TabIndex = 1;
-            this.txtRecommendedResourceslNameSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRelativelNameSearch_KeyDown);
+            this.txtRecommendedResourceslNameSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRecommendedResourceslNameSearch_KeyDown);
             // 
             // label1
             // 
@@ -863,7 +863,7 @@ namespace ParamManager.Functions.Forms
             this.lv_RecommendResourcesParam.TabIndex = 5;
             this.lv_RecommendResourcesParam.UseCompatibleStateImageBehavior = false;
             this.lv_RecommendResourcesParam.View = System.Windows.Forms.View.Details;
-            this.lv_RecommendResourcesParam.SelectedIndexChanged += new System.EventHandler(this.lv_RelativeParam_SelectedIndexChanged);
+            this.lv_RecommendResourcesParam.SelectedIndexChanged += new System.EventHandler(this.lv_RecommendResourcesParam_SelectedIndexChanged);
             // 
             // columnHeader1
             // 
