@@ -111,11 +111,12 @@ namespace ParamManager.Functions.Forms
                 }
                 // If the deleted id was below every remaining id, the loop breaks at once and the
                 // first entry stays selected. An empty list throws at index 0, the catch swallows
-                // it, and the view stays cleared.
+                // it, the view stays cleared and the fields are cleared.
                 LoadDiagnosis(idToSelect);
             }
             catch
             {
+                LoadDiagnosisInfor();
             }
         }
 

@@ -232,6 +232,7 @@ namespace ParamManager.Functions.Forms
         {
             if (nationalEditing) return;
             LoadNational(IdBefore(_list_national.Select(n => n.Id), (e.Entity as NationalEntity).Id));
+            LoadNationalInfor();
         }
 
         /// <summary>
@@ -357,6 +358,7 @@ namespace ParamManager.Functions.Forms
         {
             if (provinceEditing) return;
             LoadProvince(IdBefore(_list_province.Select(p => p.Id), (e.Entity as ProvinceEntity).Id));
+            LoadProvinceInfor();
         }
 
         /// <summary>
@@ -483,6 +485,7 @@ namespace ParamManager.Functions.Forms
         {
             if (districtEditing) return;
             LoadDistrict(IdBefore(_list_district.Select(d => d.Id), (e.Entity as DistrictEntity).Id));
+            LoadDistrictInfor();
         }
 
         public void LoadDistrict(int id)

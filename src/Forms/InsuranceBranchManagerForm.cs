@@ -116,8 +116,8 @@ namespace ParamManager.Functions.Forms
         {
             // Left as it is while an entry is edited, as on insert.
             if (editing) return;
-            // If the list is empty after the reload, indexing [0] throws and the empty catch
-            // leaves the list view as LoadInsuranceBranch() cleared it, with no row shown.
+            // If the list is empty after the reload, indexing [0] throws and the catch leaves the
+            // list view as LoadInsuranceBranch() cleared it, with no row shown, and clears the fields.
             try
             {
                 LoadInsuranceBranch();
@@ -157,6 +157,7 @@ namespace ParamManager.Functions.Forms
             }
             catch
             {
+                LoadInsuranceBranchInfor();
             }
         }
 

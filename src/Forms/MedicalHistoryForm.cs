@@ -99,7 +99,7 @@ namespace ParamManager.Functions.Forms
                 }
                 LoadMedicalHistory(idToSelect);
             }
-            catch { }
+            catch { LoadMedicalHistoryInfor(); }
         }
 
         /// <summary>

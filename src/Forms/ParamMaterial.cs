@@ -80,10 +80,11 @@ namespace ParamManager.Functions.Forms
             // after deleting 5, smallestGap starts at 3, Id 2 gives 3 (no change), Id 4 gives 1 (chosen),
             // and Id 7 ends the loop, so 4 is selected. If the deleted Id was the smallest, smallestGap is
             // negative, the loop breaks at once, and the first item stays selected.
-            // An empty cache after the reload leaves nothing to pick.
+            // An empty cache after the reload leaves nothing to pick, and the fields are cleared.
             if (_list_Materials.Count == 0)
             {
                 LoadParamMaterial(0);
+                LoadParamMaterialInfor();
                 return;
             }
             int smallestGap = materialDel.Id - _list_Materials[0].Id;

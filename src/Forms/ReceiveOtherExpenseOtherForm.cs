@@ -777,8 +777,8 @@ namespace ParamManager.Functions.Forms
                 ExpenseOtherEntity deletedExpense = e.Entity as ExpenseOtherEntity;
                 // Choose what to select after a delete: the surviving entry with the largest Id
                 // still below the deleted Id. Start from the first entry of the reloaded list; if
-                // the list is now empty, indexing [0] throws and the empty catch below leaves the
-                // view as it is, with nothing selected.
+                // the list is now empty, indexing [0] throws and the catch below leaves the view
+                // as it is, with nothing selected, and clears the fields.
                 int minSubtraction = deletedExpense.Id - _list_expenseOther[0].Id;
                 int idSelected = _list_expenseOther[0].Id;
 
@@ -804,6 +804,7 @@ namespace ParamManager.Functions.Forms
             }
             catch
             {
+                this.LoadExpenseOtherInfor();
             }
         }
 
@@ -1303,6 +1304,7 @@ namespace ParamManager.Functions.Forms
             }
             catch
             {
+                this.LoadreceiveOtherInfor();
             }
         }
 

@@ -94,10 +94,11 @@ namespace ParamManager.Functions.Forms
             LoadRecommendedResources();
             RecommendedResourcesEntity deletedResource = e.Entity as RecommendedResourcesEntity;
             // An empty list after the reload leaves nothing to pick. LoadRecommendedResources(0) only clears
-            // the view.
+            // the view, so the fields are cleared as well.
             if (_list_RecommendedResources.Count == 0)
             {
                 LoadRecommendedResources(0);
+                LoadRecommendedResourcesInfor();
                 return;
             }
             // Picks the entry to select after a delete: the entry with the largest Id below the

@@ -109,7 +109,7 @@ namespace ParamManager.Functions.Forms
         /// After a delete, this selects the closest remaining Id below the deleted one. For Ids 1,
         /// 3, 7 and a deleted 5: minDifference starts at 4, Id 3 gives 2, and Id 7 stops the loop, so 3 is
         /// selected. The early break assumes the list is ascending by Id. If no lower Id exists,
-        /// the first row stays chosen. An empty list throws on index 0, which is swallowed.
+        /// the first row stays chosen. An empty list throws on index 0; the fields are then cleared.
         /// </summary>
         private void Monitor_OnDeleteExpenseOther(Monitors.Events.DataChangedEvent e)
         {
@@ -137,7 +137,7 @@ namespace ParamManager.Functions.Forms
                 LoadExpenseOther(idToSelect);
 
             }
-            catch { }
+            catch { LoadExpenseOtherInfor(); }
         }
         #endregion
 		#region Công việc trên tab khoản chi khác
