@@ -1828,7 +1828,6 @@ namespace ParamManager.Functions.Forms
 		{
 			AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             IParamServices medicineForPrescriptionServices = serviceFactory.CreateParamServices();
-			IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
 
             ParamPrescription_MedicineEntity p_M_entity = null;
             MedicineEntity medicine_entity = null;

@@ -172,7 +172,6 @@ namespace ParamManager.Functions.Forms
             lv_RecommendResourcesParam.Items.Clear();
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IParamServices paramServices = serviceFactory.CreateParamServices();
-            ISevicesLib.IPermissionServices permissionServices = serviceFactory.CreatePermissionServices();
             _list_RecommendedResources = paramServices.SelectAllRecommendedResourcesEntity();
         }
 
@@ -471,7 +470,6 @@ namespace ParamManager.Functions.Forms
                         ExMessageBox.Show("Bạn có chắc chắn muốn xoá hay không?", "Thông báo",
                                           MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        ISevicesLib.IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
                         RecommendedResourcesEntity resourceToDelete =
                             lv_RecommendResourcesParam.SelectedItems[0].Tag as RecommendedResourcesEntity;
                         paramServices.DeleteRecommendedResources(resourceToDelete);
